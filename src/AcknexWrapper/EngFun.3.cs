@@ -1,0 +1,669 @@
+using System;
+using System.Runtime.InteropServices;
+using AcknexWrapper.Native;
+
+namespace AcknexWrapper
+{
+    public static partial class EngFun
+    {
+        /// <summary>
+        /// Compares an engine STRING with a managed string. The managed text is passed to the
+        /// engine as an ANSI copy in unmanaged memory, so characters outside the ANSI code page
+        /// arrive as substitutes.
+        /// </summary>
+        public static unsafe Var str_cmpni(STRING param0, string param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            // The explicit conversion yields the engine's own pointer for this STRING. The engine
+            // works on that object in place, not on a copy.
+            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            // StringToHGlobalAnsi adds a terminating zero, so the engine sees an ordinary C
+            // string. An empty managed string becomes a buffer that holds only that terminator.
+            var s1 = Marshal.StringToHGlobalAnsi(param1);
+            var r = (Var)NativeEngFun.str_cmpni(s0, (char*)s1);
+            // This reads the unmanaged buffer back into the local parameter only. The caller's
+            // string is never changed, because C# strings are passed by value.
+            param1 = Marshal.PtrToStringAnsi(s1);
+            return r;
+        }
+        public static unsafe Var str_len(string param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            var s0 = Marshal.StringToHGlobalAnsi(param0);
+            var r = (Var)NativeEngFun.str_len((char*)s0);
+            param0 = Marshal.PtrToStringAnsi(s0);
+            return r;
+        }
+        /// <summary>
+        /// Each Var is turned into a NativeVar before the call and copied back into the same Var
+        /// object afterwards. Callers that hold the Var therefore see any value the engine wrote.
+        /// </summary>
+        public static unsafe Var str_chr(STRING param0, Var param1, Var param2)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            if (param2 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v1 = (NativeVar)param2;
+            var r = (Var)NativeEngFun.str_chr(s0, v0, v1);
+            // The copy-back order follows the argument order. This only matters if the two Vars
+            // are the same object, in which case the last write wins.
+            param1.getValueFrom((Var)v0);
+            param2.getValueFrom((Var)v1);
+            return r;
+        }
+        public static unsafe Var str_stri(STRING param0, string param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            var s1 = Marshal.StringToHGlobalAnsi(param1);
+            var r = (Var)NativeEngFun.str_stri(s0, (char*)s1);
+            param1 = Marshal.PtrToStringAnsi(s1);
+            return r;
+        }
+        public static unsafe STRING str_for_asc(STRING param0, Var param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (STRING)(IntPtr)NativeEngFun.str_for_asc(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe Var str_to_asc(string param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            var s0 = Marshal.StringToHGlobalAnsi(param0);
+            var r = (Var)NativeEngFun.str_to_asc((char*)s0);
+            param0 = Marshal.PtrToStringAnsi(s0);
+            return r;
+        }
+        public static unsafe STRING str_for_float(STRING param0, double param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            // The cast is an identity conversion. Unlike a Var, the double is passed by value and
+            // never copied back.
+            double s1 = (double)param1;
+            var r = (STRING)(IntPtr)NativeEngFun.str_for_float(s0, s1);
+            return r;
+        }
+        public static unsafe STRING str_for_int(STRING param0, int param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            int s1 = (int)param1;
+            var r = (STRING)(IntPtr)NativeEngFun.str_for_int(s0, s1);
+            return r;
+        }
+        /// <summary>
+        /// A null STRING is passed on as a zero pointer rather than rejected, so the engine decides
+        /// what a missing target string means. The Var stays mandatory because it cannot be
+        /// converted when null.
+        /// </summary>
+        public static unsafe STRING str_for_num(STRING param0, Var param1)
+        {
+            NativeSTRING* s0;
+            if (param0 == null)
+                s0 = (NativeSTRING*)IntPtr.Zero;
+            else
+                s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (STRING)(IntPtr)NativeEngFun.str_for_num(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        /// <summary>
+        /// Unlike str_len and str_to_num, a null string here is not rejected. It reaches the engine
+        /// as a zero pointer, and the result is whatever the engine returns for that case.
+        /// </summary>
+        public static unsafe double str_to_float(string param0)
+        {
+            char* s0;
+            if (param0 == null)
+                s0 = (char*)IntPtr.Zero;
+            else
+                s0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            // The double comes straight back from the engine with no Var wrapping. This differs
+            // from str_to_num, which returns a Var.
+            var r = NativeEngFun.str_to_float(s0);
+            return r;
+        }
+        public static unsafe int str_to_int(string param0)
+        {
+            char* s0;
+            if (param0 == null)
+                s0 = (char*)IntPtr.Zero;
+            else
+                s0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            var r = NativeEngFun.str_to_int(s0);
+            return r;
+        }
+        public static unsafe Var str_to_num(string param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            var s0 = Marshal.StringToHGlobalAnsi(param0);
+            var r = (Var)NativeEngFun.str_to_num((char*)s0);
+            param0 = Marshal.PtrToStringAnsi(s0);
+            return r;
+        }
+        public static unsafe Var str_cursor(STRING param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            var r = (Var)NativeEngFun.str_cursor(s0);
+            return r;
+        }
+        /// <summary>
+        /// A null FONT becomes a zero pointer, while the text itself must be non-null. The width is
+        /// measured on the ANSI copy, so it counts converted characters rather than UTF-16 code
+        /// units.
+        /// </summary>
+        public static unsafe Var str_width(string param0, FONT param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            var s0 = Marshal.StringToHGlobalAnsi(param0);
+            NativeFONT* s1;
+            if (param1 == null)
+                s1 = (NativeFONT*)IntPtr.Zero;
+            else
+                s1 = (NativeFONT*)(IntPtr)param1;
+            var r = (Var)NativeEngFun.str_width((char*)s0, s1);
+            param0 = Marshal.PtrToStringAnsi(s0);
+            return r;
+        }
+        /// <summary>
+        /// The target STRING may be null, but the ENTITY may not, since the engine needs an entity
+        /// to read the name from.
+        /// </summary>
+        public static unsafe STRING str_for_entname(STRING param0, ENTITY param1)
+        {
+            NativeSTRING* s0;
+            if (param0 == null)
+                s0 = (NativeSTRING*)IntPtr.Zero;
+            else
+                s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeENTITY* s1 = (NativeENTITY*)(IntPtr)param1;
+            var r = (STRING)(IntPtr)NativeEngFun.str_for_entname(s0, s1);
+            return r;
+        }
+        public static unsafe STRING str_for_entfile(STRING param0, ENTITY param1)
+        {
+            NativeSTRING* s0;
+            if (param0 == null)
+                s0 = (NativeSTRING*)IntPtr.Zero;
+            else
+                s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeENTITY* s1 = (NativeENTITY*)(IntPtr)param1;
+            var r = (STRING)(IntPtr)NativeEngFun.str_for_entfile(s0, s1);
+            return r;
+        }
+        public static unsafe STRING str_for_id(STRING param0, Var param1)
+        {
+            NativeSTRING* s0;
+            if (param0 == null)
+                s0 = (NativeSTRING*)IntPtr.Zero;
+            else
+                s0 = (NativeSTRING*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (STRING)(IntPtr)NativeEngFun.str_for_id(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        /// <summary>
+        /// This is the only bitmap wrapper that checks the returned pointer. A zero pointer yields
+        /// null instead of a BMAP built around address zero.
+        /// </summary>
+        public static unsafe BMAP bmap_create(string param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            var s0 = Marshal.StringToHGlobalAnsi(param0);
+            var r = (IntPtr)NativeEngFun.bmap_create((char*)s0);
+            param0 = Marshal.PtrToStringAnsi(s0);
+            if (r == IntPtr.Zero)
+                return null;
+            else
+                return (BMAP)r;
+        }
+        public static unsafe BMAP bmap_createblack(Var param0, Var param1, Var param2)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v1 = (NativeVar)param1;
+            if (param2 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v2 = (NativeVar)param2;
+            // The returned pointer is cast to BMAP without a zero check. A failed creation
+            // therefore surfaces as whatever BMAP the conversion produces from a zero pointer.
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_createblack(v0, v1, v2);
+            param0.getValueFrom((Var)v0);
+            param1.getValueFrom((Var)v1);
+            param2.getValueFrom((Var)v2);
+            return r;
+        }
+        /// <summary>
+        /// The engine frees the bitmap first. Only then is the pointer dropped from the Scheduler's
+        /// keep-reference list, so the managed side keeps its reference for as long as the native
+        /// object exists.
+        /// </summary>
+        public static unsafe void bmap_remove(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeEngFun.bmap_remove(s0);
+            // This uses the same IntPtr that was handed to the engine. The list entry is matched
+            // by address, so after this call the pointer must not be reused through this BMAP.
+            Scheduler.RemoveFromKeepReferenceList((IntPtr)param0);
+        }
+        public static unsafe BMAP bmap_for_entity(ENTITY param0, Var param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeENTITY* s0 = (NativeENTITY*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_entity(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe BMAP bmap_for_screen(BMAP param0, Var param1, Var param2)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            if (param2 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v1 = (NativeVar)param2;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_screen(s0, v0, v1);
+            param1.getValueFrom((Var)v0);
+            param2.getValueFrom((Var)v1);
+            return r;
+        }
+        public static unsafe BMAP bmap_for_buffer(Var param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param0;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_buffer(v0);
+            param0.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe BMAP bmap_for_texture(string param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            var s0 = Marshal.StringToHGlobalAnsi(param0);
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_texture((char*)s0);
+            param0 = Marshal.PtrToStringAnsi(s0);
+            return r;
+        }
+        /// <summary>
+        /// The engine result is returned as a raw IntPtr with no wrapping, and its meaning is left
+        /// to the caller.
+        /// </summary>
+        public static unsafe IntPtr bmap_preload(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (IntPtr)NativeEngFun.bmap_preload(s0);
+            return r;
+        }
+        public static unsafe IntPtr bmap_purge(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (IntPtr)NativeEngFun.bmap_purge(s0);
+            return r;
+        }
+        /// <summary>
+        /// The argument conversions run in parameter order, and each one only after its own null
+        /// check. An exception on a later argument can therefore leave earlier conversions already
+        /// done.
+        /// </summary>
+        public static unsafe BMAP bmap_load(BMAP param0, string param1, Var param2)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            var s1 = Marshal.StringToHGlobalAnsi(param1);
+            if (param2 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param2;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_load(s0, (char*)s1, v0);
+            // The filename is read back before the Var. Neither step affects the other.
+            param1 = Marshal.PtrToStringAnsi(s1);
+            param2.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe BMAP bmap_save(BMAP param0, string param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            var s1 = Marshal.StringToHGlobalAnsi(param1);
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_save(s0, (char*)s1);
+            param1 = Marshal.PtrToStringAnsi(s1);
+            return r;
+        }
+        public static unsafe BMAP bmap_to_alpha(BMAP param0, Var param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_alpha(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe BMAP bmap_to_cubemap(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_cubemap(s0);
+            return r;
+        }
+        public static unsafe BMAP bmap_to_mipmap(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_mipmap(s0);
+            return r;
+        }
+        public static unsafe BMAP bmap_to_normals(BMAP param0, Var param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_normals(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe BMAP bmap_to_uv(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_uv(s0);
+            return r;
+        }
+        public static unsafe BMAP bmap_to_format(BMAP param0, Var param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_format(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe Var bmap_height(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (Var)NativeEngFun.bmap_height(s0);
+            return r;
+        }
+        public static unsafe Var bmap_width(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (Var)NativeEngFun.bmap_width(s0);
+            return r;
+        }
+        public static unsafe Var bmap_format(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (Var)NativeEngFun.bmap_format(s0);
+            return r;
+        }
+        /// <summary>
+        /// The Var is copied back after locking. The engine's result and any value it wrote into
+        /// the Var are both returned to the caller.
+        /// </summary>
+        public static unsafe Var bmap_lock(BMAP param0, Var param1)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            var r = (Var)NativeEngFun.bmap_lock(s0, v0);
+            param1.getValueFrom((Var)v0);
+            return r;
+        }
+        /// <summary>
+        /// This takes only the bitmap. Any pairing with an earlier bmap_lock on the same BMAP is
+        /// left to the caller.
+        /// </summary>
+        public static unsafe Var bmap_unlock(BMAP param0)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (Var)NativeEngFun.bmap_unlock(s0);
+            return r;
+        }
+        /// <summary>
+        /// Both vectors are optional. Null becomes a zero pointer, and a non-null vector is copied
+        /// into a stack local whose address is passed to the engine.
+        /// </summary>
+        public static unsafe Var bmap_blit(BMAP param0, BMAP param1, Vector param2, Vector param3)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s1 = (NativeBMAP*)(IntPtr)param1;
+            NativeVector* s2;
+            // The struct is declared outside the else so that its address stays valid until the
+            // native call returns. Because it lives on the stack, the engine must not keep this
+            // pointer after the call.
+            NativeVector s2_;
+            if (param2 == null)
+                s2 = (NativeVector*)IntPtr.Zero;
+            else
+            {
+                s2_ = (NativeVector)param2;
+                s2 = &s2_;
+            }
+            NativeVector* s3;
+            NativeVector s3_;
+            if (param3 == null)
+                s3 = (NativeVector*)IntPtr.Zero;
+            else
+            {
+                s3_ = (NativeVector)param3;
+                s3 = &s3_;
+            }
+            // The vector copies are not read back here. Any change the engine makes to them is
+            // discarded, unlike bmap_fill.
+            var r = (Var)NativeEngFun.bmap_blit(s0, s1, s2, s3);
+            return r;
+        }
+        /// <summary>
+        /// This uses the same optional-vector pattern as bmap_blit, with four independent vectors.
+        /// Each null becomes a zero pointer on its own.
+        /// </summary>
+        public static unsafe Var bmap_blitpart(BMAP param0, BMAP param1, Vector param2, Vector param3, Vector param4, Vector param5)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s1 = (NativeBMAP*)(IntPtr)param1;
+            NativeVector* s2;
+            NativeVector s2_;
+            if (param2 == null)
+                s2 = (NativeVector*)IntPtr.Zero;
+            else
+            {
+                s2_ = (NativeVector)param2;
+                s2 = &s2_;
+            }
+            NativeVector* s3;
+            NativeVector s3_;
+            if (param3 == null)
+                s3 = (NativeVector*)IntPtr.Zero;
+            else
+            {
+                s3_ = (NativeVector)param3;
+                s3 = &s3_;
+            }
+            NativeVector* s4;
+            NativeVector s4_;
+            if (param4 == null)
+                s4 = (NativeVector*)IntPtr.Zero;
+            else
+            {
+                s4_ = (NativeVector)param4;
+                s4 = &s4_;
+            }
+            NativeVector* s5;
+            NativeVector s5_;
+            if (param5 == null)
+                s5 = (NativeVector*)IntPtr.Zero;
+            else
+            {
+                s5_ = (NativeVector)param5;
+                s5 = &s5_;
+            }
+            var r = (Var)NativeEngFun.bmap_blitpart(s0, s1, s2, s3, s4, s5);
+            return r;
+        }
+        /// <summary>
+        /// The colour is required. It is converted through Vector because the engine takes colours
+        /// as a vector pointer.
+        /// </summary>
+        public static unsafe BMAP bmap_fill(BMAP param0, Color param1, Var param2)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVector* s1;
+            // The colour goes through the stack copy s1_, so the engine sees a temporary vector
+            // rather than the Color object itself.
+            NativeVector s1_ = (NativeVector)(Vector)param1;
+            s1 = &s1_;
+            if (param2 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param2;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_fill(s0, s1, v0);
+            // The engine's value is read back from the same stack copy into the Color. Any change
+            // the engine made to the colour therefore becomes visible to the caller.
+            param1.getValueFrom((Vector)(*s1));
+            param2.getValueFrom((Var)v0);
+            return r;
+        }
+        public static unsafe BMAP bmap_process(BMAP param0, BMAP param1, MATERIAL param2)
+        {
+            if (param0 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeBMAP* s1 = (NativeBMAP*)(IntPtr)param1;
+            if (param2 == null)
+                throw new ArgumentNullException("parameter");
+            NativeMATERIAL* s2 = (NativeMATERIAL*)(IntPtr)param2;
+            var r = (BMAP)(IntPtr)NativeEngFun.bmap_process(s0, s1, s2);
+            return r;
+        }
+        /// <summary>
+        /// A null BMAP is allowed and becomes a zero pointer. The two Vars are still required and
+        /// are copied back after the call.
+        /// </summary>
+        public static unsafe Var bmap_rendertarget(BMAP param0, Var param1, Var param2)
+        {
+            NativeBMAP* s0;
+            if (param0 == null)
+                s0 = (NativeBMAP*)IntPtr.Zero;
+            else
+                s0 = (NativeBMAP*)(IntPtr)param0;
+            if (param1 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v0 = (NativeVar)param1;
+            if (param2 == null)
+                throw new ArgumentNullException("parameter");
+            NativeVar v1 = (NativeVar)param2;
+            var r = (Var)NativeEngFun.bmap_rendertarget(s0, v0, v1);
+            param1.getValueFrom((Var)v0);
+            param2.getValueFrom((Var)v1);
+            return r;
+        }
+        /// <summary>
+        /// Null is passed through as a zero pointer rather than rejected, so the engine decides
+        /// what a call without a bitmap does.
+        /// </summary>
+        public static unsafe Var bmap_zbuffer(BMAP param0)
+        {
+            NativeBMAP* s0;
+            if (param0 == null)
+                s0 = (NativeBMAP*)IntPtr.Zero;
+            else
+                s0 = (NativeBMAP*)(IntPtr)param0;
+            var r = (Var)NativeEngFun.bmap_zbuffer(s0);
+            return r;
+        }
+    }
+}

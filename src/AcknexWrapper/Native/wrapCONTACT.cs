@@ -1,0 +1,141 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace AcknexWrapper.Native
+{
+	/// <summary>
+	/// Size is fixed to the engine's record layout, beyond the fields listed here.
+	/// </summary>
+	[StructLayout(LayoutKind.Sequential, CharSet=  CharSet.Ansi, Size = 100)]
+	unsafe struct NativeCONTACT
+	{
+		 public NativeD3DVERTEX* v;
+		 public uint flags;
+		 public NativeENTITY* entity;
+		 public NativeBMAP* skin1;
+		 public NativeBMAP* skin2;
+		 public void* texname;
+		 public uint free;
+		
+	}
+}
+
+namespace AcknexWrapper
+{
+
+	public class CONTACT
+	{
+		public  unsafe D3DVERTEX v{
+			get {
+				// A null vertex pointer gives a null wrapper; otherwise the wrapper reads the
+				// engine's own vertex.
+				return (D3DVERTEX)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->v);
+			}
+			set {
+				(((Native.NativeCONTACT*)(CONTACTPointer))->v) = (Native.NativeD3DVERTEX *)(IntPtr)value;
+			}
+		}
+		public  unsafe bool HIT_BLOCK{
+			// Bit 512 marks a block hit and bit 1024 an entity hit, the same values as the HIT
+			// enum.
+			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & 512)== 0) return false; else return true; }
+		}
+		public  unsafe bool HIT_ENTITY{
+			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & 1024)== 0) return false; else return true; }
+		}
+		public bool HIT_TARGET{
+			// True when either hit bit is set.
+			get{ if(HIT_ENTITY | HIT_BLOCK) return true; else return false; }
+		}
+		public  unsafe ENTITY entity{
+			get {
+				return (ENTITY)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->entity);
+			}
+			set {
+				(((Native.NativeCONTACT*)(CONTACTPointer))->entity) = (Native.NativeENTITY *)(IntPtr)value;
+			}
+		}
+		public  unsafe BMAP skin1{
+			get {
+				return (BMAP)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->skin1);
+			}
+			set {
+				(((Native.NativeCONTACT*)(CONTACTPointer))->skin1) = (Native.NativeBMAP *)(IntPtr)value;
+			}
+		}
+		public  unsafe BMAP skin2{
+			get {
+				return (BMAP)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->skin2);
+			}
+			set {
+				(((Native.NativeCONTACT*)(CONTACTPointer))->skin2) = (Native.NativeBMAP *)(IntPtr)value;
+			}
+		}
+		public  unsafe string texname{
+			get {
+				return Marshal.PtrToStringAnsi((IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->texname));
+			}
+			// Each assignment allocates unmanaged memory for the string, which this wrapper never
+			// frees.
+			set {
+				(((Native.NativeCONTACT*)(CONTACTPointer))->texname) = (void *)Marshal.StringToHGlobalAnsi(value);
+			}
+		}
+		private enum HIT:int
+		{
+			HIT_BLOCK = 512, HIT_ENTITY = 1024
+		}
+
+		private Var x_ = null;
+		private Var y_ = null;
+		private Var z_ = null;
+		private  Vector xyz_ = null;
+		private Var nx_ = null;
+		private Var ny_ = null;
+		private Var nz_ = null;
+		private  Vector nxnynz_ = null;
+		private Var u1_ = null;
+		private Var v1_ = null;
+		private Var u2_ = null;
+		private Var v2_ = null;
+		private Var red_ = null;
+		private Var green_ = null;
+		private Var blue_ = null;
+		private  Color greenBlueRed_ = null;
+		private Var vertex_ = null;
+		private Var triangle_ = null;
+		private Var chunk_ = null;
+		private Var subset_ = null;
+		private unsafe  Native.NativeCONTACT* CONTACTPointer;
+		/// <summary>
+		/// Wraps the engine's contact record in place; the pointer must stay valid while it is
+		/// used.
+		/// </summary>
+		public unsafe CONTACT(IntPtr param0)
+		{
+			 this.CONTACTPointer = (Native.NativeCONTACT *)param0;
+		}
+
+		public static unsafe explicit operator IntPtr(CONTACT d)
+		{
+			if (d == null)
+			{
+				return IntPtr.Zero;
+			}
+			else
+			{
+				return (IntPtr) d.CONTACTPointer;
+			}
+		}
+
+		public static explicit operator CONTACT(IntPtr d)
+		{
+			if (d == IntPtr.Zero)
+			{
+				return null;
+			}
+			return new CONTACT(d);
+		}
+
+	}
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Runtime.InteropServices;
+using AcknexWrapper.Native;
+
+namespace AcknexWrapper
+{
+    /// <summary>
+    /// Three-component vector held as managed Vars. A native copy is made only when the vector is
+    /// converted to IntPtr.
+    /// </summary>
+    public class Vector
+    {
+        protected Var X;
+        protected Var Y;
+        protected Var Z;
+        public Var x { get { return X; } set { X = value; } }
+        public Var y { get { return Y; } set { Y = value; } }
+        public Var z { get { return Z; } set { Z = value; } }
+        /// <summary>
+        /// True once a native buffer has been allocated by the conversion or attached through
+        /// setPointer.
+        /// </summary>
+        public bool ISPointer()
+        {
+            if (VectorIntPtr == IntPtr.Zero)
+                return false;
+            else
+                return true;
+        }
+        /// <summary>
+        /// Replaces the native buffer. A later IntPtr conversion returns this pointer as is and
+        /// does not copy x, y or z into it.
+        /// </summary>
+        public void setPointer(IntPtr VecPtr)
+        {
+            this.VectorIntPtr = VecPtr;
+        }
+        public IntPtr getPointer()
+        {
+            return VectorIntPtr;
+        }
+        internal NativeVector HiddenVector = new NativeVector();
+        private IntPtr VectorIntPtr = IntPtr.Zero;
+        /// <summary>
+        /// Keeps the given Var references rather than copying them, so changes made to those Vars
+        /// elsewhere show through x, y and z.
+        /// </summary>
+        public Vector(Var x, Var y, Var z)
+        {
+            X = x; Y = y; Z = z;
+        }
+        /// <summary>
+        /// Copies the values component by component into the existing Vars. Both vectors must have
+        /// non-null components.
+        /// </summary>
+        public void getValueFrom(Vector tempVec)
+        {
+            X.getValueFrom(tempVec.X);
+            Y.getValueFrom(tempVec.Y);
+            Z.getValueFrom(tempVec.Z);
+        }
+
+
+        /// <summary>
+        /// Allocates and fills the native buffer only on the first conversion. Later conversions
+        /// return the same pointer without refreshing it, so changes to x, y or z after that point
+        /// do not reach native memory. A null vector throws here because the code dereferences it
+        /// without a check.
+        /// </summary>
+        public static explicit operator IntPtr(Vector d)
+        {
+            if (d.VectorIntPtr == IntPtr.Zero)
+            {
+                d.VectorIntPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeVector)));
+                d.HiddenVector.x = (NativeVar)d.X;
+                d.HiddenVector.y = (NativeVar)d.Y;
+                d.HiddenVector.z = (NativeVar)d.Z;
+                // false because the newly allocated block holds no earlier structure whose
+                // contents need releasing.
+                Marshal.StructureToPtr(d.HiddenVector, d.VectorIntPtr, false);
+            }
+            return d.VectorIntPtr;
+        }
+    }
+}
