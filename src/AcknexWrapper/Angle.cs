@@ -23,7 +23,7 @@ namespace AcknexWrapper
         /// </summary>
         /// <param name="d">The angle to convert.</param>
         /// <returns>The pointer to the native vector.</returns>
-        public static explicit operator nint(Angle d)
+        public static explicit operator IntPtr(Angle d)
         {
             // Native memory is allocated and filled only on the first cast. Later casts return the
             // same pointer and do not copy x, y and z again.

@@ -147,7 +147,7 @@ namespace AcknexWrapper
         {
             if (d == null)
             {
-                return nint.Zero;
+                return IntPtr.Zero;
             }
 
             return (nint)d.BMAPPointer;
@@ -160,7 +160,7 @@ namespace AcknexWrapper
         /// </summary>
         public static explicit operator BMAP(nint d)
         {
-            if (d == nint.Zero)
+            if (d == IntPtr.Zero)
             {
                 return null;
             }

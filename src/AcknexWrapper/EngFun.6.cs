@@ -144,7 +144,7 @@ namespace AcknexWrapper
            sbyte* param0_;
            param0_ = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
            sbyte* _param0 = param0_;
-           IntPtr result = (IntPtr) NativeEngFun.ent_for_name(_param0);
+           IntPtr result = (IntPtr) NativeEngFun.ent_for_name((char*)_param0);
            // The string is read back from the same unmanaged buffer after the call. The value is
            // stored only in the local parameter, so the caller never sees it.
            param0 = Marshal.PtrToStringAnsi((IntPtr)_param0);
@@ -166,7 +166,7 @@ namespace AcknexWrapper
            sbyte* param0_;
            param0_ = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
            sbyte* _param0 = param0_;
-           IntPtr result = (IntPtr) NativeEngFun.ent_for_file(_param0);
+           IntPtr result = (IntPtr) NativeEngFun.ent_for_file((char*)_param0);
            param0 = Marshal.PtrToStringAnsi((IntPtr)_param0);
            if (result == IntPtr.Zero) {
             return null;
@@ -421,7 +421,7 @@ namespace AcknexWrapper
            sbyte* param1_;
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
-           Var result = (Var) NativeEngFun.ent_morph(_param0, _param1);
+           Var result = (Var) NativeEngFun.ent_morph(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            return result;
         }
@@ -438,7 +438,7 @@ namespace AcknexWrapper
            sbyte* param1_;
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
-           Var result = (Var) NativeEngFun.ent_morphskin(_param0, _param1);
+           Var result = (Var) NativeEngFun.ent_morphskin(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            return result;
         }
@@ -594,7 +594,7 @@ namespace AcknexWrapper
            }
            NativeVar param4_;
            param4_ = (NativeVar)param4;
-           Var result = (Var) NativeEngFun.ent_animatefrom(_param0, _param1, _param2, param3_, param4_);
+           Var result = (Var) NativeEngFun.ent_animatefrom(_param0, _param1, (char*)_param2, param3_, param4_);
            param3.getValueFrom((Var)param3_);
            param4.getValueFrom((Var)param4_);
            return result;
@@ -628,7 +628,7 @@ namespace AcknexWrapper
            }
            NativeVar param3_;
            param3_ = (NativeVar)param3;
-           Var result = (Var) NativeEngFun.ent_animate(_param0, _param1, param2_, param3_);
+           Var result = (Var) NativeEngFun.ent_animate(_param0, (char*)_param1, param2_, param3_);
            param2.getValueFrom((Var)param2_);
            param3.getValueFrom((Var)param3_);
            return result;
@@ -742,7 +742,7 @@ namespace AcknexWrapper
            sbyte* param1_;
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
-           Var result = (Var) NativeEngFun.ent_bonereset(_param0, _param1);
+           Var result = (Var) NativeEngFun.ent_bonereset(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            return result;
         }
@@ -759,7 +759,7 @@ namespace AcknexWrapper
            sbyte* param1_;
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
-           Var result = (Var) NativeEngFun.ent_bonereset_branch(_param0, _param1);
+           Var result = (Var) NativeEngFun.ent_bonereset_branch(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            return result;
         }
@@ -786,7 +786,7 @@ namespace AcknexWrapper
            NativeVector param2_;
            param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonerotate(_param0, _param1, _param2);
+           Var result = (Var) NativeEngFun.ent_bonerotate(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;
@@ -814,7 +814,7 @@ namespace AcknexWrapper
            NativeVector param2_;
            param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonerotate_parent(_param0, _param1, _param2);
+           Var result = (Var) NativeEngFun.ent_bonerotate_parent(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;
@@ -842,7 +842,7 @@ namespace AcknexWrapper
            NativeVector param2_;
            param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonemove(_param0, _param1, _param2);
+           Var result = (Var) NativeEngFun.ent_bonemove(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;
@@ -870,7 +870,7 @@ namespace AcknexWrapper
            NativeVector param2_;
            param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonescale(_param0, _param1, _param2);
+           Var result = (Var) NativeEngFun.ent_bonescale(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;

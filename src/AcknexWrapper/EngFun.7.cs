@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 
 namespace AcknexWrapper {
-    public static class EngFun {
+    public static partial class EngFun {
         /// <summary>
         /// Every wrapper in this class follows the same pattern: check for null, convert each
         /// argument to its native form, call the native function, then copy values back into the

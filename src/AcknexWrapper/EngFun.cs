@@ -9,7 +9,7 @@ namespace AcknexWrapper
     /// caller's object. The copy-back matters because the native routines receive the native
     /// copies, and any change they make would otherwise be lost.
     /// </summary>
-    public static class EngFun
+    public static partial class EngFun
     {
         /// <summary>
         /// Wraps the native ang routine for one Var. The argument is copied back after the call so

@@ -403,6 +403,7 @@ namespace AcknexWrapper
             time_sky_ = null;
             time_smooth_ = null;
             time_step_ = null;
+            camera_ = null;
             time_total_ = null;
             time_update_ = null;
             total_frames_ = null;
@@ -455,6 +456,40 @@ namespace AcknexWrapper
         private static Var diag_mode_ = null;
         private static Var record_mode_ = null;
         private static Var time_step_ = null;
+        private static VIEW camera_ = null;
+
+        /// <summary>
+        /// The last frame's duration in ticks (16 ticks a second), read in place from the
+        /// engine's own slot.
+        /// </summary>
+        public static Var time_step
+        {
+            get
+            {
+                unsafe
+                {
+                    if (time_step_ == null)
+                        time_step_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->time_step);
+                    return time_step_;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The engine's default view.
+        /// </summary>
+        public static VIEW camera
+        {
+            get
+            {
+                unsafe
+                {
+                    if (camera_ == null)
+                        camera_ = (VIEW)(IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->camera;
+                    return camera_;
+                }
+            }
+        }
         private static Var time_factor_ = null;
         private static Var time_smooth_ = null;
         private static Var time_frame_ = null;

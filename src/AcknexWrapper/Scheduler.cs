@@ -467,8 +467,8 @@ namespace AcknexWrapper
                 throw new ArgumentNullException("parameter");
             }
 
-            EventIntPtrReference EventIntPtrReferece = new EventIntPtrReference(EventIntPtrReference, Entity);
-            EventIntPtrReferece.NativeEventIntPtrFunc(Entity);
+            EventIntPtrReference EventIntPtrReferece = new EventIntPtrReference(EventIntPtrReference, (IntPtr)Entity);
+            EventIntPtrReferece.NativeEventIntPtrFunc((IntPtr)Entity);
 
 
         }

@@ -81,5 +81,13 @@ namespace AcknexWrapper
             }
             return d.VectorIntPtr;
         }
+
+        /// <summary>
+        /// Copies the engine's vector at that address into a new Vector.
+        /// </summary>
+        public static unsafe explicit operator Vector(IntPtr d)
+        {
+            return *(NativeVector*)d;
+        }
     }
 }

@@ -42,6 +42,13 @@ namespace AcknexWrapper
         private Var roll_ = null;
         private Angle panTiltRoll_ = null;
 
+        public unsafe Var x { get { return (*VIEWPointer).x; } }
+        public unsafe Var y { get { return (*VIEWPointer).y; } }
+        public unsafe Var z { get { return (*VIEWPointer).z; } }
+        public unsafe Var pan { get { return (*VIEWPointer).pan; } }
+        public unsafe Var tilt { get { return (*VIEWPointer).tilt; } }
+        public unsafe Var roll { get { return (*VIEWPointer).roll; } }
+
         private Var alpha_ = null;
         private Var ambient_ = null;
         private Var arc_ = null;

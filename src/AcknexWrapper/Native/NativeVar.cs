@@ -10,12 +10,12 @@ namespace AcknexWrapper.Native
     {
         public int mValue;
 
-        public static explicit operator NativeVar(Var d)
+        public static implicit operator NativeVar(Var d)
         {
             // Copies the raw stored integer, not the numeric value, so no scaling happens here.
             return new NativeVar() { mValue = d.getRealInt() };
         }
-        public static explicit operator Var(NativeVar d)
+        public static implicit operator Var(NativeVar d)
         {
             Var x = new Var();
             x.setRealInt(d.mValue);

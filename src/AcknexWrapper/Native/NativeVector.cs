@@ -10,11 +10,11 @@ namespace AcknexWrapper.Native
 	internal struct NativeVector
 	{
 		public NativeVar x, y, z;
-		public static explicit operator NativeVector(Vector d)
+		public static implicit operator NativeVector(Vector d)
 		{
 			return new NativeVector { x = (NativeVar)d.x, y = (NativeVar)d.y, z = (NativeVar)d.z };
 		}
-		public static explicit operator Vector(NativeVector d)
+		public static implicit operator Vector(NativeVector d)
 		{
 			return new Vector((Var)d.x, (Var)d.y, (Var)d.z);
 		}

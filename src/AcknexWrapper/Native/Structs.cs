@@ -218,17 +218,6 @@ namespace AcknexWrapper.Native
         public unsafe NativeMATERIAL* material;
     }
 
-    /// <summary>
-    /// length gives how many bytes buffer holds; the pointer carries no size of its own.
-    /// </summary>
-    internal struct NativeSOUND {
-
-        public NativeC_LINK link;
-        public int length;
-        public unsafe byte *buffer;
-        public int type;
-    };
-
     internal struct NativeSTRING {
 
         public NativeC_LINK link;

@@ -1,25 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace AcknexWrapper.Native
-{
-	/// <summary>
-	/// Size is fixed to the engine's record layout, beyond the fields listed here.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, CharSet=  CharSet.Ansi, Size = 100)]
-	unsafe struct NativeCONTACT
-	{
-		 public NativeD3DVERTEX* v;
-		 public uint flags;
-		 public NativeENTITY* entity;
-		 public NativeBMAP* skin1;
-		 public NativeBMAP* skin2;
-		 public void* texname;
-		 public uint free;
-		
-	}
-}
-
 namespace AcknexWrapper
 {
 
@@ -78,7 +59,7 @@ namespace AcknexWrapper
 			// Each assignment allocates unmanaged memory for the string, which this wrapper never
 			// frees.
 			set {
-				(((Native.NativeCONTACT*)(CONTACTPointer))->texname) = (void *)Marshal.StringToHGlobalAnsi(value);
+				(((Native.NativeCONTACT*)(CONTACTPointer))->texname) = (char *)Marshal.StringToHGlobalAnsi(value);
 			}
 		}
 		private enum HIT:int

@@ -1,32 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-namespace AcknexWrapper.Native
-{
-	/// <summary>
-	/// Fixed at 64 bytes: fourteen floats fill 56, and Size pads the remainder.
-	/// </summary>
-	[StructLayout(LayoutKind.Sequential, CharSet=  CharSet.Ansi, Size = 64)]
-	unsafe struct NativeD3DVERTEX
-	{
-		 public float x;
-		 public float y;
-		 public float z;
-		 public float nx;
-		 public float ny;
-		 public float nz;
-		 public float u1;
-		 public float v1;
-		 public float u2;
-		 public float v2;
-		 public float x3;
-		 public float y3;
-		 public float z3;
-		 public float w3;
-		
-	}
-}
-
 namespace AcknexWrapper
 {
 

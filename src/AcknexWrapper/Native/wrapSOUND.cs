@@ -44,6 +44,13 @@ namespace AcknexWrapper.Native
 		 public NativeSOUND*	 different;
 		
 	}
+
+	/// <summary>
+	/// The sound's wave data; only ever handled by pointer, never dereferenced.
+	/// </summary>
+	struct NativeDatei
+	{
+	}
 }
 
 namespace AcknexWrapper
