@@ -48,9 +48,9 @@ namespace AcknexWrapper
         Var pan_ = null;
         Var tilt_ = null;
         Var roll_ = null;
-        public unsafe  Var pan          { get { return (*ENTITYPointer).pan; } }
-        public unsafe  Var tilt         { get { return (*ENTITYPointer).tilt; } }
-        public unsafe Var roll         { get { return (*ENTITYPointer).roll; } }
+        public unsafe  Var pan          { get { return (*ENTITYPointer).pan; } set { (*ENTITYPointer).pan = value; } }
+        public unsafe  Var tilt         { get { return (*ENTITYPointer).tilt; } set { (*ENTITYPointer).tilt = value; } }
+        public unsafe Var roll         { get { return (*ENTITYPointer).roll; } set { (*ENTITYPointer).roll = value; } }
         Angle panTiltRoll_ = null;
         /// <summary>
         /// panTiltRoll_ stays null in this class. The individual angles are available through pan,
@@ -394,10 +394,10 @@ namespace AcknexWrapper
 		Var green_ = null;
 		Var blue_ = null;
 		public unsafe   Var ambient 		{get { return (*ENTITYPointer).ambient;} 	}
-		public unsafe   Var lightrange 	{get { return (*ENTITYPointer).lightrange;} 	}
-		public unsafe   Var red 			{get { return (*ENTITYPointer).red;}		}
-		public unsafe   Var green 		{get { return (*ENTITYPointer).green;} 	}
-		public unsafe   Var blue 		{get { return (*ENTITYPointer).blue;} 		}
+		public unsafe   Var lightrange 	{get { return (*ENTITYPointer).lightrange;} set { (*ENTITYPointer).lightrange = value; } }
+		public unsafe   Var red 			{get { return (*ENTITYPointer).red;} set { (*ENTITYPointer).red = value; } }
+		public unsafe   Var green 		{get { return (*ENTITYPointer).green;} set { (*ENTITYPointer).green = value; } }
+		public unsafe   Var blue 		{get { return (*ENTITYPointer).blue;} set { (*ENTITYPointer).blue = value; } }
 
 		Color greenBlueRed_ = null;
 		/// <summary>
@@ -615,14 +615,14 @@ namespace AcknexWrapper
         public unsafe   Var skill38 		{get { return (*ENTITYPointer).skill38;} 		}
         public unsafe   Var skill39 		{get { return (*ENTITYPointer).skill39;} 		}
         public unsafe   Var skill40 		{get { return (*ENTITYPointer).skill40;} 		}
-        public unsafe   Var skill41 		{get { return (*ENTITYPointer).skill41;} 		}
-        public unsafe   Var skill42 		{get { return (*ENTITYPointer).skill42;} 		}
-        public unsafe   Var skill43 		{get { return (*ENTITYPointer).skill43;} 		}
-        public unsafe   Var skill44 		{get { return (*ENTITYPointer).skill44;} 		}
-        public unsafe   Var skill45 		{get { return (*ENTITYPointer).skill45;} 		}
-        public unsafe   Var skill46 		{get { return (*ENTITYPointer).skill46;} 		}
-        public unsafe   Var skill47 		{get { return (*ENTITYPointer).skill47;} 		}
-        public unsafe   Var skill48 		{get { return (*ENTITYPointer).skill48;} 		}
+        public unsafe   Var skill41 		{get { return (*ENTITYPointer).skill41;} set { (*ENTITYPointer).skill41 = value; } }
+        public unsafe   Var skill42 		{get { return (*ENTITYPointer).skill42;} set { (*ENTITYPointer).skill42 = value; } }
+        public unsafe   Var skill43 		{get { return (*ENTITYPointer).skill43;} set { (*ENTITYPointer).skill43 = value; } }
+        public unsafe   Var skill44 		{get { return (*ENTITYPointer).skill44;} set { (*ENTITYPointer).skill44 = value; } }
+        public unsafe   Var skill45 		{get { return (*ENTITYPointer).skill45;} set { (*ENTITYPointer).skill45 = value; } }
+        public unsafe   Var skill46 		{get { return (*ENTITYPointer).skill46;} set { (*ENTITYPointer).skill46 = value; } }
+        public unsafe   Var skill47 		{get { return (*ENTITYPointer).skill47;} set { (*ENTITYPointer).skill47 = value; } }
+        public unsafe   Var skill48 		{get { return (*ENTITYPointer).skill48;} set { (*ENTITYPointer).skill48 = value; } }
         public unsafe   Var skill49 		{get { return (*ENTITYPointer).skill49;} 		}
         public unsafe   Var skill50 		{get { return (*ENTITYPointer).skill50;} 		}
         public unsafe   Var skill51 		{get { return (*ENTITYPointer).skill51;} 		}

@@ -42,12 +42,12 @@ namespace AcknexWrapper
         private Var roll_ = null;
         private Angle panTiltRoll_ = null;
 
-        public unsafe Var x { get { return (*VIEWPointer).x; } }
-        public unsafe Var y { get { return (*VIEWPointer).y; } }
-        public unsafe Var z { get { return (*VIEWPointer).z; } }
-        public unsafe Var pan { get { return (*VIEWPointer).pan; } }
-        public unsafe Var tilt { get { return (*VIEWPointer).tilt; } }
-        public unsafe Var roll { get { return (*VIEWPointer).roll; } }
+        public unsafe Var x { get { return (*VIEWPointer).x; } set { (*VIEWPointer).x = value; } }
+        public unsafe Var y { get { return (*VIEWPointer).y; } set { (*VIEWPointer).y = value; } }
+        public unsafe Var z { get { return (*VIEWPointer).z; } set { (*VIEWPointer).z = value; } }
+        public unsafe Var pan { get { return (*VIEWPointer).pan; } set { (*VIEWPointer).pan = value; } }
+        public unsafe Var tilt { get { return (*VIEWPointer).tilt; } set { (*VIEWPointer).tilt = value; } }
+        public unsafe Var roll { get { return (*VIEWPointer).roll; } set { (*VIEWPointer).roll = value; } }
 
         private Var alpha_ = null;
         private Var ambient_ = null;

@@ -1086,6 +1086,7 @@ namespace FXED.Forms
             this.vecPNormalToolStripMenuItem.Size = new System.Drawing.Size(177, 22);
             this.vecPNormalToolStripMenuItem.Tag = "The current view portal normalized direction.";
             this.vecPNormalToolStripMenuItem.Text = "vecPNormal";
+            this.vecPNormalToolStripMenuItem.Click += new System.EventHandler(this.AddPredefinedVector);
             // 
             // tsbtn_new_color
             // 
@@ -3202,7 +3203,7 @@ namespace FXED.Forms
             {
                 this.ResetObjects();
                 Variables.my_effect = new Effect();
-                Variables.current_name = "New Effect";
+                Variables.current_name = "New Effect.lcfx";
                 Functions.UpdateCurrentName();
                 Variables.project_changed = false;
 

@@ -6,7 +6,7 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using FXED.Classes.Objects;
-using FXED.Classes.Variables;
+using static FXED.Classes.Variables;
 
 namespace FXED.Forms
 {

@@ -116,10 +116,7 @@ namespace FXED.Classes.Helper
             form.Size = new System.Drawing.Size(600, 450);
 
             //find the OK button
-            TableLayoutPanel panel1 = form.Controls[0] as TableLayoutPanel;
-            // The OK button is reached by fixed position in the base form's layout; if that layout
-            // changes, this cast or index throws.
-            Button button = (Button)panel1.Controls[6].Controls[0];
+            Button button = (Button)form.AcceptButton;
             button.Click += new EventHandler(OKClicked);
 
             //find the PropertyGrid

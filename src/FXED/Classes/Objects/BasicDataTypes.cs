@@ -2,7 +2,6 @@ using FXED.Classes.SyntaxObjects;
 using FXED.Classes.PropertySupport;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using FXED.Classes.Editors;
 
 namespace FXED.Classes.Objects
 {

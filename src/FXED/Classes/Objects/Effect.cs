@@ -32,10 +32,10 @@ namespace FXED.Classes.Objects
         /// GenerateMaterial repeats these defaults and writes a setting only when it differs from
         /// them. Change both places together.
         /// </summary>
-        private Color ambient = Color.FromArgb(200, 200, 200);
-        private Color diffuse = Color.FromArgb(200, 200, 200);
-        private Color specular = Color.FromArgb(0, 0, 0);
-        private Color emissive = Color.FromArgb(0, 0, 0);
+        private System.Drawing.Color ambient = System.Drawing.Color.FromArgb(200, 200, 200);
+        private System.Drawing.Color diffuse = System.Drawing.Color.FromArgb(200, 200, 200);
+        private System.Drawing.Color specular = System.Drawing.Color.FromArgb(0, 0, 0);
+        private System.Drawing.Color emissive = System.Drawing.Color.FromArgb(0, 0, 0);
         private int power = 0;
         private int alpha = 100;
         private int albedo = 100;
@@ -422,28 +422,28 @@ namespace FXED.Classes.Objects
             // the colour's alpha. Color equality also compares named-colour state, so a named
             // colour such as Color.Black counts as different from FromArgb(0, 0, 0) and is
             // written.
-            if (ambient != Color.FromArgb(200, 200, 200))
+            if (ambient != System.Drawing.Color.FromArgb(200, 200, 200))
             {
                 sb.Append("ambient_red = " + ambient.R + ";\r\n");
                 sb.Append("ambient_green = " + ambient.G + ";\r\n");
                 sb.Append("ambient_blue = " + ambient.B + ";\r\n");
             }
 
-            if (diffuse != Color.FromArgb(200, 200, 200))
+            if (diffuse != System.Drawing.Color.FromArgb(200, 200, 200))
             {
                 sb.Append("diffuse_red = " + diffuse.R + ";\r\n");
                 sb.Append("diffuse_green = " + diffuse.G + ";\r\n");
                 sb.Append("diffuse_blue = " + diffuse.B + ";\r\n");
             }
 
-            if (specular != Color.FromArgb(0, 0, 0))
+            if (specular != System.Drawing.Color.FromArgb(0, 0, 0))
             {
                 sb.Append("specular_red = " + specular.R + ";\r\n");
                 sb.Append("specular_green = " + specular.G + ";\r\n");
                 sb.Append("specular_blue = " + specular.B + ";\r\n");
             }
 
-            if (emissive != Color.FromArgb(0, 0, 0))
+            if (emissive != System.Drawing.Color.FromArgb(0, 0, 0))
             {
                 sb.Append("emissive_red = " + emissive.R + ";\r\n");
                 sb.Append("emissive_green = " + emissive.G + ";\r\n");
@@ -586,7 +586,7 @@ namespace FXED.Classes.Objects
         #region Material Settings
 
         [DescriptionAttribute("The ambient colour of the material.")]
-        public Color AmbientColor
+        public System.Drawing.Color AmbientColor
         {
             get
             {
@@ -604,7 +604,7 @@ namespace FXED.Classes.Objects
         }
 
         [DescriptionAttribute("The diffuse colour of the material.")]
-        public Color DiffuseColor
+        public System.Drawing.Color DiffuseColor
         {
             get
             {
@@ -619,7 +619,7 @@ namespace FXED.Classes.Objects
         }
 
         [DescriptionAttribute("The specular colour of the material.")]
-        public Color SpecularColor
+        public System.Drawing.Color SpecularColor
         {
             get
             {
@@ -634,7 +634,7 @@ namespace FXED.Classes.Objects
         }
 
         [DescriptionAttribute("The emissive colour of the material.")]
-        public Color EmissiveColor
+        public System.Drawing.Color EmissiveColor
         {
             get
             {

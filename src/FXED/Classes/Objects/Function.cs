@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using FXED.Classes.Forms;
 using FXED.Classes.Helper;
 
 namespace FXED.Classes.Objects 

@@ -58,10 +58,10 @@ namespace FXED.Classes.Objects
             }
         }
 
-        private Color color = Color.Yellow;
+        private System.Drawing.Color color = System.Drawing.Color.Yellow;
         
         [Description("The color of the dynamic light.")]
-        public Color Color
+        public System.Drawing.Color Color
         {
             get
             {

@@ -30,7 +30,7 @@ namespace FXED.Classes.Objects
         private bool use_skybox = false;
         private string sky_image = string.Empty;
         private Bitmap embedded_sky = null;
-        private Color sky_color = Color.Black;
+        private System.Drawing.Color sky_color = System.Drawing.Color.Black;
         #endregion
 
         #region Entity Skin
@@ -72,7 +72,7 @@ namespace FXED.Classes.Objects
         private int sun_brightness = 100;
         private int sun_azimuth = 0;
         private int sun_elevation = 30;
-        private Color sun_color = Color.FromArgb(128, 128, 128);
+        private System.Drawing.Color sun_color = System.Drawing.Color.FromArgb(128, 128, 128);
         #endregion 
 
         #region Point lights
@@ -177,7 +177,7 @@ namespace FXED.Classes.Objects
         public bool UseSkyBox { get { return this.use_skybox; } set { this.use_skybox = value; Functions.ProjectChanged(); } }
         public string SkyImage { get { return this.sky_image; } set { this.sky_image = value; Functions.ProjectChanged(); } }
         public Bitmap EmbeddedSky { get { return this.embedded_sky; } set { this.embedded_sky = value; } }
-        public Color SkyColor { get { return this.sky_color; } set { this.sky_color = value; } }
+        public System.Drawing.Color SkyColor { get { return this.sky_color; } set { this.sky_color = value; } }
         #endregion
 
         #region Entity Skin
@@ -227,7 +227,7 @@ namespace FXED.Classes.Objects
         public int SunBrightness { get { return this.sun_brightness; } set { this.sun_brightness = value; } }
         public int SunAzimuth { get { return this.sun_azimuth; } set { this.sun_azimuth = value; } }
         public int SunElevation { get { return this.sun_elevation; } set { this.sun_elevation = value; } }
-        public Color SunColor { get { return this.sun_color; } set { this.sun_color = value; } }
+        public System.Drawing.Color SunColor { get { return this.sun_color; } set { this.sun_color = value; } }
         #endregion
 
         #region Point lights

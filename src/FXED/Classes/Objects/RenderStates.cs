@@ -40,7 +40,7 @@ namespace FXED.Classes.Objects
         private string alphablendenable = "False";
         private string fogenable = "False";
         private string specularenable = "False";
-        private Color fogcolor = Color.Black;
+        private System.Drawing.Color fogcolor = System.Drawing.Color.Black;
         private string fogtablemode = "None";
         private float fogstart = 0.0f;
         private float fogend = 1.0f;
@@ -57,10 +57,10 @@ namespace FXED.Classes.Objects
         /// </summary>
         private string stencilmask = "0xFFFFFFFF";
         private string stencilwritemask = "0xFFFFFFFF";
-        private Color texturefactor = Color.White;
+        private System.Drawing.Color texturefactor = System.Drawing.Color.White;
         private string clipping = "True";
         private string lighting = "True";
-        private Color ambient = Color.Black;
+        private System.Drawing.Color ambient = System.Drawing.Color.Black;
         private string fogvertexmode = "None";
         private string colorvertex = "True";
         private string localviewer = "True";
@@ -106,7 +106,7 @@ namespace FXED.Classes.Objects
         private string colorwriteenable1 = "0x0000000F";
         private string colorwriteenable2 = "0x0000000F";
         private string colorwriteenable3 = "0x0000000F";
-        private Color blendfactor = Color.White;
+        private System.Drawing.Color blendfactor = System.Drawing.Color.White;
         /// <summary>
         /// This is stored as a float, even though the description treats it as an on/off switch.
         /// Its default is 0.
@@ -324,7 +324,7 @@ namespace FXED.Classes.Objects
             }
         }
         [Description("The color used for fog.")]
-        public Color FogColor
+        public System.Drawing.Color FogColor
         {
             get { return fogcolor; }
             set
@@ -469,7 +469,7 @@ namespace FXED.Classes.Objects
             }
         }
         [Description("The color used for multiple-texture blending.")]
-        public Color TextureFactor
+        public System.Drawing.Color TextureFactor
         {
             get { return texturefactor; }
             set
@@ -499,7 +499,7 @@ namespace FXED.Classes.Objects
             }
         }
         [Description("The ambient light color.")]
-        public Color Ambient
+        public System.Drawing.Color Ambient
         {
             get { return ambient; }
             set
@@ -964,7 +964,7 @@ namespace FXED.Classes.Objects
             }
         }
         [Description("The color used for a constant blend-factor during alpha blending.")]
-        public Color BlendFactor
+        public System.Drawing.Color BlendFactor
         {
             get { return blendfactor; }
             set
@@ -1065,7 +1065,7 @@ namespace FXED.Classes.Objects
                         // colour name. For example, opaque white gives 0xFFFFFFFF and opaque black
                         // gives 0xFF000000. ToString("X") adds no leading zeros, so a fully
                         // transparent colour prints with fewer than eight digits.
-                        strDefault += prop.Name.ToUpper() + " = 0x" + ((Color)prop.GetValue(this, null)).ToArgb().ToString("X") + ";\r\n";
+                        strDefault += prop.Name.ToUpper() + " = 0x" + ((System.Drawing.Color)prop.GetValue(this, null)).ToArgb().ToString("X") + ";\r\n";
                     }
                     else if (prop.Name == "StencilMask" || prop.Name == "StencilWriteMask" || prop.Name == "MultiSampleMask" || prop.Name == "ColorWriteEnable" || prop.Name == "ColorWriteEnable1" || prop.Name == "ColorWriteEnable2" || prop.Name == "ColorWriteEnable3")
                     {

@@ -73,7 +73,7 @@ namespace FXED.Classes.Objects
 				// An out-of-range value is clamped rather than rejected, e.g. 150 with Max 100 is
 				// stored as 100.
 				this.value = Functions.Clamp(value, min, max);
-				Variables.preview.SetSkill(skill_number, value);
+				Variables.preview.SetSkill(skill_number, this.value);
 				Variables.skills.SkillsGrid.Refresh();
 				Functions.ProjectChanged();
 			}

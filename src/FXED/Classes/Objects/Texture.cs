@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FXED.Classes.Forms;
 using FXED.Classes.Helper;
 
 namespace FXED.Classes.Objects 

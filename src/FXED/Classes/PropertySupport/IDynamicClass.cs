@@ -1,5 +1,4 @@
 using System.Windows.Forms.Design;
-using FXED.Classes.Editors;
 using System.Drawing.Design;
 using System.ComponentModel.Design;
 

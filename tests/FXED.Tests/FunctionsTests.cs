@@ -1,0 +1,128 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using FXED.Classes;
+using FXED.Classes.Objects;
+using FXED.Forms;
+using Xunit;
+
+namespace FXED.Tests
+{
+    /// <summary>
+    /// The rules of the Functions helper: names, literals and their defaults, shader models, the
+    /// attributes the property grid reads, and the project title.
+    /// </summary>
+    [Collection("Editor state")]
+    public class FunctionsTests
+    {
+        [Fact]
+        public void NamesMustBeFreeIdentifiersTheLanguageAndEngineDoNotUse()
+        {
+            Variables.shader_type = "entity";
+            Variables.my_effect = new Effect();
+            Variables.my_effect.CreateDefaultEffect("entity");
+
+            Assert.True(Functions.CheckNameIsUnique("Glow", "component"));
+            Assert.False(Functions.CheckNameIsUnique("AmbientPass", "component"));
+            Assert.False(Functions.CheckNameIsUnique("float4", "component"));
+            Assert.False(Functions.CheckNameIsUnique("saturate", "parameter"));
+            Assert.False(Functions.CheckNameIsUnique("vecTime", "struct"));
+            Assert.False(Functions.CheckNameIsUnique("2nd pass", "component"));
+            Assert.False(Functions.CheckNameIsUnique(null, "component"));
+            // members are only checked against their own struct, by the caller
+            Assert.True(Functions.CheckNameIsUnique("AmbientPass", "struct member"));
+            // the effect generator names its own techniques so
+            Assert.False(Functions.CheckNameIsAppropriate("fallback", "technique"));
+        }
+
+        [Theory]
+        [InlineData("bool", "true", true)]
+        [InlineData("bool", "1", false)]
+        [InlineData("int", "-3", true)]
+        [InlineData("int", "1.5", false)]
+        [InlineData("float", "1.5e3", true)]
+        [InlineData("float", "1.5f", false)]
+        [InlineData("half4x4", ".5", true)]
+        [InlineData("MyStruct", "0", false)]
+        public void CastsAcceptTheLiteralsOfTheScalarType(string type, string value, bool valid)
+        {
+            Assert.Equal(valid, Functions.CheckCastIsValid(type, value));
+        }
+
+        [Fact]
+        public void ChangedTypeResetsTheValuesItCannotHold()
+        {
+            Assert.Equal(new[] { "false", "0", "0.0", "0.0", "0.00" }, Enum.GetNames(typeof(BasicDataTypes)).Select(Functions.GetDefaultValue));
+
+            Variables.my_effect = new Effect();
+            Vector vec = new Vector("Vector1", false);
+            vec.X = "2";
+            vec.DataType = BasicDataTypes.@int;
+
+            Assert.Equal("2", vec.X);
+            Assert.Equal("0", vec.Y);
+        }
+
+        [Fact]
+        public void ShaderModelsBecomeCompileTargets()
+        {
+            Assert.Equal("vs_2_0", Functions.GetShaderModel("Vertex", "2.0"));
+            Assert.Equal("ps_2_a", Functions.GetShaderModel("Pixel", "2.a"));
+        }
+
+        [Fact]
+        public void ClampKeepsValuesInTheirRange()
+        {
+            Assert.Equal(1, Functions.Clamp(-2, 1, int.MaxValue));
+            Assert.Equal(1f, Functions.Clamp(1.5f, 0f, 1f));
+            Assert.Equal(0.5f, Functions.Clamp(0.5f, 0f, 1f));
+        }
+
+        [Fact]
+        public void GridAttributesChangeForTheWholeType()
+        {
+            // a two-element item shows X and Y only, for every item
+            new ArrayItem("float", "Vector", "2");
+            Assert.Equal(new[] { "X", "Y" }, TypeDescriptor.GetProperties(new ArrayItem("float", "Vector", "0"), new Attribute[] { BrowsableAttribute.Yes }).Cast<PropertyDescriptor>().Select(p => p.Name));
+
+            SkillsSet skills = new SkillsSet();
+            PropertyDescriptor skill1 = TypeDescriptor.GetProperties(skills)["Skill1"];
+            string description = skill1.Description;
+            Functions.SetDisplayName(skills, "Skill1", "Speed");
+            Functions.SetDescription(skills, "Skill1", "How fast it turns.");
+            try
+            {
+                Assert.Equal("Speed", TypeDescriptor.GetProperties(new SkillsSet())["Skill1"].DisplayName);
+                Assert.Equal("How fast it turns.", TypeDescriptor.GetProperties(new SkillsSet())["Skill1"].Description);
+            }
+            finally
+            {
+                Functions.SetDisplayName(skills, "Skill1", "Skill1");
+                Functions.SetDescription(skills, "Skill1", description);
+            }
+        }
+
+        [Fact]
+        public void TitleShowsTheNameAndWhetherTheProjectChanged()
+        {
+            frm_main main = new frm_main();
+            try
+            {
+                Variables.current_name = "Glow.lcfx";
+                Functions.UpdateCurrentName();
+                Assert.Equal("Effect Editor - Glow.lcfx", main.Text);
+
+                Functions.ProjectChanged();
+                Assert.True(Variables.project_changed);
+                Assert.Equal("Effect Editor - Glow.lcfx*", main.Text);
+            }
+            finally
+            {
+                Variables.main_form = null;
+                Variables.current_name = "New Effect.lcfx";
+                Variables.project_changed = false;
+                main.Dispose();
+            }
+        }
+    }
+}

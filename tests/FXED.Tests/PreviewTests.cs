@@ -1,0 +1,180 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.Threading;
+using AcknexWrapper;
+using FXED.Classes;
+using FXED.Classes.Objects;
+using FXED.Forms;
+using Xunit;
+
+namespace FXED.Tests
+{
+    /// <summary>
+    /// The preview, skins and skills windows on the engine stand-in. The engine and its scheduler
+    /// are process-wide, like the editor's state, so these tests run one at a time with the other
+    /// editor tests.
+    /// </summary>
+    [Collection("Editor state")]
+    public class PreviewTests
+    {
+        /// <summary>
+        /// Opens the preview on a new entity effect and waits until the engine thread has set up
+        /// the scene.
+        /// </summary>
+        static frm_preview OpenPreview()
+        {
+            Variables.shader_type = "entity";
+            Variables.my_effect = new Effect();
+            Variables.my_effect.CreateDefaultEffect("entity");
+            Variables.skills = new frm_skills();
+            Variables.preview = new frm_preview();
+            Variables.preview.Show();
+            frm_preview preview = Variables.preview;
+            WaitFor(() => preview.Entity != null && preview.Entity.material != null && preview.Entity.material.effect != null);
+            return preview;
+        }
+
+        static void WaitFor(Func<bool> condition)
+        {
+            Assert.True(SpinWait.SpinUntil(condition, 5000));
+        }
+
+        // a skill holds the float bits of its value (floatv)
+        static float FloatOf(Var skill)
+        {
+            return BitConverter.ToSingle(BitConverter.GetBytes(skill.getRealInt()), 0);
+        }
+
+        [Fact]
+        public void PreviewShowsTheDefaultEffectOnTheModel()
+        {
+            frm_preview preview = OpenPreview();
+            try
+            {
+                Assert.Equal(@"Data\sphere.mdl", preview.Entity.type);
+                Assert.Equal(-100, EngVar.camera.x.IntValue);
+                Assert.Equal(30, EngVar.sun_angle.tilt.IntValue);
+                Assert.Equal(Variables.my_effect.GenerateEffect(), preview.Entity.material.effect);
+            }
+            finally
+            {
+                preview.Close();
+            }
+        }
+
+        [Fact]
+        public void CompileLoadsTheChangedEffectIntoTheMaterial()
+        {
+            frm_preview preview = OpenPreview();
+            try
+            {
+                Variables.my_effect.Passes[0].PixelShader.Code = "outColor = float4(0,0,1,1);";
+                Scheduler.AddEventVoidThreadSafe(new EventVoid(Variables.preview.ApplyShader));
+
+                WaitFor(() => preview.Entity.material.effect.Contains("outColor = float4(0,0,1,1);"));
+                Assert.Equal(Variables.my_effect.GenerateEffect(), preview.Entity.material.effect);
+            }
+            finally
+            {
+                preview.Close();
+            }
+        }
+
+        [Fact]
+        public void MaterialColourAndSkillsReachTheMaterialAndTheModel()
+        {
+            frm_preview preview = OpenPreview();
+            try
+            {
+                Variables.my_effect.DiffuseColor = System.Drawing.Color.FromArgb(10, 20, 30);
+                Variables.my_effect.Skills.Skill2.Value = 0.5f;
+                // above Max (100): the clamped value reaches the model
+                Variables.my_effect.Skills.Skill41.Value = 150;
+
+                MATERIAL material = preview.Entity.material;
+                WaitFor(() => FloatOf(preview.Entity.skill41) == 100);
+                Assert.Equal(10, material.diffuse_blueGreenRed.red.IntValue);
+                Assert.Equal(20, material.diffuse_blueGreenRed.green.IntValue);
+                Assert.Equal(30, material.diffuse_blueGreenRed.blue.IntValue);
+                Assert.Equal(0.5f, FloatOf(material.skill2));
+            }
+            finally
+            {
+                preview.Close();
+            }
+        }
+
+        [Fact]
+        public void SkinLoadedFromATargaFileReachesTheMaterial()
+        {
+            // 1x2 pixels, 32 bits, stored bottom row first: blue below, red on top
+            string file = Path.Combine(Path.GetTempPath(), "fxed_test_skin.tga");
+            File.WriteAllBytes(file, new byte[] { 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 2, 0, 32, 8,
+                255, 0, 0, 255,   0, 0, 255, 255 });
+            frm_preview preview = OpenPreview();
+            frm_skins skins = new frm_skins();
+            try
+            {
+                skins.LoadSkin(0, file);
+
+                Assert.Equal("tga", Variables.my_effect.MtlSkin1Format);
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), Variables.my_effect.MtlSkin1.GetPixel(0, 0).ToArgb());
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), Variables.my_effect.MtlSkin1.GetPixel(0, 1).ToArgb());
+                WaitFor(() => preview.Entity.material.skin1 != null);
+            }
+            finally
+            {
+                skins.Dispose();
+                preview.Close();
+            }
+        }
+
+        [Fact]
+        public void SkillCaptionsFollowTheProjectLoaded()
+        {
+            string named = Path.Combine(Path.GetTempPath(), "fxed_test_named.lcfx");
+            string plain = Path.Combine(Path.GetTempPath(), "fxed_test_plain.lcfx");
+            Variables.my_effect = new Effect();
+            Variables.skills = new frm_skills();
+            Variables.my_effect.Skills.Skill3.Caption = "Speed";
+            Variables.my_effect.Skills.Skill3.Description = "How fast it spins.";
+            Save(named, Variables.my_effect);
+            Save(plain, new Effect());
+
+            frm_main main = new frm_main();
+            try
+            {
+                Variables.project_changed = false;
+                main.LoadShader(plain);
+                PropertyDescriptor skill3 = TypeDescriptor.GetProperties(Variables.my_effect.Skills)["Skill3"];
+                Assert.Equal("Skill3", skill3.DisplayName);
+                Assert.Equal("A general purpose variable.\r\nvecSkill1.z in shaders.", skill3.Description);
+
+                Variables.project_changed = false;
+                main.LoadShader(named);
+                skill3 = TypeDescriptor.GetProperties(Variables.my_effect.Skills)["Skill3"];
+                Assert.Equal("Speed", skill3.DisplayName);
+                Assert.Equal("How fast it spins.", skill3.Description);
+            }
+            finally
+            {
+                main.ResetObjects();
+                main.Dispose();
+                Variables.main_form = null;
+            }
+        }
+
+        // the project file as frm_main writes it
+        static void Save(string file, Effect effect)
+        {
+            using (FileStream stream = new FileStream(file, FileMode.Create))
+            {
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(stream, "entity");
+                formatter.Serialize(stream, effect);
+            }
+        }
+    }
+}
