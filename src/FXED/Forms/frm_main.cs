@@ -2275,6 +2275,7 @@ namespace FXED.Forms
 
             // loading is finished
             Variables.project_changed = false;
+            Functions.UpdateCurrentName();
         }
 
         // display properties of the selected component,
