@@ -19,22 +19,19 @@ namespace AcknexWrapper
         }
 
         /// <summary>
-        /// Allows you to cast a angle to a pointer (nint)
+        /// Allows you to cast a angle to a pointer (IntPtr)
         /// </summary>
         /// <param name="d">The angle to convert.</param>
         /// <returns>The pointer to the native vector.</returns>
         public static explicit operator IntPtr(Angle d)
         {
-            // Native memory is allocated and filled only on the first cast. Later casts return the
-            // same pointer and do not copy x, y and z again.
+            // Native memory is allocated on the first cast; every cast copies x, y and z into it.
             if (d.getPointer() == IntPtr.Zero)
-            {
                 d.setPointer(Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeVector))));
-                d.HiddenVector.x = (NativeVar)d.x;
-                d.HiddenVector.y = (NativeVar)d.y;
-                d.HiddenVector.z = (NativeVar)d.z;
-                Marshal.StructureToPtr(d.HiddenVector, d.getPointer(), false);
-            }
+            d.HiddenVector.x = (NativeVar)d.x;
+            d.HiddenVector.y = (NativeVar)d.y;
+            d.HiddenVector.z = (NativeVar)d.z;
+            Marshal.StructureToPtr(d.HiddenVector, d.getPointer(), false);
 
             return d.getPointer();
         }

@@ -17,18 +17,16 @@ namespace AcknexWrapper
 
         public static explicit operator IntPtr(Color d)
         {
-            // Memory is allocated and filled only on the first conversion. Later conversions
-            // return the same block without copying the current x, y and z again.
+            // Memory is allocated on the first conversion; every conversion copies the current x,
+            // y and z into it.
             if (d.getPointer() == IntPtr.Zero)
-            {
                 d.setPointer(Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeVector))));
-                d.HiddenVector.x = (NativeVar)d.x;
-                d.HiddenVector.y = (NativeVar)d.y;
-                d.HiddenVector.z = (NativeVar)d.z;
-                // false because the new block holds no earlier structure whose contents would need
-                // releasing.
-                Marshal.StructureToPtr(d.HiddenVector, d.getPointer(), false);
-            }
+            d.HiddenVector.x = (NativeVar)d.x;
+            d.HiddenVector.y = (NativeVar)d.y;
+            d.HiddenVector.z = (NativeVar)d.z;
+            // false because a NativeVector holds no references whose contents would need
+            // releasing.
+            Marshal.StructureToPtr(d.HiddenVector, d.getPointer(), false);
             return d.getPointer();
         }
 

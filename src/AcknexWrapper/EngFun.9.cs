@@ -661,16 +661,14 @@ namespace AcknexWrapper {
 		public static unsafe Var path_setnode(ENTITY entity, Var node, Vector pos, Var[] skills) {
 			// The native side takes exactly six skill values, so a non-null skills array must hold
 			// at least six entries or indexing throws.
-			NativeVar[] skills_values = new NativeVar[6];
-			NativeVar* skills_native = (NativeVar*)Marshal.AllocHGlobal(Marshal.SizeOf(skills_values));
+			NativeVar* skills_native = stackalloc NativeVar[6];
 			if( skills != null) {
-				skills_values[0] = (NativeVar)skills[0];
-				skills_values[1] = (NativeVar)skills[1];
-				skills_values[2] = (NativeVar)skills[2];
-				skills_values[3] = (NativeVar)skills[3];
-				skills_values[4] = (NativeVar)skills[4];
-				skills_values[5] = (NativeVar)skills[5];
-				Marshal.StructureToPtr(skills_values,(IntPtr)skills_native,false);
+				skills_native[0] = (NativeVar)skills[0];
+				skills_native[1] = (NativeVar)skills[1];
+				skills_native[2] = (NativeVar)skills[2];
+				skills_native[3] = (NativeVar)skills[3];
+				skills_native[4] = (NativeVar)skills[4];
+				skills_native[5] = (NativeVar)skills[5];
 			}
 			// A null position becomes a null pointer. Otherwise pos_value is a local whose address
 			// is valid only for the duration of this method, which covers the native call.
@@ -687,21 +685,18 @@ namespace AcknexWrapper {
 		/// </summary>
 		public static unsafe Var path_getnode(ENTITY entity, Var node, ref Vector pos, ref Var[] skills) {
 			// Six slots are allocated for the native side to fill with the neighbor skills.
-			NativeVar[] skills_values = new NativeVar[6];
-			NativeVar* skills_native = (NativeVar*)Marshal.AllocHGlobal(Marshal.SizeOf(skills_values));
-			Marshal.StructureToPtr(skills_values,(IntPtr)skills_native,false);
+			NativeVar* skills_native = stackalloc NativeVar[6];
 			NativeVector pos_value = new NativeVector();
 			Var result = (Var)NativeEngFun.path_getnode((NativeENTITY*)(void*)(IntPtr)entity, (NativeVar)node, &pos_value, skills_native);
 			// The skills array is filled in place only when non-null, and must then have at least
 			// six entries; a null array skips the copy.
 			if( skills != null) {
-				skills_values = (NativeVar[])Marshal.PtrToStructure((IntPtr)skills_native,typeof(NativeVar[]));
-				skills[0] = (Var)skills_values[0];
-				skills[1] = (Var)skills_values[1];
-				skills[2] = (Var)skills_values[2];
-				skills[3] = (Var)skills_values[3];
-				skills[4] = (Var)skills_values[4];
-				skills[5] = (Var)skills_values[5];
+				skills[0] = (Var)skills_native[0];
+				skills[1] = (Var)skills_native[1];
+				skills[2] = (Var)skills_native[2];
+				skills[3] = (Var)skills_native[3];
+				skills[4] = (Var)skills_native[4];
+				skills[5] = (Var)skills_native[5];
 			}
 			// The position is written into the caller's existing Vector; a null pos simply
 			// receives nothing.

@@ -411,9 +411,7 @@ namespace AcknexWrapper
             }
             else
             {
-                new Exception("The yield return value has to be of type Var, int, float or PROC_MODE");
-                // Any other type gives a wait of 0, so the task steps again on the next frame.
-                return 0;
+                throw new Exception("The yield return value has to be of type Var, int, float or PROC_MODE");
             }
         }
 

@@ -28,8 +28,7 @@ namespace AcknexWrapper
                 return true;
         }
         /// <summary>
-        /// Replaces the native buffer. A later IntPtr conversion returns this pointer as is and
-        /// does not copy x, y or z into it.
+        /// Replaces the native buffer. A later IntPtr conversion copies x, y and z into it.
         /// </summary>
         public void setPointer(IntPtr VecPtr)
         {
@@ -62,23 +61,19 @@ namespace AcknexWrapper
 
 
         /// <summary>
-        /// Allocates and fills the native buffer only on the first conversion. Later conversions
-        /// return the same pointer without refreshing it, so changes to x, y or z after that point
-        /// do not reach native memory. A null vector throws here because the code dereferences it
+        /// Allocates the native buffer on the first conversion and copies the current x, y and z
+        /// into it on every conversion. A null vector throws here because the code dereferences it
         /// without a check.
         /// </summary>
         public static explicit operator IntPtr(Vector d)
         {
             if (d.VectorIntPtr == IntPtr.Zero)
-            {
                 d.VectorIntPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeVector)));
-                d.HiddenVector.x = (NativeVar)d.X;
-                d.HiddenVector.y = (NativeVar)d.Y;
-                d.HiddenVector.z = (NativeVar)d.Z;
-                // false because the newly allocated block holds no earlier structure whose
-                // contents need releasing.
-                Marshal.StructureToPtr(d.HiddenVector, d.VectorIntPtr, false);
-            }
+            d.HiddenVector.x = (NativeVar)d.X;
+            d.HiddenVector.y = (NativeVar)d.Y;
+            d.HiddenVector.z = (NativeVar)d.Z;
+            // false because a NativeVector holds no references whose contents need releasing.
+            Marshal.StructureToPtr(d.HiddenVector, d.VectorIntPtr, false);
             return d.VectorIntPtr;
         }
 

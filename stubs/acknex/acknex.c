@@ -138,3 +138,50 @@ var *vec_set(var *a, var *b)
     memcpy(a, b, 3 * sizeof(var));
     return a;
 }
+
+/* Path nodes as path_setnode was given them, each with its path entity and number. */
+struct node {
+    struct node *next;
+    void *path;
+    var number, pos[3], skills[6];
+};
+static struct node *nodes = NULL;
+
+static struct node *find_node(void *path, var number)
+{
+    struct node *n = nodes;
+    while (n && (n->path != path || n->number != number))
+        n = n->next;
+    return n;
+}
+
+/* Keeps the node's position and six skills (either may be NULL); answers the node's number. */
+var path_setnode(void *path, var node, var *pos, var *skills)
+{
+    struct node *n = find_node(path, node);
+    if (!n) {
+        n = calloc(1, sizeof *n);
+        n->next = nodes;
+        nodes = n;
+        n->path = path;
+        n->number = node;
+    }
+    if (pos)
+        memcpy(n->pos, pos, sizeof n->pos);
+    if (skills)
+        memcpy(n->skills, skills, sizeof n->skills);
+    return node;
+}
+
+/* Gives back the node's position and six skills; answers its number, or 0 for a node never set. */
+var path_getnode(void *path, var node, var *pos, var *skills)
+{
+    struct node *n = find_node(path, node);
+    if (!n)
+        return 0;
+    if (pos)
+        memcpy(pos, n->pos, sizeof n->pos);
+    if (skills)
+        memcpy(skills, n->skills, sizeof n->skills);
+    return node;
+}

@@ -3,7 +3,7 @@
  * compiled together into libacknex.so by src/AcknexWrapper's build.
  *
  * acknex.c exports: engine_open, engine_frame, engine_close, ent_create, mtl_create, effect_load,
- * ptr_remove, vec_set. Other files must not define these again.
+ * ptr_remove, vec_set, path_setnode, path_getnode. Other files must not define these again.
  */
 #ifndef ACKNEX_H
 #define ACKNEX_H
