@@ -109,10 +109,10 @@ namespace FXED.Tests
         [Fact]
         public void SkinLoadedFromATargaFileReachesTheMaterial()
         {
-            // 1x2 pixels, 32 bits, stored bottom row first: blue below, red on top
+            // 2x2 pixels, 24 bits, stored bottom row first: blue, lime below, red, white on top
             string file = Path.Combine(Path.GetTempPath(), "fxed_test_skin.tga");
-            File.WriteAllBytes(file, new byte[] { 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 2, 0, 32, 8,
-                255, 0, 0, 255,   0, 0, 255, 255 });
+            File.WriteAllBytes(file, new byte[] { 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, 0, 2, 0, 2, 0, 24, 0,
+                255, 0, 0,   0, 255, 0,   0, 0, 255,   255, 255, 255 });
             frm_preview preview = OpenPreview();
             frm_skins skins = new frm_skins();
             try
@@ -121,7 +121,9 @@ namespace FXED.Tests
 
                 Assert.Equal("tga", Variables.my_effect.MtlSkin1Format);
                 Assert.Equal(System.Drawing.Color.Red.ToArgb(), Variables.my_effect.MtlSkin1.GetPixel(0, 0).ToArgb());
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), Variables.my_effect.MtlSkin1.GetPixel(1, 0).ToArgb());
                 Assert.Equal(System.Drawing.Color.Blue.ToArgb(), Variables.my_effect.MtlSkin1.GetPixel(0, 1).ToArgb());
+                Assert.Equal(System.Drawing.Color.Lime.ToArgb(), Variables.my_effect.MtlSkin1.GetPixel(1, 1).ToArgb());
                 WaitFor(() => preview.Entity.material.skin1 != null);
             }
             finally
