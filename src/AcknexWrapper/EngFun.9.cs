@@ -168,14 +168,14 @@ namespace AcknexWrapper {
 		
 		#region EngFun exports
 		
-		/// <summary>
-		/// Every typed overload casts to its native address and forwards to the IntPtr overload, so
-		/// all object kinds share one removal path.
-		/// </summary>
 		public static unsafe Var ptr_remove(IntPtr param0) {
 			return NativeEngFun.ptr_remove((void*)param0);
 		}
 		
+		/// <summary>
+		/// Every typed overload casts to its native address and forwards to the IntPtr overload, so
+		/// all object kinds share one removal path.
+		/// </summary>
 		public static Var ptr_remove(ENTITY param0) {
 			return ptr_remove((IntPtr)param0); 
 		}

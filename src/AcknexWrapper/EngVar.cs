@@ -457,127 +457,6 @@ namespace AcknexWrapper
         private static Var record_mode_ = null;
         private static Var time_step_ = null;
         private static VIEW camera_ = null;
-
-        /// <summary>
-        /// The last frame's duration in ticks (16 ticks a second), read in place from the
-        /// engine's own slot.
-        /// </summary>
-        public static Var time_step
-        {
-            get
-            {
-                unsafe
-                {
-                    if (time_step_ == null)
-                        time_step_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->time_step);
-                    return time_step_;
-                }
-            }
-        }
-
-        /// <summary>
-        /// The engine's default view.
-        /// </summary>
-        public static VIEW camera
-        {
-            get
-            {
-                unsafe
-                {
-                    if (camera_ == null)
-                        camera_ = (VIEW)(IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->camera;
-                    return camera_;
-                }
-            }
-        }
-
-        /// <summary>
-        /// The sun's brightness, colour and direction and the video quality settings, read and
-        /// written in place in the engine's own slots (set them with getValueFrom).
-        /// </summary>
-        public static Var sun_light
-        {
-            get
-            {
-                unsafe
-                {
-                    if (sun_light_ == null)
-                        sun_light_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->sun_light);
-                    return sun_light_;
-                }
-            }
-        }
-
-        public static Color sun_color
-        {
-            get
-            {
-                unsafe
-                {
-                    if (sun_color_ == null)
-                    {
-                        Native.NativeVector* v = ((Native.NativeENGINE_VARS*)EngineVarPtr)->sun_color;
-                        sun_color_ = new Color(new Var((IntPtr)(&v->x)), new Var((IntPtr)(&v->y)), new Var((IntPtr)(&v->z)));
-                    }
-                    return sun_color_;
-                }
-            }
-        }
-
-        public static Angle sun_angle
-        {
-            get
-            {
-                unsafe
-                {
-                    if (sun_angle_ == null)
-                    {
-                        Native.NativeVector* v = ((Native.NativeENGINE_VARS*)EngineVarPtr)->sun_angle;
-                        sun_angle_ = new Angle(new Var((IntPtr)(&v->x)), new Var((IntPtr)(&v->y)), new Var((IntPtr)(&v->z)));
-                    }
-                    return sun_angle_;
-                }
-            }
-        }
-
-        public static Var d3d_antialias
-        {
-            get
-            {
-                unsafe
-                {
-                    if (d3d_antialias_ == null)
-                        d3d_antialias_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->d3d_antialias);
-                    return d3d_antialias_;
-                }
-            }
-        }
-
-        public static Var d3d_lightres
-        {
-            get
-            {
-                unsafe
-                {
-                    if (d3d_lightres_ == null)
-                        d3d_lightres_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->d3d_lightres);
-                    return d3d_lightres_;
-                }
-            }
-        }
-
-        public static Var d3d_anisotropy
-        {
-            get
-            {
-                unsafe
-                {
-                    if (d3d_anisotropy_ == null)
-                        d3d_anisotropy_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->d3d_anisotropy);
-                    return d3d_anisotropy_;
-                }
-            }
-        }
         private static Var time_factor_ = null;
         private static Var time_smooth_ = null;
         private static Var time_frame_ = null;
@@ -1180,6 +1059,130 @@ namespace AcknexWrapper
         private static Scheduler.EventVoidReference on_maximizeKeepReference = null;
         private static Scheduler.EventVoidReference on_minimizeKeepReference = null;
         private static Scheduler.EventVoidReference on_resizeKeepReference = null;
+
+        //==============================
+        //Engine variable properties
+
+        /// <summary>
+        /// The last frame's duration in ticks (16 ticks a second), read in place from the
+        /// engine's own slot.
+        /// </summary>
+        public static Var time_step
+        {
+            get
+            {
+                unsafe
+                {
+                    if (time_step_ == null)
+                        time_step_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->time_step);
+                    return time_step_;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The engine's default view.
+        /// </summary>
+        public static VIEW camera
+        {
+            get
+            {
+                unsafe
+                {
+                    if (camera_ == null)
+                        camera_ = (VIEW)(IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->camera;
+                    return camera_;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The sun's brightness, colour and direction and the video quality settings, read and
+        /// written in place in the engine's own slots (set them with getValueFrom).
+        /// </summary>
+        public static Var sun_light
+        {
+            get
+            {
+                unsafe
+                {
+                    if (sun_light_ == null)
+                        sun_light_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->sun_light);
+                    return sun_light_;
+                }
+            }
+        }
+
+        public static Color sun_color
+        {
+            get
+            {
+                unsafe
+                {
+                    if (sun_color_ == null)
+                    {
+                        Native.NativeVector* v = ((Native.NativeENGINE_VARS*)EngineVarPtr)->sun_color;
+                        sun_color_ = new Color(new Var((IntPtr)(&v->x)), new Var((IntPtr)(&v->y)), new Var((IntPtr)(&v->z)));
+                    }
+                    return sun_color_;
+                }
+            }
+        }
+
+        public static Angle sun_angle
+        {
+            get
+            {
+                unsafe
+                {
+                    if (sun_angle_ == null)
+                    {
+                        Native.NativeVector* v = ((Native.NativeENGINE_VARS*)EngineVarPtr)->sun_angle;
+                        sun_angle_ = new Angle(new Var((IntPtr)(&v->x)), new Var((IntPtr)(&v->y)), new Var((IntPtr)(&v->z)));
+                    }
+                    return sun_angle_;
+                }
+            }
+        }
+
+        public static Var d3d_antialias
+        {
+            get
+            {
+                unsafe
+                {
+                    if (d3d_antialias_ == null)
+                        d3d_antialias_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->d3d_antialias);
+                    return d3d_antialias_;
+                }
+            }
+        }
+
+        public static Var d3d_lightres
+        {
+            get
+            {
+                unsafe
+                {
+                    if (d3d_lightres_ == null)
+                        d3d_lightres_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->d3d_lightres);
+                    return d3d_lightres_;
+                }
+            }
+        }
+
+        public static Var d3d_anisotropy
+        {
+            get
+            {
+                unsafe
+                {
+                    if (d3d_anisotropy_ == null)
+                        d3d_anisotropy_ = new Var((IntPtr)((Native.NativeENGINE_VARS*)EngineVarPtr)->d3d_anisotropy);
+                    return d3d_anisotropy_;
+                }
+            }
+        }
 
         //==============================
         //Scheduler events listing 

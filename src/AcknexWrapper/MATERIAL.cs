@@ -310,35 +310,133 @@ namespace AcknexWrapper
         /// The four colours are copied in and out as a whole, blue, green, red as the struct keeps
         /// them; reading gives a fresh Color, not a live view of the slots.
         /// </summary>
-        public unsafe Color ambient_blueGreenRed
+        public Color ambient_blueGreenRed
         {
-            get { return new Color((*MATERIALPointer).ambient_blue, (*MATERIALPointer).ambient_green, (*MATERIALPointer).ambient_red); }
-            set { (*MATERIALPointer).ambient_blue = value.blue; (*MATERIALPointer).ambient_green = value.green; (*MATERIALPointer).ambient_red = value.red; }
+            get
+            {
+                unsafe { return new Color((*MATERIALPointer).ambient_blue, (*MATERIALPointer).ambient_green, (*MATERIALPointer).ambient_red); }
+            }
+            set
+            {
+                unsafe
+                {
+                    (*MATERIALPointer).ambient_blue = value.blue;
+                    (*MATERIALPointer).ambient_green = value.green;
+                    (*MATERIALPointer).ambient_red = value.red;
+                }
+            }
         }
 
-        public unsafe Color diffuse_blueGreenRed
+        public Color diffuse_blueGreenRed
         {
-            get { return new Color((*MATERIALPointer).diffuse_blue, (*MATERIALPointer).diffuse_green, (*MATERIALPointer).diffuse_red); }
-            set { (*MATERIALPointer).diffuse_blue = value.blue; (*MATERIALPointer).diffuse_green = value.green; (*MATERIALPointer).diffuse_red = value.red; }
+            get
+            {
+                unsafe { return new Color((*MATERIALPointer).diffuse_blue, (*MATERIALPointer).diffuse_green, (*MATERIALPointer).diffuse_red); }
+            }
+            set
+            {
+                unsafe
+                {
+                    (*MATERIALPointer).diffuse_blue = value.blue;
+                    (*MATERIALPointer).diffuse_green = value.green;
+                    (*MATERIALPointer).diffuse_red = value.red;
+                }
+            }
         }
 
-        public unsafe Color specular_blueGreenRed
+        public Color specular_blueGreenRed
         {
-            get { return new Color((*MATERIALPointer).specular_blue, (*MATERIALPointer).specular_green, (*MATERIALPointer).specular_red); }
-            set { (*MATERIALPointer).specular_blue = value.blue; (*MATERIALPointer).specular_green = value.green; (*MATERIALPointer).specular_red = value.red; }
+            get
+            {
+                unsafe { return new Color((*MATERIALPointer).specular_blue, (*MATERIALPointer).specular_green, (*MATERIALPointer).specular_red); }
+            }
+            set
+            {
+                unsafe
+                {
+                    (*MATERIALPointer).specular_blue = value.blue;
+                    (*MATERIALPointer).specular_green = value.green;
+                    (*MATERIALPointer).specular_red = value.red;
+                }
+            }
         }
 
-        public unsafe Color emissive_blueGreenRed
+        public Color emissive_blueGreenRed
         {
-            get { return new Color((*MATERIALPointer).emissive_blue, (*MATERIALPointer).emissive_green, (*MATERIALPointer).emissive_red); }
-            set { (*MATERIALPointer).emissive_blue = value.blue; (*MATERIALPointer).emissive_green = value.green; (*MATERIALPointer).emissive_red = value.red; }
+            get
+            {
+                unsafe { return new Color((*MATERIALPointer).emissive_blue, (*MATERIALPointer).emissive_green, (*MATERIALPointer).emissive_red); }
+            }
+            set
+            {
+                unsafe
+                {
+                    (*MATERIALPointer).emissive_blue = value.blue;
+                    (*MATERIALPointer).emissive_green = value.green;
+                    (*MATERIALPointer).emissive_red = value.red;
+                }
+            }
         }
 
-        public unsafe Var power { get { return (*MATERIALPointer).power; } set { (*MATERIALPointer).power = value; } }
-        public unsafe Var alpha { get { return (*MATERIALPointer).alpha; } set { (*MATERIALPointer).alpha = value; } }
-        public unsafe Var albedo { get { return (*MATERIALPointer).albedo; } set { (*MATERIALPointer).albedo = value; } }
-        public unsafe Var cycle { get { return (*MATERIALPointer).cycle; } set { (*MATERIALPointer).cycle = value; } }
-        public unsafe Var lod { get { return (*MATERIALPointer).lod; } set { (*MATERIALPointer).lod = value; } }
+        public Var power
+        {
+            get
+            {
+                unsafe { return (*MATERIALPointer).power; }
+            }
+            set
+            {
+                unsafe { (*MATERIALPointer).power = value; }
+            }
+        }
+
+        public Var alpha
+        {
+            get
+            {
+                unsafe { return (*MATERIALPointer).alpha; }
+            }
+            set
+            {
+                unsafe { (*MATERIALPointer).alpha = value; }
+            }
+        }
+
+        public Var albedo
+        {
+            get
+            {
+                unsafe { return (*MATERIALPointer).albedo; }
+            }
+            set
+            {
+                unsafe { (*MATERIALPointer).albedo = value; }
+            }
+        }
+
+        public Var cycle
+        {
+            get
+            {
+                unsafe { return (*MATERIALPointer).cycle; }
+            }
+            set
+            {
+                unsafe { (*MATERIALPointer).cycle = value; }
+            }
+        }
+
+        public Var lod
+        {
+            get
+            {
+                unsafe { return (*MATERIALPointer).lod; }
+            }
+            set
+            {
+                unsafe { (*MATERIALPointer).lod = value; }
+            }
+        }
 
         /// <summary>
         /// skill1 to skill20 map one-to-one onto skill_01 to skill_20. Values pass through the

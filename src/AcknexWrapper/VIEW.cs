@@ -42,13 +42,6 @@ namespace AcknexWrapper
         private Var roll_ = null;
         private Angle panTiltRoll_ = null;
 
-        public unsafe Var x { get { return (*VIEWPointer).x; } set { (*VIEWPointer).x = value; } }
-        public unsafe Var y { get { return (*VIEWPointer).y; } set { (*VIEWPointer).y = value; } }
-        public unsafe Var z { get { return (*VIEWPointer).z; } set { (*VIEWPointer).z = value; } }
-        public unsafe Var pan { get { return (*VIEWPointer).pan; } set { (*VIEWPointer).pan = value; } }
-        public unsafe Var tilt { get { return (*VIEWPointer).tilt; } set { (*VIEWPointer).tilt = value; } }
-        public unsafe Var roll { get { return (*VIEWPointer).roll; } set { (*VIEWPointer).roll = value; } }
-
         private Var alpha_ = null;
         private Var ambient_ = null;
         private Var arc_ = null;
@@ -606,6 +599,78 @@ namespace AcknexWrapper
             set
             {
                 unsafe { (*VIEWPointer).target3 = (NativeBMAP*)(IntPtr)value; }
+            }
+        }
+
+        public Var x
+        {
+            get
+            {
+                unsafe { return (*VIEWPointer).x; }
+            }
+            set
+            {
+                unsafe { (*VIEWPointer).x = value; }
+            }
+        }
+
+        public Var y
+        {
+            get
+            {
+                unsafe { return (*VIEWPointer).y; }
+            }
+            set
+            {
+                unsafe { (*VIEWPointer).y = value; }
+            }
+        }
+
+        public Var z
+        {
+            get
+            {
+                unsafe { return (*VIEWPointer).z; }
+            }
+            set
+            {
+                unsafe { (*VIEWPointer).z = value; }
+            }
+        }
+
+        public Var pan
+        {
+            get
+            {
+                unsafe { return (*VIEWPointer).pan; }
+            }
+            set
+            {
+                unsafe { (*VIEWPointer).pan = value; }
+            }
+        }
+
+        public Var tilt
+        {
+            get
+            {
+                unsafe { return (*VIEWPointer).tilt; }
+            }
+            set
+            {
+                unsafe { (*VIEWPointer).tilt = value; }
+            }
+        }
+
+        public Var roll
+        {
+            get
+            {
+                unsafe { return (*VIEWPointer).roll; }
+            }
+            set
+            {
+                unsafe { (*VIEWPointer).roll = value; }
             }
         }
 
