@@ -2669,9 +2669,6 @@ namespace FXED.Forms
                     case "Pass":
                         string old_name = lstview_components.Items[e.Item].Text;
                         Variables.my_effect.Passes.Find(pass => pass.Name == old_name).Name = e.Label;
-
-                        Functions.UpdateReferences("Pass", old_name, e.Label);
-
                         break;
 
                     case "Variable":
@@ -3205,6 +3202,7 @@ namespace FXED.Forms
                 this.ResetObjects();
                 Variables.my_effect = new Effect();
                 Variables.current_name = "New Effect.lcfx";
+                Variables.current_file = string.Empty;
                 Functions.UpdateCurrentName();
                 Variables.project_changed = false;
 
@@ -3319,8 +3317,6 @@ namespace FXED.Forms
             {
                 LoadFXShader(dlg_open_effect.FileName);
             }
-
-            Variables.project_changed = false;
         }
 
         // save a shader
@@ -3427,6 +3423,8 @@ namespace FXED.Forms
             if (Functions.IsProjectSaved())
             {
                 ResetObjects();
+                // closing the windows marks the project changed; it was saved or given up above
+                Variables.project_changed = false;
                 Application.Exit();
             }
         }
@@ -3434,9 +3432,9 @@ namespace FXED.Forms
         // close the main form
         void frm_main_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (Functions.IsProjectSaved())
-                Application.Exit();
-            else
+            // closing the main form ends the program; Application.Exit here would raise this
+            // event again under Mono, without end
+            if (!Functions.IsProjectSaved())
                 e.Cancel = true;
         }
 
@@ -3448,6 +3446,9 @@ namespace FXED.Forms
             tstrip_save_as.Enabled = value;
             tstrip_export.Enabled = value;
             tstrip_edit.Enabled = value;
+            tstrip_defines.Enabled = value;
+            tstrip_includes.Enabled = value;
+            tstrip_structs.Enabled = value;
             tstrip_components.Enabled = value;
             tstrip_effect.Enabled = value;
         }

@@ -55,7 +55,7 @@ namespace FXED.Forms
 
         private void ShowLibrary(object sender, EventArgs e)
         {
-            if (!Directory.Exists(Application.StartupPath + "\\library"))
+            if (!Directory.Exists(Application.StartupPath + "\\Library"))
             {
                 MessageBox.Show("The directory containing the library files could not be located", "Missing directory", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -499,9 +499,9 @@ namespace FXED.Classes.Objects
                 sb.Append("mtl" + name + ".lod = " + lod + ";\r\n");
             }
 
-            // Skill code goes inside the action body, before its closing brace, and receives the
-            // same stripped name.
-            sb.Append(skills.GenerateCode(name));
+            // Skill code goes inside the action body, before its closing brace; the skills are the
+            // material's.
+            sb.Append(skills.GenerateCode("mtl" + name));
             sb.Append("}\r\n");
 
             return sb.ToString();

@@ -384,6 +384,7 @@ namespace FXED.Classes.Objects
                     // Pass children are renamed by the old name, so this must run before any other
                     // lookup by name.
                     Variables.main_form.RenamePassChildren(old_name, value);
+                    Functions.UpdateReferences("Pass", old_name, value);
                     Functions.ProjectChanged();
                 }
             }
