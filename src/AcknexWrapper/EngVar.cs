@@ -524,6 +524,22 @@ namespace AcknexWrapper
             }
         }
 
+        public static Color sky_color
+        {
+            get
+            {
+                unsafe
+                {
+                    if (sky_color_ == null)
+                    {
+                        Native.NativeVector* v = ((Native.NativeENGINE_VARS*)EngineVarPtr)->sky_color;
+                        sky_color_ = new Color(new Var((IntPtr)(&v->x)), new Var((IntPtr)(&v->y)), new Var((IntPtr)(&v->z)));
+                    }
+                    return sky_color_;
+                }
+            }
+        }
+
         public static Angle sun_angle
         {
             get

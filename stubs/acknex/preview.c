@@ -29,3 +29,22 @@ var floatv(var x)
     memcpy(&bits, &f, sizeof bits);
     return bits;
 }
+
+/* The preview menu's model and sky. */
+#define ENTITY_FLAGS2 588       /* int flags2 */
+
+/* Gives the entity another model file name, keeping the rest of it; answers 1 (success). */
+var ent_morph(void *entity, char *filename)
+{
+    *(char **)((char *)entity + ENTITY_TYPE) = obj_keep_text(entity, filename);
+    return 1 << 10;
+}
+
+/* A zeroed layer entity that keeps the file name and the flags (a var) in flags2. */
+void *ent_createlayer(char *filename, var flags, var layer)
+{
+    char *e = obj_create(ENTITY_SIZE);
+    *(char **)(e + ENTITY_TYPE) = obj_keep_text(e, filename);
+    *(int *)(e + ENTITY_FLAGS2) = flags >> 10;
+    return e;
+}

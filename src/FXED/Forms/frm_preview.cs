@@ -29,6 +29,7 @@ namespace FXED.Forms
         /// </summary>
         private MATERIAL material = null;
         private Dictionary<string, ENTITY> lights = new Dictionary<string, ENTITY>();
+        private ENTITY sky = null;
 
         public frm_preview()
         {
@@ -51,6 +52,10 @@ namespace FXED.Forms
             this.Size = Variables.my_effect.PreviewSize;
             this.LocationChanged += new EventHandler(FormMoved);
             this.ResizeEnd += new EventHandler(FormResized);
+            foreach (Light light in Variables.my_effect.Settings.Lights)
+            {
+                AddLightItem(light);
+            }
 
             // The engine draws into the panel; its scheduler loop runs until engine_close.
             EngFun.engine_open("-nwnd -hwnd " + pnl_engine.Handle.ToString());
@@ -79,8 +84,8 @@ namespace FXED.Forms
         }
 
         /// <summary>
-        /// The scheduler's main function: sets up the engine, the camera and the sun, and creates
-        /// the model with its material and the point lights, all from the effect's preview
+        /// The scheduler's main function: sets up the engine, the camera, the sun and the sky, and
+        /// creates the model with its material and the point lights, all from the effect's preview
         /// settings.
         /// </summary>
         private IEnumerable CreateScene()
@@ -105,6 +110,15 @@ namespace FXED.Forms
             EngVar.sun_angle.tilt.getValueFrom(settings.SunElevation);
             EngVar.sun_color.getValueFrom(ToColor(settings.SunColor));
 
+            // An embedded sky is written back to a PNG file of its own name, as the model is below.
+            string sky_image = settings.SkyImage;
+            if (settings.EmbeddedSky != null)
+            {
+                sky_image = Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(sky_image) + ".png");
+                settings.EmbeddedSky.Save(sky_image, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            WriteSky(settings.UseSkyBox ? sky_image : null);
+
             // An embedded model is written back to a file of its own name for the engine to load.
             string model = settings.ModelFile;
             if (settings.EmbeddedModel != null)
@@ -121,10 +135,7 @@ namespace FXED.Forms
 
             foreach (Light light in settings.Lights)
             {
-                lights[light.Name] = EngFun.ent_create(null, new Vector(light.X, light.Y, light.Z), null);
-                lights[light.Name].LIGHT = true;
-                lights[light.Name].lightrange = light.Range;
-                WriteLightColor(light.Name, light.Color.R, light.Color.G, light.Color.B);
+                CreateLight(light);
             }
 
             foreach (EventVoid write in new EventVoid[] { SetAmbientColor, SetDiffuseColor, SetSpecularColor, SetEmissiveColor,
@@ -233,6 +244,14 @@ namespace FXED.Forms
             }
         }
 
+        private void CreateLight(Light light)
+        {
+            lights[light.Name] = EngFun.ent_create(null, new Vector(light.X, light.Y, light.Z), null);
+            lights[light.Name].LIGHT = true;
+            lights[light.Name].lightrange = light.Range;
+            WriteLightColor(light.Name, light.Color.R, light.Color.G, light.Color.B);
+        }
+
         public void SetLightRange(string light, int range)
         {
             Scheduler.AddEventVoidThreadSafe(() => Write(() =>
@@ -324,6 +343,103 @@ namespace FXED.Forms
             {
                 Scheduler.AddEventVoidThreadSafe(ApplyShader);
             }
+        }
+
+        private void OpenModel(object sender, EventArgs e)
+        {
+            if (dlg_open_model.ShowDialog() == DialogResult.OK)
+            {
+                LoadModel(dlg_open_model.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Shows another model file: the entity is morphed, keeping its material, and the skins
+        /// are handed over again.
+        /// </summary>
+        public void LoadModel(string filename)
+        {
+            Variables.my_effect.Settings.ModelFile = filename;
+            Scheduler.AddEventVoidThreadSafe(() => Write(() => EngFun.ent_morph(entity, filename)));
+            ApplySkins();
+        }
+
+        private void OpenSky(object sender, EventArgs e)
+        {
+            if (dlg_open_sky.ShowDialog() == DialogResult.OK)
+            {
+                LoadSky(dlg_open_sky.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Shows a sky box made from an image file.
+        /// </summary>
+        public void LoadSky(string filename)
+        {
+            Variables.my_effect.Settings.SkyImage = filename;
+            Variables.my_effect.Settings.UseSkyBox = true;
+            Scheduler.AddEventVoidThreadSafe(() => Write(() => WriteSky(filename)));
+        }
+
+        /// <summary>
+        /// Shows the picked colour as the background in place of a sky box.
+        /// </summary>
+        private void PickSkyColor(object sender, EventArgs e)
+        {
+            dlg_sky_color.Color = Variables.my_effect.Settings.SkyColor;
+            if (dlg_sky_color.ShowDialog() == DialogResult.OK)
+            {
+                Variables.my_effect.Settings.SkyColor = dlg_sky_color.Color;
+                Variables.my_effect.Settings.UseSkyBox = false;
+                Scheduler.AddEventVoidThreadSafe(() => Write(() => WriteSky(null)));
+            }
+        }
+
+        /// <summary>
+        /// Replaces the sky: a sky box from the image file, or with no file the sky colour.
+        /// </summary>
+        private void WriteSky(string image)
+        {
+            if (sky != null)
+            {
+                EngFun.ptr_remove(sky);
+                sky = null;
+            }
+            if (image != null)
+            {
+                sky = EngFun.ent_createlayer(image, Flags.SKY | Flags.CUBE | Flags.SHOW, 0);
+            }
+            else
+            {
+                EngVar.sky_color.getValueFrom(ToColor(Variables.my_effect.Settings.SkyColor));
+            }
+        }
+
+        /// <summary>
+        /// Adds a point light 50 units in front of the camera, creates it in the engine and shows
+        /// it in the main window's grid, where its range and colour are edited.
+        /// </summary>
+        private void AddLight(object sender, EventArgs e)
+        {
+            Light light = new Light();
+            VIEW camera = EngVar.camera;
+            double pan = camera.pan * Math.PI / 180, tilt = camera.tilt * Math.PI / 180;
+            light.UpdatePosition((int)(camera.x + 50 * Math.Cos(pan) * Math.Cos(tilt)),
+                (int)(camera.y + 50 * Math.Sin(pan) * Math.Cos(tilt)), (int)(camera.z + 50 * Math.Sin(tilt)));
+            Variables.my_effect.Settings.Lights.Add(light);
+            Scheduler.AddEventVoidThreadSafe(() => Write(() => CreateLight(light)));
+            AddLightItem(light);
+            Variables.main_form.pgr_main.SelectedObject = light;
+        }
+
+        /// <summary>
+        /// Lists a light by name in the context menu; choosing it shows the light in the main
+        /// window's grid.
+        /// </summary>
+        private void AddLightItem(Light light)
+        {
+            cms_preview.Items.Add(light.Name, null, (sender, e) => Variables.main_form.pgr_main.SelectedObject = light);
         }
     }
 }
