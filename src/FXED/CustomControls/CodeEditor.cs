@@ -190,6 +190,9 @@ namespace FXED.CustomControls
                     head++;
                 while (tail < max - head && text[text.Length - 1 - tail] == painted_text[painted_text.Length - 1 - tail])
                     tail++;
+                // Mono's RichTextBox moves the colours of the last line when text is typed at its
+                // end, so the last line is coloured anew, as on load.
+                head = Math.Min(head, text.LastIndexOf('\n') + 1);
             }
 
             // A character is right when it was kept and already has its colour.

@@ -11,10 +11,17 @@ namespace FXED.CustomControls
     /// <summary>
     /// A property grid that shows an IDynamicClass by its PublicProperties: only the properties
     /// listed there, each under the category given with it. Other objects are shown as usual.
-    /// The list is read again on every Refresh, since the objects change it at run time.
+    /// The list is read again on every Refresh, since the objects change it at run time, and so
+    /// after every value change: Mono's grid ignores RefreshProperties.
     /// </summary>
     public class DynamicPropertyGrid : PropertyGrid
     {
+        protected override void OnPropertyValueChanged(PropertyValueChangedEventArgs e)
+        {
+            base.OnPropertyValueChanged(e);
+            Refresh();
+        }
+
         protected override Type DefaultTabType
         {
             get

@@ -95,7 +95,7 @@ namespace FXED.CustomControls
                 }
             }
         }
-        private void TextBoxLeave(object sender, EventArgs e)
+        public void TextBoxLeave(object sender, EventArgs e)
         {
             TextBox txt = sender as TextBox;
             // Commas are removed only for the check, so "1,000" is tested as "1000". The accepted

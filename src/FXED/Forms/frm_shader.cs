@@ -75,7 +75,13 @@ namespace FXED.Forms
             Variables.current_shader = my_shader;
 
             RuntimeCollectionEditor rce = new RuntimeCollectionEditor();
-            rce.EditCollection(list, new ShaderParameterCollection(list.GetType(), mode, this.Tag.ToString()), this);
+            rce.EditCollection(list, new ShaderParameterCollection(list.GetType(), mode), this);
+
+            // The uniforms are rebuilt whatever the dialog's result: grid edits reach the
+            // parameters before Cancel, and Mono's editor keeps even the added ones.
+            Pass pass = Variables.my_effect.Passes.Find(p => p.Name == this.Tag.ToString());
+            pass.UpdateVertexUniforms(pass);
+            pass.UpdatePixelUniforms(pass);
 
             if (!before.SequenceEqual(list))
             {

@@ -95,6 +95,7 @@ namespace FXED.Classes.Helper
     {
         private PropertyGrid propertyGrid = null;
         private string text = "Value Editor";
+        private bool refreshing = false;
 
         public ParentCollectionEditor(Type type) : base(type)
         {
@@ -119,35 +120,53 @@ namespace FXED.Classes.Helper
             Button button = (Button)form.AcceptButton;
             button.Click += new EventHandler(OKClicked);
 
-            //find the PropertyGrid
-            Type type = form.GetType();
-            // The property grid is read from a non-public field by name; when the field is absent,
-            // PropertyGrid stays null and ItemChanged is never wired.
-            System.Reflection.FieldInfo field = type.GetField("propertyBrowser", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-            if (field != null)
+            //find the PropertyGrid by its type, as .NET's and Mono's forms name it differently
+            propertyGrid = FindGrid(form);
+            if (propertyGrid != null)
             {
-                propertyGrid = (PropertyGrid)field.GetValue(form);
-                if (propertyGrid != null)
-                {
-                    propertyGrid.SelectedObjectsChanged += new EventHandler(ItemChanged);
-                    propertyGrid.ToolbarVisible = true;
-                    propertyGrid.HelpVisible = true;
+                propertyGrid.SelectedObjectsChanged += new EventHandler(SelectionChanged);
+                propertyGrid.ToolbarVisible = true;
+                propertyGrid.HelpVisible = true;
 
-                    //find the toolstrip
-                    Type ctltype = propertyGrid.GetType();
-                    // Replacing the renderer keeps the original property grid alignment; when the
-                    // non-public property is absent, the default renderer stays.
-                    System.Reflection.PropertyInfo prop = ctltype.GetProperty("ToolStripRenderer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    if (prop != null)
-                    {
-                        // Change the renderer directly
-                        // to keep the original PropertyGrid display alignment.
-                        prop.SetValue(propertyGrid, new ToolStripProfessionalRenderer(new ProfessionalColorTable()), null);
-                    }
+                //find the toolstrip
+                Type ctltype = propertyGrid.GetType();
+                // Replacing the renderer keeps the original property grid alignment; when the
+                // non-public property is absent, the default renderer stays.
+                System.Reflection.PropertyInfo prop = ctltype.GetProperty("ToolStripRenderer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                if (prop != null)
+                {
+                    // Change the renderer directly
+                    // to keep the original PropertyGrid display alignment.
+                    prop.SetValue(propertyGrid, new ToolStripProfessionalRenderer(new ProfessionalColorTable()), null);
                 }
             }
 
             return form;
+        }
+
+        private static PropertyGrid FindGrid(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                PropertyGrid grid = control as PropertyGrid ?? FindGrid(control);
+                if (grid != null)
+                    return grid;
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Mono's grid raises the event after it has built the rows, so the rows are read again
+        /// after ItemChanged; its Refresh raises the event once more.
+        /// </summary>
+        private void SelectionChanged(object sender, EventArgs e)
+        {
+            if (refreshing)
+                return;
+            refreshing = true;
+            ItemChanged(sender, e);
+            propertyGrid.Refresh();
+            refreshing = false;
         }
 
         public virtual void FormShown(object sender,EventArgs e)
@@ -343,11 +362,11 @@ namespace FXED.Classes.Helper
                 {
                     MessageBox.Show("An overload with this parameter set already exists.\r\nPlease change the current parameter set.", "Duplicate overload", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                     can_close = false;
+                    Variables.edit_ok = false;
 
-                    // After the refusal, the list is reloaded through the form's non-public
-                    // AddItems, and the form stays open.
-                    System.Reflection.MethodInfo method = form.GetType().GetMethod("AddItems", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-                    method.Invoke(form, new object[] { my_list });
+                    // After the refusal, the list is shown again and, where the form has not
+                    // closed yet (Mono closes it before this handler runs), the form stays open.
+                    form.EditValue = my_list;
                 }
             }
         }
@@ -363,9 +382,8 @@ namespace FXED.Classes.Helper
     public class ShaderParameterCollection : ParentCollectionEditor
     {
         private string mode = string.Empty;
-        private string pass_name = string.Empty;
 
-        public ShaderParameterCollection(Type type,string mode,string pass) : base(type)
+        public ShaderParameterCollection(Type type,string mode) : base(type)
         {
             if (mode == "in")
             {
@@ -377,7 +395,6 @@ namespace FXED.Classes.Helper
             }
 
             this.mode = mode;
-            pass_name = pass;
         }
 
         protected override object CreateInstance(Type itemType)
@@ -419,15 +436,6 @@ namespace FXED.Classes.Helper
                 }
             }
             catch (Exception) { }
-        }
-
-        public override void OKClicked(object sender, EventArgs e)
-        {
-            // After OK, the vertex and pixel uniforms of the pass named at construction are
-            // rebuilt from the new parameter list.
-            Pass selected_pass = Variables.my_effect.Passes.Find(p => p.Name == pass_name);
-            selected_pass.UpdateVertexUniforms(selected_pass);
-            selected_pass.UpdatePixelUniforms(selected_pass);
         }
     }
 

@@ -29,6 +29,11 @@ namespace FXED.Classes.Helper
                 // blocks until the drop-down closes
                 edSvc.DropDownControl(editor);
 
+                // Mono closes the drop-down without a Leave of the edited cell, so every cell is
+                // checked here as on Leave: a refused text gets its cell's last accepted value.
+                foreach (System.Windows.Forms.Control cell in editor.Controls)
+                    editor.TextBoxLeave(cell, EventArgs.Empty);
+
                 // row by row, as the editor read them
                 mat.GridValues = new string[] {
                     editor.txt_11.Text, editor.txt_12.Text, editor.txt_13.Text, editor.txt_14.Text,

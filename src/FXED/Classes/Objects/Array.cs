@@ -438,7 +438,7 @@ namespace FXED.Classes.Objects
             {
                 type = value;
                 // All optional rows are removed first so that switching type never leaves a row
-                // listed twice; RefreshProperties.All then redraws the grid.
+                // listed twice; the grid then reads the new list.
                 PublicProperties.Remove("Dimension");
                 PublicProperties.Remove("Values");
                 PublicProperties.Remove("Elements");
