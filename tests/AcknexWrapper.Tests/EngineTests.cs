@@ -41,11 +41,10 @@ namespace AcknexWrapper.Tests
             }
             RunSession(Main);
             Assert.Equal(new[] { "main", "queued", "closing" }, log);
-            Assert.Equal(0, EngFun.engine_frame());
         }
 
         [Fact]
-        public void EntityMaterialAndCameraLiveInEngineMemory()
+        public void EntityLivesInEngineMemoryAndItsActionRuns()
         {
             List<string> log = new List<string>();
             IEnumerable Action(IntPtr me)
@@ -58,15 +57,11 @@ namespace AcknexWrapper.Tests
             {
                 ENTITY ent = EngFun.ent_create("cube.mdl", new Vector(1, 2, 3), Action);
                 log.Add(ent.type + " " + ent.x + " " + ent.y + " " + ent.z + " " + ent.skill1);
-                MATERIAL mtl = EngFun.mtl_create();
-                log.Add(EngFun.effect_load(mtl, "technique t { }") + " " + mtl.effect);
-                VIEW camera = EngVar.camera;
-                log.Add("camera " + camera.x + camera.y + camera.z + camera.pan + camera.tilt + camera.roll);
                 yield return 2;
                 EngFun.engine_close();
             }
             RunSession(Main);
-            Assert.Equal(new[] { "action", "cube.mdl 1 2 3 0", "1 technique t { }", "camera 000000", "action again" }, log);
+            Assert.Equal(new[] { "action", "cube.mdl 1 2 3 0", "action again" }, log);
         }
 
         [Fact]

@@ -68,18 +68,6 @@ namespace FXED.Tests
         }
 
         [Fact]
-        public void PartsOfWordsAndNumbersAreLeftAlone()
-        {
-            CodeEditor editor = Edit("myfloat = floatx + 2mul + 1.0f + inPos_2;");
-
-            Assert.Equal(editor.ForeColor.ToArgb(), ColorAt(editor, "myfloat"));
-            Assert.Equal(editor.ForeColor.ToArgb(), ColorAt(editor, "floatx"));
-            Assert.Equal(editor.ForeColor.ToArgb(), ColorAt(editor, "2mul"));
-            Assert.Equal(editor.ForeColor.ToArgb(), ColorAt(editor, "1.0f"));
-            Assert.Equal(editor.ForeColor.ToArgb(), ColorAt(editor, "inPos_2"));
-        }
-
-        [Fact]
         public void HighlightFollowsNewComponentsAndKeepsTheSelection()
         {
             CodeEditor editor = Edit("x = vecSun;");

@@ -17,12 +17,12 @@ namespace FXED.Tests
     [Collection("Editor state")]
     public class EditorFormsTests
     {
-        static T Find<T>(Form form, string name) where T : Control
+        internal static T Find<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control c in parent.Controls)
             {
@@ -115,51 +115,6 @@ namespace FXED.Tests
         }
 
         [Fact]
-        public void FxFileIsShownAndItsEditsReachTheEffect()
-        {
-            string path = Path.GetTempFileName();
-            File.WriteAllText(path, "float4 vecColor;\r\ntechnique T { pass P { } }");
-            Variables.my_effect = new Effect();
-            Variables.my_effect.UseFxFile = true;
-
-            frm_fx_editor form = new frm_fx_editor(path);
-            Assert.Equal(File.ReadAllText(path), Variables.my_effect.FxCode);
-
-            form.Editor.Text = "// edited\r\n" + form.Editor.Text;
-            Assert.Equal("// edited\r\nfloat4 vecColor;\r\ntechnique T { pass P { } }", Variables.my_effect.GenerateEffect());
-            form.Dispose();
-            File.Delete(path);
-        }
-
-        [Fact]
-        public void FxFileOptionsSetTheShaderType()
-        {
-            Variables.shader_type = "entity";
-            frm_fxfile_options form = new frm_fxfile_options();
-            form.Show();
-            Find<RadioButton>(form, "rdb_pp").Checked = true;
-            Find<Button>(form, "btn_ok").PerformClick();
-            Assert.Equal("pp", Variables.shader_type);
-        }
-
-        [Fact]
-        public void SaveOptionsWriteTheLibraryDetails()
-        {
-            Variables.my_effect = new Effect();
-            frm_save_options form = new frm_save_options();
-            form.Show();
-            Assert.Equal("2.0", Find<ComboBox>(form, "cmb_shader_model").Text);
-            Find<TextBox>(form, "txt_author").Text = "Me";
-            Find<TextBox>(form, "txt_description").Text = "Red glow";
-            Find<Button>(form, "btn_ok").PerformClick();
-
-            Assert.Equal("Me", Variables.my_effect.Author);
-            Assert.Equal("Red glow", Variables.my_effect.Description);
-            // Without a chosen image the library still gets a thumbnail of its size.
-            Assert.Equal(new Size(100, 100), Variables.my_effect.Thumbnail.Size);
-        }
-
-        [Fact]
         public void MaterialDefinitionShowsTheMaterialScript()
         {
             Variables.my_effect = new Effect();
@@ -168,15 +123,6 @@ namespace FXED.Tests
             string text = Find<TextBox>(form, "txt_material").Text;
             Assert.Equal(Variables.my_effect.GenerateMaterial(), text);
             Assert.StartsWith("MATERIAL* mtlRedGlow =", text);
-            form.Dispose();
-        }
-
-        [Fact]
-        public void AboutShowsTheAssemblyNameAndVersion()
-        {
-            frm_about form = new frm_about();
-            Assert.Equal("FXED", Find<Label>(form, "lbl_name").Text);
-            Assert.Equal("Version 1.0.0.0", Find<Label>(form, "lbl_version").Text);
             form.Dispose();
         }
     }

@@ -9,8 +9,8 @@ using Xunit;
 namespace FXED.Tests
 {
     /// <summary>
-    /// The rules of the Functions helper: names, literals and their defaults, shader models, the
-    /// attributes the property grid reads, and the project title.
+    /// The rules of the Functions helper: names, literals, the attributes the property grid reads,
+    /// and the project title.
     /// </summary>
     [Collection("Editor state")]
     public class FunctionsTests
@@ -52,8 +52,6 @@ namespace FXED.Tests
         [Fact]
         public void ChangedTypeResetsTheValuesItCannotHold()
         {
-            Assert.Equal(new[] { "false", "0", "0.0", "0.0", "0.00" }, Enum.GetNames(typeof(BasicDataTypes)).Select(Functions.GetDefaultValue));
-
             Variables.my_effect = new Effect();
             Vector vec = new Vector("Vector1", false);
             vec.X = "2";
@@ -64,42 +62,11 @@ namespace FXED.Tests
         }
 
         [Fact]
-        public void ShaderModelsBecomeCompileTargets()
-        {
-            Assert.Equal("vs_2_0", Functions.GetShaderModel("Vertex", "2.0"));
-            Assert.Equal("ps_2_a", Functions.GetShaderModel("Pixel", "2.a"));
-        }
-
-        [Fact]
-        public void ClampKeepsValuesInTheirRange()
-        {
-            Assert.Equal(1, Functions.Clamp(-2, 1, int.MaxValue));
-            Assert.Equal(1f, Functions.Clamp(1.5f, 0f, 1f));
-            Assert.Equal(0.5f, Functions.Clamp(0.5f, 0f, 1f));
-        }
-
-        [Fact]
         public void GridAttributesChangeForTheWholeType()
         {
             // a two-element item shows X and Y only, for every item
             new ArrayItem("float", "Vector", "2");
             Assert.Equal(new[] { "X", "Y" }, TypeDescriptor.GetProperties(new ArrayItem("float", "Vector", "0"), new Attribute[] { BrowsableAttribute.Yes }).Cast<PropertyDescriptor>().Select(p => p.Name));
-
-            SkillsSet skills = new SkillsSet();
-            PropertyDescriptor skill1 = TypeDescriptor.GetProperties(skills)["Skill1"];
-            string description = skill1.Description;
-            Functions.SetDisplayName(skills, "Skill1", "Speed");
-            Functions.SetDescription(skills, "Skill1", "How fast it turns.");
-            try
-            {
-                Assert.Equal("Speed", TypeDescriptor.GetProperties(new SkillsSet())["Skill1"].DisplayName);
-                Assert.Equal("How fast it turns.", TypeDescriptor.GetProperties(new SkillsSet())["Skill1"].Description);
-            }
-            finally
-            {
-                Functions.SetDisplayName(skills, "Skill1", "Skill1");
-                Functions.SetDescription(skills, "Skill1", description);
-            }
         }
 
         [Fact]

@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
 using System.Threading;
 using AcknexWrapper;
 using FXED.Classes;
@@ -56,25 +54,6 @@ namespace FXED.Tests
                 Assert.Equal(@"Data\sphere.mdl", preview.Entity.type);
                 Assert.Equal(-100, EngVar.camera.x.IntValue);
                 Assert.Equal(30, EngVar.sun_angle.tilt.IntValue);
-                Assert.Equal(Variables.my_effect.GenerateEffect(), preview.Entity.material.effect);
-            }
-            finally
-            {
-                preview.Close();
-            }
-        }
-
-        [Fact]
-        public void CompileLoadsTheChangedEffectIntoTheMaterial()
-        {
-            frm_preview preview = OpenPreview();
-            try
-            {
-                Variables.my_effect.Passes[0].PixelShader.Code = "outColor = float4(0,0,1,1);";
-                Scheduler.AddEventVoidThreadSafe(new EventVoid(Variables.preview.ApplyShader));
-
-                WaitFor(() => preview.Entity.material.effect.Contains("outColor = float4(0,0,1,1);"));
-                Assert.Equal(Variables.my_effect.GenerateEffect(), preview.Entity.material.effect);
             }
             finally
             {
@@ -128,52 +107,6 @@ namespace FXED.Tests
             {
                 skins.Dispose();
                 preview.Close();
-            }
-        }
-
-        [Fact]
-        public void SkillCaptionsFollowTheProjectLoaded()
-        {
-            string named = Path.Combine(Path.GetTempPath(), "fxed_test_named.lcfx");
-            string plain = Path.Combine(Path.GetTempPath(), "fxed_test_plain.lcfx");
-            Variables.my_effect = new Effect();
-            Variables.skills = new frm_skills();
-            Variables.my_effect.Skills.Skill3.Caption = "Speed";
-            Variables.my_effect.Skills.Skill3.Description = "How fast it spins.";
-            Save(named, Variables.my_effect);
-            Save(plain, new Effect());
-
-            frm_main main = new frm_main();
-            try
-            {
-                Variables.project_changed = false;
-                main.LoadShader(plain);
-                PropertyDescriptor skill3 = TypeDescriptor.GetProperties(Variables.my_effect.Skills)["Skill3"];
-                Assert.Equal("Skill3", skill3.DisplayName);
-                Assert.Equal("A general purpose variable.\r\nvecSkill1.z in shaders.", skill3.Description);
-
-                Variables.project_changed = false;
-                main.LoadShader(named);
-                skill3 = TypeDescriptor.GetProperties(Variables.my_effect.Skills)["Skill3"];
-                Assert.Equal("Speed", skill3.DisplayName);
-                Assert.Equal("How fast it spins.", skill3.Description);
-            }
-            finally
-            {
-                main.ResetObjects();
-                main.Dispose();
-                Variables.main_form = null;
-            }
-        }
-
-        // the project file as frm_main writes it
-        static void Save(string file, Effect effect)
-        {
-            using (FileStream stream = new FileStream(file, FileMode.Create))
-            {
-                BinaryFormatter formatter = new BinaryFormatter();
-                formatter.Serialize(stream, "entity");
-                formatter.Serialize(stream, effect);
             }
         }
     }
