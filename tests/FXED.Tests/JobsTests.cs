@@ -43,13 +43,19 @@ namespace FXED.Tests
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             List<Form> seen = new List<Form>();
+            int ticks = 0;
             using (Timer timer = new Timer() { Interval = 50 })
             {
                 timer.Tick += (sender, e) =>
                 {
                     Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                     if (dialog == null || seen.Contains(dialog))
+                    {
+                        // a dialog that never comes: end the message loop that waits for it
+                        if (queue.Count > 0 && ++ticks == 200)
+                            Application.ExitThread();
                         return;
+                    }
                     seen.Add(dialog);
                     // after the tick, so that a dialog the answer opens is answered too
                     Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : d => d.DialogResult = DialogResult.No;
@@ -116,17 +122,17 @@ namespace FXED.Tests
         [Fact]
         public void ProgramShowsTheMainWindowAndTheStartupDialogCreatesTheEffect()
         {
-            string title = null, effect = null;
+            string components = null, effect = null;
             Answering(() => typeof(frm_main).Assembly.EntryPoint.Invoke(null, null), dialog =>
             {
                 Click(dialog, "btn_create_entity");
-                title = Variables.main_form.Text;
+                components = string.Join(", ", Find<ListView>(Variables.main_form, "lstview_components").Items.Cast<ListViewItem>().Select(i => i.Text));
                 effect = Variables.my_effect.GenerateEffect();
                 // not Close: under Mono, Application.Exit in frm_main's Closing handler raises Closing again, endlessly
                 Variables.main_form.BeginInvoke(new Action(() => { Variables.main_form.ResetObjects(); Application.ExitThread(); }));
             });
             main = Variables.main_form;
-            Assert.Equal("Effect Editor - New Effect.lcfx", title);
+            Assert.Equal("matWorldViewProj, AmbientPass", components);
             Assert.Contains("PixelShader = compile ps_2_0 AmbientPass_PS();", effect);
         }
 
