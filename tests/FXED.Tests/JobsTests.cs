@@ -194,6 +194,8 @@ namespace FXED.Tests
             {
                 Settings["EmbedModel"] = false;
                 File.Delete(file);
+                if (!Directory.EnumerateFileSystemEntries(library).Any())
+                    Directory.Delete(library);
             }
         }
 
