@@ -3,6 +3,7 @@ using System.Drawing;
 using FXED.Classes;
 using FXED.CustomControls;
 using Xunit;
+using static FXED.Tests.Editor;
 
 namespace FXED.Tests
 {
@@ -12,13 +13,9 @@ namespace FXED.Tests
     [Collection("Editor state")]
     public class CodeEditorTests
     {
-        /// <summary>
-        /// The settings class is internal to the editor, so its colours are read by name.
-        /// </summary>
         static int Setting(string name)
         {
-            object settings = typeof(CodeEditor).Assembly.GetType("FXED.Properties.Settings").GetProperty("Default").GetValue(null);
-            return ((Color)settings.GetType().GetProperty(name).GetValue(settings)).ToArgb();
+            return ((Color)Settings[name]).ToArgb();
         }
 
         static int ColorAt(CodeEditor editor, string part, int occurrence = 0)

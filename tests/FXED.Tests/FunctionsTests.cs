@@ -5,6 +5,7 @@ using FXED.Classes;
 using FXED.Classes.Objects;
 using FXED.Forms;
 using Xunit;
+using static FXED.Tests.Editor;
 
 namespace FXED.Tests
 {
@@ -18,9 +19,7 @@ namespace FXED.Tests
         [Fact]
         public void NamesMustBeFreeIdentifiersTheLanguageAndEngineDoNotUse()
         {
-            Variables.shader_type = "entity";
-            Variables.my_effect = new Effect();
-            Variables.my_effect.CreateDefaultEffect("entity");
+            NewEffect();
 
             Assert.True(Functions.CheckNameIsUnique("Glow", "component"));
             Assert.False(Functions.CheckNameIsUnique("AmbientPass", "component"));
@@ -85,10 +84,8 @@ namespace FXED.Tests
             }
             finally
             {
-                Variables.main_form = null;
+                Close(main);
                 Variables.current_name = "New Effect.lcfx";
-                Variables.project_changed = false;
-                main.Dispose();
             }
         }
     }

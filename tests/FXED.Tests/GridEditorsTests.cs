@@ -11,6 +11,7 @@ using FXED.Classes.Objects;
 using FXED.CustomControls;
 using FXED.Forms;
 using Xunit;
+using static FXED.Tests.Editor;
 
 namespace FXED.Tests
 {
@@ -21,76 +22,25 @@ namespace FXED.Tests
     [Collection("Editor state")]
     public class GridEditorsTests
     {
-        /// <summary>
-        /// Runs each step on the next modal dialog that opens; the caller disposes the timer.
-        /// </summary>
-        static Timer OnDialogs(params Action<Form>[] steps)
-        {
-            int next = 0;
-            Form last = null;
-            Timer timer = new Timer() { Interval = 100 };
-            timer.Tick += (sender, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (dialog == null || dialog == last || next == steps.Length)
-                    return;
-                last = dialog;
-                Action<Form> step = steps[next++];
-                // run after the tick, so that a message box the step opens gets its own tick
-                dialog.BeginInvoke((MethodInvoker)(() => step(dialog)));
-            };
-            timer.Start();
-            return timer;
-        }
-
-        static T Find<T>(Control parent, Func<T, bool> match = null) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T;
-                if (found == null || (match != null && !match(found)))
-                    found = Find<T>(c, match);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
-
-        static GridItem Root(PropertyGrid grid)
-        {
-            GridItem root = grid.SelectedGridItem;
-            while (root.Parent != null)
-                root = root.Parent;
-            return root;
-        }
-
         static string[] Labels(PropertyGrid grid)
         {
             return Root(grid).GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).Select(p => p.Label).ToArray();
         }
 
-        static frm_shader VertexShaderWindow()
+        static string[] Rows(PropertyGrid grid)
         {
-            Variables.shader_type = "entity";
-            Variables.my_effect = new Effect();
-            Variables.my_effect.CreateDefaultEffect("entity");
-            new frm_main();
-            frm_shader form = new frm_shader(Variables.my_effect.Passes[0].VertexShader);
-            form.Tag = Variables.my_effect.Passes[0].Name;
-            form.Show();
-            return form;
+            return Root(grid).GridItems.Cast<GridItem>().Select(c => c.Label + ": " + string.Join(", ", c.GridItems.Cast<GridItem>().Select(p => p.Label))).ToArray();
         }
 
         [Fact]
         public void CancelledInputsLeaveTheExportWorking()
         {
-            frm_shader form = VertexShaderWindow();
-            using (OnDialogs(dialog =>
+            frm_shader form = ShaderWindow(p => p.VertexShader);
+            Answering(Find<ToolStrip>(form, "tstrip_shader").Items["tsbtn_inputs"].PerformClick, dialog =>
             {
-                ((Parameter)Find<PropertyGrid>(dialog).SelectedObject).Uniform = true;
+                ((Parameter)All(dialog).OfType<PropertyGrid>().First().SelectedObject).Uniform = true;
                 ((Button)dialog.CancelButton).PerformClick();
-            }))
-                ((ToolStrip)form.Controls.Find("tstrip_shader", true)[0]).Items["tsbtn_inputs"].PerformClick();
+            });
             form.Close();
 
             Assert.Contains("compile vs_2_0 AmbientPass_VS(", Variables.my_effect.GenerateEffect());
@@ -99,17 +49,16 @@ namespace FXED.Tests
         [Fact]
         public void SemanticRowsStayForParametersThatAreNotUniform()
         {
-            frm_shader form = VertexShaderWindow();
+            frm_shader form = ShaderWindow(p => p.VertexShader);
             string[] rows = null;
-            using (OnDialogs(dialog =>
+            Answering(Find<ToolStrip>(form, "tstrip_shader").Items["tsbtn_inputs"].PerformClick, dialog =>
             {
-                PropertyGrid grid = Find<PropertyGrid>(dialog);
+                PropertyGrid grid = All(dialog).OfType<PropertyGrid>().First();
                 ((Parameter)grid.SelectedObject).Uniform = true;
-                Find<Button>(dialog, b => b.Text.Replace("&", "") == "Add").PerformClick();
+                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Add").PerformClick();
                 rows = Labels(grid);
                 ((Button)dialog.CancelButton).PerformClick();
-            }))
-                ((ToolStrip)form.Controls.Find("tstrip_shader", true)[0]).Items["tsbtn_inputs"].PerformClick();
+            });
             form.Close();
 
             Assert.Contains("Semantic", rows);
@@ -119,17 +68,12 @@ namespace FXED.Tests
         [Fact]
         public void DuplicateOverloadIsRefusedAndNotKept()
         {
-            Variables.my_effect = new Effect();
             Function fun = new Function("Shade");
-            Variables.my_effect.Functions.Add(fun);
-            frm_function form = new frm_function(fun);
-            form.Tag = fun.Name;
-            form.Show();
+            frm_function form = FunctionWindow(fun);
 
             // The new overload's empty parameter set is the first overload's; the refusal's
-            // message is closed, then the dialog if it stays open.
-            using (OnDialogs(dialog => ((Button)dialog.AcceptButton).PerformClick(), dialog => dialog.Close(), dialog => ((Button)dialog.CancelButton).PerformClick()))
-                ((ToolStrip)form.Controls.Find("tstrip_overloads", true)[0]).Items["tsbtn_add_overload"].PerformClick();
+            // message is closed (and the dialog, if it stays open, with No).
+            Answering(Find<ToolStrip>(form, "tstrip_overloads").Items["tsbtn_add_overload"].PerformClick, dialog => ((Button)dialog.AcceptButton).PerformClick(), dialog => dialog.Close());
             form.Close();
 
             Assert.Single(fun.Signatures);
@@ -187,17 +131,21 @@ namespace FXED.Tests
             frm_main main = new frm_main();
             Vector vec = new Vector("Vector1", false);
             main.pgr_main.SelectedObject = vec;
+            string[] before = Rows(main.pgr_main);
             GridItem elements = Root(main.pgr_main).GridItems["Vector Settings"].GridItems["Elements"];
+            string description = elements.PropertyDescriptor.Description;
+            string[] values = elements.PropertyDescriptor.Converter.GetStandardValues().Cast<string>().ToArray();
 
             // what the grid does when the user picks 3
             elements.PropertyDescriptor.SetValue(vec, "3");
             typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main.pgr_main, new object[] { new PropertyValueChangedEventArgs(elements, "4") });
-            string[] rows = Labels(main.pgr_main);
-            Variables.main_form = null;
-            main.Dispose();
+            string[] rows = Rows(main.pgr_main);
+            Close(main);
 
-            Assert.Contains("Z", rows);
-            Assert.DoesNotContain("W", rows);
+            Assert.Equal(new[] { "General Settings: Comment, Name", "Vector Settings: DataType, Elements, W, X, Y, Z" }, before);
+            Assert.Equal("The number of elements used in the vector.", description);
+            Assert.Equal(new[] { "2", "3", "4" }, values);
+            Assert.Equal(new[] { "General Settings: Comment, Name", "Vector Settings: DataType, Elements, X, Y, Z" }, rows);
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -11,9 +9,8 @@ using FXED.Classes;
 using FXED.Classes.Objects;
 using FXED.Forms;
 using Xunit;
-using static FXED.Tests.EditorFormsTests;
+using static FXED.Tests.Editor;
 using Color = System.Drawing.Color;
-using Timer = System.Windows.Forms.Timer;
 
 namespace FXED.Tests
 {
@@ -33,90 +30,14 @@ namespace FXED.Tests
             Variables.current_name = "New Effect.lcfx";
         }
 
-        static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(frm_main).Assembly.GetType("FXED.Properties.Settings").GetProperty("Default").GetValue(null);
-
-        /// <summary>
-        /// Runs the action; each modal form it opens gets the next answer, and once they are used
-        /// up a form is closed with No (the "save changes?" question).
-        /// </summary>
-        static void Answering(Action action, params Action<Form>[] answers)
-        {
-            Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
-            List<Form> seen = new List<Form>();
-            int ticks = 0;
-            using (Timer timer = new Timer() { Interval = 50 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (dialog == null || seen.Contains(dialog))
-                    {
-                        // a dialog that never comes: end the message loop that waits for it
-                        if (queue.Count > 0 && ++ticks == 200)
-                            Application.ExitThread();
-                        return;
-                    }
-                    seen.Add(dialog);
-                    // after the tick, so that a dialog the answer opens is answered too
-                    Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : d => d.DialogResult = DialogResult.No;
-                    dialog.BeginInvoke(answer, dialog);
-                };
-                timer.Start();
-                action();
-            }
-            Assert.Empty(queue);
-        }
-
-        static void Click(Form form, string button)
-        {
-            Find<Button>(form, button).PerformClick();
-        }
-
-        /// <summary>
-        /// Shows frm_main, whose startup dialog is answered with the given button.
-        /// </summary>
-        static frm_main Start(string button = "btn_create_entity")
-        {
-            frm_main main = new frm_main();
-            Answering(main.Show, dialog => Click(dialog, button));
-            return main;
-        }
-
-        static void Menu(frm_main main, string item, params Action<Form>[] answers)
-        {
-            ToolStripItem menu_item = (ToolStripItem)typeof(frm_main).GetField(item, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(main);
-            Answering(menu_item.PerformClick, answers);
-        }
-
-        // picks a component in the list, as a click on it does
-        static ListView Select(frm_main main, string name)
-        {
-            ListView list = Find<ListView>(main, "lstview_components");
-            list.SelectedItems.Clear();
-            list.Items[name].Selected = true;
-            return list;
-        }
-
         static frm_shader PixelShader(frm_main main)
         {
             return main.MdiChildren.OfType<frm_shader>().Single(f => f.Text.StartsWith("Pixel"));
         }
 
-        static void Yes(Form dialog)
-        {
-            dialog.DialogResult = DialogResult.Yes;
-        }
-
         public void Dispose()
         {
-            if (main != null)
-            {
-                main.ResetObjects();
-                main.Dispose();
-            }
-            Variables.main_form = null;
-            Variables.current_file = string.Empty;
-            Variables.project_changed = false;
+            Close(main);
         }
 
         [Fact]
@@ -128,8 +49,8 @@ namespace FXED.Tests
                 Click(dialog, "btn_create_entity");
                 components = string.Join(", ", Find<ListView>(Variables.main_form, "lstview_components").Items.Cast<ListViewItem>().Select(i => i.Text));
                 effect = Variables.my_effect.GenerateEffect();
-                // not Close: under Mono, Application.Exit in frm_main's Closing handler raises Closing again, endlessly
-                Variables.main_form.BeginInvoke(new Action(() => { Variables.main_form.ResetObjects(); Application.ExitThread(); }));
+                // closing the main window ends the program (ExitThread, taken by the startup dialog's loop at times, did not)
+                Variables.main_form.BeginInvoke(new Action(Variables.main_form.Close));
             });
             main = Variables.main_form;
             Assert.Equal("matWorldViewProj, AmbientPass", components);
@@ -169,16 +90,9 @@ namespace FXED.Tests
                     Click(dialog, "btn_ok");
                 });
 
-                // File > New, then the startup dialog's library button as frm_startup_options.ShowLibrary
-                // does it (the button itself looks for "library" in lower case); under Mono, windows
-                // closed while a dialog is open stay open, so the library is not opened on its own
+                // File > New, then the startup dialog's library button
                 string author = null;
-                Menu(main, "newToolStripMenuItem", startup =>
-                {
-                    using (frm_shader_library library_form = new frm_shader_library())
-                        if (library_form.ShowDialog() == DialogResult.OK)
-                            startup.Close();
-                }, dialog =>
+                Menu(main, "newToolStripMenuItem", startup => Click(startup, "btn_open_library"), dialog =>
                 {
                     Find<ListView>(dialog, "lst_entity").Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
                     author = Find<TextBox>(dialog, "txt_author").Text;
@@ -222,12 +136,7 @@ namespace FXED.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "fxed_export_" + Guid.NewGuid() + ".fx");
             main = Start();
-            Menu(main, "tstrip_export", dialog =>
-            {
-                // Mono's file dialog: the file name is its editable combo box
-                All(dialog).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                ((Button)dialog.AcceptButton).PerformClick();
-            });
+            Menu(main, "tstrip_export", FileName(file));
             Assert.Equal(Variables.my_effect.GenerateEffect(), File.ReadAllText(file));
             File.Delete(file);
         }
@@ -286,11 +195,7 @@ namespace FXED.Tests
         {
             main = Start();
             Menu(main, "toolStripMenuItem17");
-            Menu(main, "tstrip_defines", dialog =>
-            {
-                All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Add").PerformClick();
-                ((Button)dialog.AcceptButton).PerformClick();
-            });
+            Menu(main, "tstrip_defines", AddOne);
             Assert.StartsWith("// included scripts\r\n#include <fog>\r\n\r\n// defines\r\n#define Define1\r\n", Variables.my_effect.GenerateEffect());
         }
 
@@ -339,11 +244,13 @@ namespace FXED.Tests
         }
 
         [Fact]
-        public void CompileLoadsTheEditedEffectIntoThePreview()
+        public void PreviewShowsTheModelAndCompileLoadsTheEditedEffect()
         {
             main = Start();
-            frm_preview preview = Variables.preview;
-            Assert.True(SpinWait.SpinUntil(() => preview.Entity != null && preview.Entity.material != null && preview.Entity.material.effect != null, 5000));
+            frm_preview preview = Preview();
+            Assert.Equal(@"Data\sphere.mdl", preview.Entity.type);
+            Assert.Equal(-100, AcknexWrapper.EngVar.camera.x.IntValue);
+            Assert.Equal(30, AcknexWrapper.EngVar.sun_angle.tilt.IntValue);
             PixelShader(main).Editor.Text = "outColor = float4(0,0,1,1);";
 
             Menu(main, "entityShadersToolStripMenuItem", dialog => dialog.DialogResult = DialogResult.OK);

@@ -3,9 +3,9 @@ using System.IO;
 using System.Threading;
 using AcknexWrapper;
 using FXED.Classes;
-using FXED.Classes.Objects;
 using FXED.Forms;
 using Xunit;
+using static FXED.Tests.Editor;
 
 namespace FXED.Tests
 {
@@ -23,15 +23,11 @@ namespace FXED.Tests
         /// </summary>
         static frm_preview OpenPreview()
         {
-            Variables.shader_type = "entity";
-            Variables.my_effect = new Effect();
-            Variables.my_effect.CreateDefaultEffect("entity");
+            NewEffect();
             Variables.skills = new frm_skills();
             Variables.preview = new frm_preview();
             Variables.preview.Show();
-            frm_preview preview = Variables.preview;
-            WaitFor(() => preview.Entity != null && preview.Entity.material != null && preview.Entity.material.effect != null);
-            return preview;
+            return Preview();
         }
 
         static void WaitFor(Func<bool> condition)
@@ -43,22 +39,6 @@ namespace FXED.Tests
         static float FloatOf(Var skill)
         {
             return BitConverter.ToSingle(BitConverter.GetBytes(skill.getRealInt()), 0);
-        }
-
-        [Fact]
-        public void PreviewShowsTheDefaultEffectOnTheModel()
-        {
-            frm_preview preview = OpenPreview();
-            try
-            {
-                Assert.Equal(@"Data\sphere.mdl", preview.Entity.type);
-                Assert.Equal(-100, EngVar.camera.x.IntValue);
-                Assert.Equal(30, EngVar.sun_angle.tilt.IntValue);
-            }
-            finally
-            {
-                preview.Close();
-            }
         }
 
         [Fact]
