@@ -105,6 +105,7 @@ namespace FXED.Forms
             // 
             this.tssep_lights.Name = "tssep_lights";
             this.tssep_lights.Size = new System.Drawing.Size(126, 6);
+            this.tssep_lights.Visible = false;
             // 
             // dlg_open_model
             // 

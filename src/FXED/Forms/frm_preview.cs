@@ -439,6 +439,7 @@ namespace FXED.Forms
         /// </summary>
         private void AddLightItem(Light light)
         {
+            tssep_lights.Visible = true;
             cms_preview.Items.Add(light.Name, null, (sender, e) => Variables.main_form.pgr_main.SelectedObject = light);
         }
     }
