@@ -24,6 +24,14 @@ namespace FXED.Tests
         // the editor's options; the settings class is internal to the editor
         internal static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(frm_main).Assembly.GetType("FXED.Properties.Settings").GetProperty("Default").GetValue(null);
 
+        // Mono's file dialogs open in the folder they were last used in, kept in its MWFConfig; once
+        // that folder is gone (a removed checkout) they refuse a typed path, so the tests start it
+        // in the temp folder
+        static Editor()
+        {
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", Path.GetTempPath() });
+        }
+
         internal static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true)[0];

@@ -49,9 +49,11 @@ namespace FXED.Tests
                 Click(dialog, "btn_create_entity");
                 components = string.Join(", ", Find<ListView>(Variables.main_form, "lstview_components").Items.Cast<ListViewItem>().Select(i => i.Text));
                 effect = Variables.my_effect.GenerateEffect();
-                // closing the main window ends the program (ExitThread, taken by the startup dialog's loop at times, did not)
-                Variables.main_form.BeginInvoke(new Action(Variables.main_form.Close));
+                // File > Exit closes the preview's engine and ends the program
+                Variables.main_form.BeginInvoke(new Action(Item(Variables.main_form, "exitToolStripMenuItem").PerformClick));
             });
+            // takes the quit message that Application.Exit leaves, which would end the next dialog
+            Application.DoEvents();
             main = Variables.main_form;
             Assert.Equal("matWorldViewProj, AmbientPass", components);
             Assert.Contains("PixelShader = compile ps_2_0 AmbientPass_PS();", effect);
