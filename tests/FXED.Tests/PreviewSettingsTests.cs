@@ -98,7 +98,7 @@ namespace FXED.Tests
         public void AddedLightIsEditedInTheGridAndKeptInTheProject()
         {
             frm_preview preview = Open();
-            ((Panel)preview.Controls.Find("pnl_engine", true)[0]).ContextMenuStrip.Items["tsitem_add_light"].PerformClick();
+            Find<Panel>(preview, "pnl_engine").ContextMenuStrip.Items["tsitem_add_light"].PerformClick();
             Light light = Assert.Single(Variables.my_effect.Settings.Lights);
             Assert.Same(light, main.pgr_main.SelectedObject);
 
@@ -116,7 +116,7 @@ namespace FXED.Tests
             Assert.Equal(20, EngineLights(preview)[light.Name].green.IntValue);
             // listed in the menu: choosing it shows it in the grid
             main.pgr_main.SelectedObject = null;
-            ((Panel)preview.Controls.Find("pnl_engine", true)[0]).ContextMenuStrip.Items.Cast<ToolStripItem>().Last(i => i.Text == light.Name).PerformClick();
+            Find<Panel>(preview, "pnl_engine").ContextMenuStrip.Items.Cast<ToolStripItem>().Last(i => i.Text == light.Name).PerformClick();
             Assert.Same(light, main.pgr_main.SelectedObject);
         }
     }
