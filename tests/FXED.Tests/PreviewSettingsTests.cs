@@ -101,6 +101,7 @@ namespace FXED.Tests
             Find<Panel>(preview, "pnl_engine").ContextMenuStrip.Items["tsitem_add_light"].PerformClick();
             Light light = Assert.Single(Variables.my_effect.Settings.Lights);
             Assert.Same(light, main.pgr_main.SelectedObject);
+            Assert.True(Variables.project_changed);
 
             GridItem item = Root(main.pgr_main);
             item.GridItems["Light Settings"].GridItems["Range"].PropertyDescriptor.SetValue(light, 300);

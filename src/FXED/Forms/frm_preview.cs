@@ -431,6 +431,7 @@ namespace FXED.Forms
             Scheduler.AddEventVoidThreadSafe(() => Write(() => CreateLight(light)));
             AddLightItem(light);
             Variables.main_form.pgr_main.SelectedObject = light;
+            Functions.ProjectChanged();
         }
 
         /// <summary>
