@@ -190,6 +190,14 @@ namespace FXED.Tests
             PropertyGrid grid = Find<PropertyGrid>(main.MdiChildren.OfType<frm_renderstates>().Single(), "pgr_states");
             TypeDescriptor.GetProperties(grid.SelectedObject)["CullMode"].SetValue(grid.SelectedObject, "None");
             Assert.Contains("CULLMODE = NONE;", Variables.my_effect.Passes[0].GenerateCode());
+            // the settings kept within bounds mark the project changed too
+            foreach (string state in new[] { "AlphaRef", "FogDensity", "PointSizeMin", "PointScale_A", "PointScale_B", "PointScale_C", "PointSizeMax" })
+            {
+                Variables.project_changed = false;
+                PropertyDescriptor property = TypeDescriptor.GetProperties(grid.SelectedObject)[state];
+                property.SetValue(grid.SelectedObject, Convert.ChangeType(0, property.PropertyType));
+                Assert.True(Variables.project_changed, state);
+            }
         }
 
         [Fact]

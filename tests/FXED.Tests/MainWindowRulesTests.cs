@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using FXED.Classes;
 using FXED.Classes.Objects;
@@ -35,6 +37,30 @@ namespace FXED.Tests
             Assert.True(Variables.project_changed);
         }
 
+        // a type from outside the editor; building it from a file would run its code
+        [Serializable]
+        class Foreign : ISerializable
+        {
+            internal static bool Built;
+            public Foreign() { }
+            Foreign(SerializationInfo info, StreamingContext context) { Built = true; }
+            public void GetObjectData(SerializationInfo info, StreamingContext context) { }
+        }
+
+        [Fact]
+        public void OpenRefusesAProjectFileHoldingAForeignType()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "fxed_rules_foreign.lcfx");
+            using (FileStream stream = new FileStream(file, FileMode.Create))
+            {
+                new BinaryFormatter().Serialize(stream, "entity");
+                new BinaryFormatter().Serialize(stream, new Foreign());
+            }
+            main = new frm_main();
+            Assert.Throws<SerializationException>(() => main.LoadShader(file));
+            Assert.False(Foreign.Built);
+        }
+
         [Fact]
         public void SaveAfterNewAsksForAFileName()
         {
@@ -64,6 +90,10 @@ namespace FXED.Tests
             main = Start();
             Variables.current_name = "Red Glow.lcfx";
             Variables.my_effect.Skills.Skill1.Value = 42.5f;
+            // a flag set twice is written once, and cleared once it is gone
+            Variables.my_effect.Tangent = true;
+            Variables.my_effect.Tangent = true;
+            Variables.my_effect.Tangent = false;
             string text = null;
             Menu(main, "generateMaterialToolStripMenuItem", dialog =>
             {
@@ -73,6 +103,7 @@ namespace FXED.Tests
             Assert.Equal(Variables.my_effect.GenerateMaterial(), text);
             Assert.StartsWith("MATERIAL* mtlRedGlow =", text);
             Assert.Contains("mtlRedGlow.skill1 = floatv(42.5);", text);
+            Assert.DoesNotContain("TANGENT", text);
         }
 
         [Fact]

@@ -95,6 +95,27 @@ namespace FXED.Tests
         }
 
         [Fact]
+        public void TargaSkyWithAnUpperCaseExtensionIsEmbedded()
+        {
+            // 1x1 pixel, 24 bits: red
+            string image = Path.Combine(Path.GetTempPath(), "fxed_test_sky.TGA");
+            File.WriteAllBytes(image, new byte[] { 0, 0, 2, 0, 0, 0, 0, 0, 0, 0, 0, 0, 1, 0, 1, 0, 24, 0, 0, 0, 255 });
+            Settings["EmbedSky"] = true;
+            try
+            {
+                Variables.my_effect.Settings.UseSkyBox = true;
+                Variables.my_effect.Settings.SkyImage = image;
+                Variables.my_effect.Settings.EmbedSky();
+                Assert.Equal(Color.Red.ToArgb(), Variables.my_effect.Settings.EmbeddedSky.GetPixel(0, 0).ToArgb());
+            }
+            finally
+            {
+                Settings["EmbedSky"] = false;
+                File.Delete(image);
+            }
+        }
+
+        [Fact]
         public void AddedLightIsEditedInTheGridAndKeptInTheProject()
         {
             frm_preview preview = Open();

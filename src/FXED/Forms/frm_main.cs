@@ -3189,6 +3189,7 @@ namespace FXED.Forms
         private void DeserializeData(FileStream stream)
         {
             BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new ProjectBinder();
 
             Variables.shader_type = (string)formatter.Deserialize(stream);
             Variables.my_effect = (Effect)formatter.Deserialize(stream);
@@ -3309,11 +3310,11 @@ namespace FXED.Forms
             if (dlg_open_effect.ShowDialog() == DialogResult.Cancel)
                 return;
 
-            if (Path.GetExtension(dlg_open_effect.FileName) == ".lcfx")
+            if (Path.GetExtension(dlg_open_effect.FileName).ToLower() == ".lcfx")
             {
                 LoadShader(dlg_open_effect.FileName);
             }
-            else if (Path.GetExtension(dlg_open_effect.FileName) == ".fx")
+            else if (Path.GetExtension(dlg_open_effect.FileName).ToLower() == ".fx")
             {
                 LoadFXShader(dlg_open_effect.FileName);
             }

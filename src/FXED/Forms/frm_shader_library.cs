@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
+using FXED.Classes.Helper;
 using FXED.Classes.Objects;
 using static FXED.Classes.Variables;
 
@@ -25,14 +26,15 @@ namespace FXED.Forms
         {
             FileStream fs = null;
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new ProjectBinder();
             DirectoryInfo di = new DirectoryInfo(Application.StartupPath + "\\Library");
 
             foreach (FileInfo fi in di.GetFiles())
             {
-                if (fi.Extension == ".lcfx")
+                if (fi.Extension.ToLower() == ".lcfx")
+                using (fs = new FileStream(fi.FullName, FileMode.Open,
+                            FileAccess.Read))
                 {
-                    fs = new FileStream(fi.FullName, FileMode.Open,
-                            FileAccess.Read);
                     string type = (string)bf.Deserialize(fs);
                     Effect e_c = (Effect)bf.Deserialize(fs);
                     LibraryItem item = new LibraryItem(Path.GetFileNameWithoutExtension(fi.Name),

@@ -43,11 +43,11 @@ namespace FXED.Forms
         {
             if (this.dlg_open_effect.ShowDialog() != DialogResult.Cancel)
             {
-                // The extension comparison is case-sensitive, and a file matching neither
+                // The extension comparison ignores case, and a file matching neither
                 // extension loads nothing, yet the dialog still closes.
-                if (Path.GetExtension(this.dlg_open_effect.FileName) == ".lcfx")
+                if (Path.GetExtension(this.dlg_open_effect.FileName).ToLower() == ".lcfx")
                     Classes.Variables.main_form.LoadShader(this.dlg_open_effect.FileName);
-                else if (Path.GetExtension(this.dlg_open_effect.FileName) == ".fx")
+                else if (Path.GetExtension(this.dlg_open_effect.FileName).ToLower() == ".fx")
                     Classes.Variables.main_form.LoadFXShader(this.dlg_open_effect.FileName);
                 this.Close();
             }
@@ -79,7 +79,7 @@ namespace FXED.Forms
                 // Scanning stops at the first .lcfx file found, so one library effect is enough to
                 // enable the button.
                 foreach (FileInfo info in dir_info.GetFiles())
-                    if (info.Extension == ".lcfx") { btn_open_library.Enabled = true; break; }
+                    if (info.Extension.ToLower() == ".lcfx") { btn_open_library.Enabled = true; break; }
             }
         }
     }

@@ -76,7 +76,9 @@ namespace FXED.Classes.Helper
                 Functions.ProjectChanged();
 
                 // Converts the slider back to the skill scale, so step 75 returns 0.75.
-                return (float)trk_skills.Value / 100.0f;
+                float result = (float)trk_skills.Value / 100.0f;
+                trk_skills.Dispose();
+                return result;
             }
             return value;
         }

@@ -507,13 +507,14 @@ namespace FXED.Classes.Objects
                             }
                         }
                         else
-                        { datatype = value; }
+                        { foreach (ArrayItem item in values) { item.Type = value.ToString(); } datatype = value; }
                     }
                     else
                     {
                         int invalid_count = 0;
                         for (int i = 0; i < values.Count; i++)
-                        { if (!Functions.CheckCastIsValid(value.ToString(), values[i].X)) { invalid_count++; } }
+                        { if (!Functions.CheckCastIsValid(value.ToString(), values[i].X) || !Functions.CheckCastIsValid(value.ToString(), values[i].Y)
+                            || !Functions.CheckCastIsValid(value.ToString(), values[i].Z) || !Functions.CheckCastIsValid(value.ToString(), values[i].W)) { invalid_count++; } }
 
                         if (invalid_count != 0)
                         {
@@ -558,7 +559,7 @@ namespace FXED.Classes.Objects
                             }
                         }
                         else
-                        { datatype = value; }
+                        { foreach (ArrayItem item in values) { item.Type = value.ToString(); } datatype = value; }
                     }
                 }
                 else

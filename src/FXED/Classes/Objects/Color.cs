@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 
 using FXED.Classes.Helper;
 
@@ -27,8 +28,8 @@ namespace FXED.Classes.Objects
 
         /// <summary>
         /// Each channel is divided by 255f, so 0-255 becomes 0.0-1.0; for example R=128 gives about
-        /// 0.502. Numbers are concatenated with the current culture, so a decimal comma can appear
-        /// in the output. An unrecognised mode returns an empty string.
+        /// 0.502. Numbers are written with a decimal point, whatever the current culture. An
+        /// unrecognised mode returns an empty string.
         /// </summary>
         public override string GenerateCode()
         {
@@ -38,33 +39,33 @@ namespace FXED.Classes.Objects
             switch (this.mode)
             {
                 case "ARGB":
-                    code = "float4 " + this.Name + " = {" + this.value.A/255f
-                        + "," + this.value.R/255f + "," + this.value.G/255f + "," + this.value.B/255f + "};";
+                    code = "float4 " + this.Name + " = {" + (this.value.A/255f).ToString(CultureInfo.InvariantCulture)
+                        + "," + (this.value.R/255f).ToString(CultureInfo.InvariantCulture) + "," + (this.value.G/255f).ToString(CultureInfo.InvariantCulture) + "," + (this.value.B/255f).ToString(CultureInfo.InvariantCulture) + "};";
                     break;
 
                 case "RGBA":
-                    code = "float4 " + this.Name + " = {" + this.value.R/255f
-                        + "," + this.value.G/255f + "," + this.value.B/255f + "," + this.value.A/255f + "};";
+                    code = "float4 " + this.Name + " = {" + (this.value.R/255f).ToString(CultureInfo.InvariantCulture)
+                        + "," + (this.value.G/255f).ToString(CultureInfo.InvariantCulture) + "," + (this.value.B/255f).ToString(CultureInfo.InvariantCulture) + "," + (this.value.A/255f).ToString(CultureInfo.InvariantCulture) + "};";
                     break;
 
                 case "RGB":
-                    code = "float3 " + this.Name + " = {" + this.value.R/255f
-                        + "," + this.value.G/255f + "," + this.value.B/255f + "};";
+                    code = "float3 " + this.Name + " = {" + (this.value.R/255f).ToString(CultureInfo.InvariantCulture)
+                        + "," + (this.value.G/255f).ToString(CultureInfo.InvariantCulture) + "," + (this.value.B/255f).ToString(CultureInfo.InvariantCulture) + "};";
                     break;
 
                 case "AYUV":
                     // Y is the luminance weighted 0.299/0.587/0.114, and the other two components
                     // are B-Y and R-Y without scaling. Pure white therefore gives Y=1, U=0, V=0.
                     col_para = 0.299*(this.value.R/255f) + 0.587*(this.value.G/255f) + 0.114*(this.value.B/255f);
-                    code = "float4 " + this.Name + " = {" + this.value.A/255f
-                            + "," + (float)(col_para) + "," + (float)(this.value.B/255f - col_para) + "," + (float)(this.value.R/255f - col_para) + "};";
+                    code = "float4 " + this.Name + " = {" + (this.value.A/255f).ToString(CultureInfo.InvariantCulture)
+                            + "," + ((float)(col_para)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.B/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.R/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "};";
                     break;
 
                 case "YUV":
                     col_para = 0.299*(this.value.R/255f) + 0.587*(this.value.G/255f) + 0.114*(this.value.B/255f);
-                    // YUV declares a float4 but fills only three components.
-                    code = "float4 " + this.Name + " = {" + (float)(col_para)
-                            + "," + (float)(this.value.B/255f - col_para) + "," + (float)(this.value.R/255f - col_para) + "};";
+                    // YUV has no alpha, so like RGB it declares a float3.
+                    code = "float3 " + this.Name + " = {" + ((float)(col_para)).ToString(CultureInfo.InvariantCulture)
+                            + "," + ((float)(this.value.B/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.R/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "};";
                     break;
             }
 

@@ -744,13 +744,13 @@ namespace FXED.Classes.Objects
             }
             set
             {
-                // The flag string is appended on every true assignment, and one copy is removed on
-                // every false one, because List.Remove drops only the first match. Assigning true
-                // twice therefore leaves two entries. All flag setters work this way.
+                // The flag string is appended on a true assignment unless it is listed already, and
+                // removed on a false one, so the list holds each flag once. All flag setters work
+                // this way.
                 tangent = value;
                 if (tangent)
                 {
-                    flags.Add("TANGENT");
+                    if (!flags.Contains("TANGENT")) { flags.Add("TANGENT"); }
                 }
                 else
                 {
@@ -771,7 +771,7 @@ namespace FXED.Classes.Objects
                 translucent = value;
                 if (translucent)
                 {
-                    flags.Add("TRANSLUCENT");
+                    if (!flags.Contains("TRANSLUCENT")) { flags.Add("TRANSLUCENT"); }
                 }
                 else
                 {
@@ -795,7 +795,7 @@ namespace FXED.Classes.Objects
                 pass_solid = value;
                 if (pass_solid)
                 {
-                    flags.Add("PASS_SOLID");
+                    if (!flags.Contains("PASS_SOLID")) { flags.Add("PASS_SOLID"); }
                 }
                 else
                 {
@@ -817,7 +817,7 @@ namespace FXED.Classes.Objects
                 auto_reload = value;
                 if (auto_reload)
                 {
-                    flags.Add("AUTORELOAD");
+                    if (!flags.Contains("AUTORELOAD")) { flags.Add("AUTORELOAD"); }
                 }
                 else
                 {
@@ -838,7 +838,7 @@ namespace FXED.Classes.Objects
                 _override = value;
                 if (_override)
                 {
-                    flags.Add("OVERRIDE");
+                    if (!flags.Contains("OVERRIDE")) { flags.Add("OVERRIDE"); }
                 }
                 else
                 {
@@ -859,7 +859,7 @@ namespace FXED.Classes.Objects
                 enable_render = value;
                 if (enable_render)
                 {
-                    flags.Add("ENABLE_RENDER");
+                    if (!flags.Contains("ENABLE_RENDER")) { flags.Add("ENABLE_RENDER"); }
                 }
                 else
                 {
@@ -880,7 +880,7 @@ namespace FXED.Classes.Objects
                 enable_tree = value;
                 if (enable_tree)
                 {
-                    flags.Add("ENABLE_TREE");
+                    if (!flags.Contains("ENABLE_TREE")) { flags.Add("ENABLE_TREE"); }
                 }
                 else
                 {
@@ -901,7 +901,7 @@ namespace FXED.Classes.Objects
                 enable_view = value;
                 if (enable_view)
                 {
-                    flags.Add("ENABLE_VIEW");
+                    if (!flags.Contains("ENABLE_VIEW")) { flags.Add("ENABLE_VIEW"); }
                 }
                 else
                 {

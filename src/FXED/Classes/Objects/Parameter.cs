@@ -103,9 +103,10 @@ namespace FXED.Classes.Objects
                 }
                 else
                 {
-                    // A non-struct type shows all three fields again, but uniform stays as it was.
-                    Functions.SetBrowsable(this, "Semantic", true);
-                    Functions.SetBrowsable(this, "Index", true);
+                    // A non-struct type shows Uniform again, and Semantic and Index unless the
+                    // parameter is uniform.
+                    Functions.SetBrowsable(this, "Semantic", !uniform);
+                    Functions.SetBrowsable(this, "Index", !uniform);
                     Functions.SetBrowsable(this, "Uniform", true);
                 }
             }

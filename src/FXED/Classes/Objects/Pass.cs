@@ -91,8 +91,8 @@ namespace FXED.Classes.Objects
             }
             else
             {
-                // Find returns null when no pass has the linked name, for example after the target
-                // was deleted, and the next line would then throw.
+                // Renaming or deleting a pass updates the links that name it (UpdateReferences), so
+                // Find always returns the linked pass.
                 temp_pass = Variables.my_effect.Passes.Find(p => p.Name == this.vertex_link);
                 if (temp_pass.VertexShader == null || temp_pass.VertexShader.Code == string.Empty)
                 {

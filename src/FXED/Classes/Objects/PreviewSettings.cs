@@ -119,10 +119,9 @@ namespace FXED.Classes.Objects
             // setting changes drops any bitmap embedded earlier.
             if (FXED.Properties.Settings.Default.EmbedSky == true)
             {
-                // The extension check is case-sensitive, so ".TGA" or ".DDS" falls through to new
-                // Bitmap. These two formats are loaded through DevIL, and every other extension
-                // goes to GDI+.
-                if (Path.GetExtension(this.sky_image) == ".tga" || Path.GetExtension(this.sky_image) == ".dds")
+                // The extension check ignores case, so ".TGA" is loaded like ".tga". These two
+                // formats are loaded through DevIL, and every other extension goes to GDI+.
+                if (Path.GetExtension(this.sky_image).ToLower() == ".tga" || Path.GetExtension(this.sky_image).ToLower() == ".dds")
                     this.embedded_sky = DevIL.DevIL.LoadBitmap(this.sky_image);
                 else
                     this.embedded_sky = new Bitmap(this.sky_image);

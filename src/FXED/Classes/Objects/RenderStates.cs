@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing;
+using System.Globalization;
 
 namespace FXED.Classes.Objects
 {
@@ -269,8 +270,9 @@ namespace FXED.Classes.Objects
             set
             {
                 // Keeps the alpha reference within one byte, 0 to 255. For example, 300 becomes
-                // 255 and -5 becomes 0. No ProjectChanged call is made here.
+                // 255 and -5 becomes 0.
                 alpharef = Functions.Clamp(value, 0, 255);
+                Functions.ProjectChanged();
             }
         }
         [TypeConverter(typeof(FXED.Classes.Helper.RenderStates)), Description("The comparison mode to accept or reject pixels based on the alpha value.")]
@@ -369,9 +371,9 @@ namespace FXED.Classes.Objects
             get { return fogdensity; }
             set
             {
-                // Density is held within 0 to 1, so 2.5 is stored as 1. This setter does not flag
-                // the project as modified.
+                // Density is held within 0 to 1, so 2.5 is stored as 1.
                 fogdensity = Functions.Clamp(value, 0f, 1f);
+                Functions.ProjectChanged();
             }
         }
         [TypeConverter(typeof(FXED.Classes.Helper.RenderStates)), Description("Determines if range-based vertex fog is used.")]
@@ -625,10 +627,9 @@ namespace FXED.Classes.Objects
             get { return pointsizemin; }
             set
             {
-                // Negative values are clamped to 0. Like the other clamped setters, this one never
-                // calls ProjectChanged, so an edit here alone does not mark the project as
-                // modified.
+                // Negative values are clamped to 0.
                 pointsizemin = Functions.Clamp(value, 0f, float.MaxValue);
+                Functions.ProjectChanged();
             }
         }
         [TypeConverter(typeof(FXED.Classes.Helper.RenderStates)), Description("Determines if full textures are mapped on each point.")]
@@ -657,9 +658,9 @@ namespace FXED.Classes.Objects
             get { return pointscale_a; }
             set
             {
-                // The attenuation factors A, B and C are each kept at zero or above. Their setters
-                // skip ProjectChanged.
+                // The attenuation factors A, B and C are each kept at zero or above.
                 pointscale_a = Functions.Clamp(value, 0f, float.MaxValue);
+                Functions.ProjectChanged();
             }
         }
         [Description("The value that controls distance-based size attenuation for point primitives.")]
@@ -669,6 +670,7 @@ namespace FXED.Classes.Objects
             set
             {
                 pointscale_b = Functions.Clamp(value, 0f, float.MaxValue);
+                Functions.ProjectChanged();
             }
         }
         [Description("The value that controls distance-based size attenuation for point primitives.")]
@@ -678,6 +680,7 @@ namespace FXED.Classes.Objects
             set
             {
                 pointscale_c = Functions.Clamp(value, 0f, float.MaxValue);
+                Functions.ProjectChanged();
             }
         }
         [TypeConverter(typeof(FXED.Classes.Helper.RenderStates)), Description("Determines how individual samples are computed when using a multisample render-target buffer.")]
@@ -721,6 +724,7 @@ namespace FXED.Classes.Objects
                 // pair can end up with max below min. During loading, properties set in
                 // declaration order apply PointSizeMin before this clamp.
                 pointsizemax = Functions.Clamp(value, pointsizemin, float.MaxValue);
+                Functions.ProjectChanged();
             }
         }
         [TypeConverter(typeof(FXED.Classes.Helper.RenderStates)), Description("Determines if indexed vertex blending is enabled.")]
@@ -1078,9 +1082,9 @@ namespace FXED.Classes.Objects
                     {
                         // Every other value is upper-cased to match the effect-file keyword style.
                         // For example, CullMode "CCW" stays "CCW", and FillMode "Wireframe"
-                        // becomes "WIREFRAME". Numbers go through ToString, so the text of a float
-                        // depends on the current culture.
-                        strDefault += prop.Name.ToUpper() + " = " + prop.GetValue(this, null).ToString().ToUpper() + ";\r\n";
+                        // becomes "WIREFRAME". Numbers are written with a decimal point, whatever
+                        // the current culture.
+                        strDefault += prop.Name.ToUpper() + " = " + System.Convert.ToString(prop.GetValue(this, null), CultureInfo.InvariantCulture).ToUpper() + ";\r\n";
                     }
                 }
             }

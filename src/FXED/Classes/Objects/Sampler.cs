@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 
 using FXED.Classes.Helper;
 
@@ -87,8 +88,8 @@ namespace FXED.Classes.Objects
                 // may still be written.
                 if (this.border_color != System.Drawing.Color.Black)
                 {
-                    code += "BORDERCOLOR = float4(" + this.border_color.R / 255f + "," + this.border_color.G / 255f
-                        + "," + this.border_color.B / 255f + "," + this.border_color.A / 255f + ");\r\n";
+                    code += "BORDERCOLOR = float4(" + (this.border_color.R / 255f).ToString(CultureInfo.InvariantCulture) + "," + (this.border_color.G / 255f).ToString(CultureInfo.InvariantCulture)
+                        + "," + (this.border_color.B / 255f).ToString(CultureInfo.InvariantCulture) + "," + (this.border_color.A / 255f).ToString(CultureInfo.InvariantCulture) + ");\r\n";
                 }
 
                 code += "MAGFILTER = " + this.magfilter.ToUpper() + ";\r\n";
@@ -99,7 +100,7 @@ namespace FXED.Classes.Objects
                 // initial value (0, 0, 1, 0, 0 and 256). Keep these checks in step with the field
                 // initializers, or unchanged values will start appearing in the output.
                 if (this.mipmap_lodbias != 0.0)
-                    code += "MIPMAPLODBIAS = " + this.mipmap_lodbias + ";\r\n";
+                    code += "MIPMAPLODBIAS = " + this.mipmap_lodbias.ToString(CultureInfo.InvariantCulture) + ";\r\n";
                 
                 if (this.maxmiplevel != 0)
                     code += "MAXMIPLEVEL = " + this.maxmiplevel + ";\r\n";
@@ -108,7 +109,7 @@ namespace FXED.Classes.Objects
                     code += "MAXANISOTROPY = " + this.maxanisotropy + ";\r\n";
 
                 if (this.srgb_texture != 0.0)
-                    code += "SRGBTEXTURE = " + this.srgb_texture + ";\r\n";
+                    code += "SRGBTEXTURE = " + this.srgb_texture.ToString(CultureInfo.InvariantCulture) + ";\r\n";
 
                 if (this.element_index != 0)
                     code += "ELEMENTINDEX = " + this.element_index + ";\r\n";
@@ -149,12 +150,13 @@ namespace FXED.Classes.Objects
         [RefreshProperties(RefreshProperties.All)]
         public SamplerType Type
         {
-            // Changing the type marks the project as modified but does not recompile, unlike the
-            // other sampler settings.
+            // Changing the type marks the project as modified and recompiles, like the other
+            // sampler settings.
             set
             {
                 this.type = value;
                 Functions.ProjectChanged();
+                Functions.Recompile();
             }
             get { return this.type; }
         }

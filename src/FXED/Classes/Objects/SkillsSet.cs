@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using FXED.Classes.Helper;
 using System.Text;
 using DX = System.ComponentModel;
@@ -215,9 +216,9 @@ namespace FXED.Classes.Objects
                 
                 // Depending on the skill number, we need to produce slightly different code compile.
                 if (num <= 20)
-                    sb.Append(name + ".skill" + num + " = floatv(" + this.skills[num - 1].Value + ");");
+                    sb.Append(name + ".skill" + num + " = floatv(" + this.skills[num - 1].Value.ToString(CultureInfo.InvariantCulture) + ");");
                 else
-                    sb.Append("my.skill" + (num + 20) + " = floatv(" + this.skills[num - 1].Value + ");");
+                    sb.Append("my.skill" + (num + 20) + " = floatv(" + this.skills[num - 1].Value.ToString(CultureInfo.InvariantCulture) + ");");
 
                 // If caption is not the default, add a comment to the code.
                 if (this.skills[num - 1].Caption != "Skill" + this.skills[num - 1].SkillNumber) // Check that caption is default, else don't add to code.
