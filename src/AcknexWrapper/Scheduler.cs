@@ -596,11 +596,15 @@ namespace AcknexWrapper
                 // normal pending list, which was already flushed this frame, so they only start
                 // stepping on the frame after the next one. A first yield of PROC_LATE or
                 // PROC_LATEST reaches its tier this frame, because those lists are flushed below.
+                // The list is copied and emptied first, so a function that queues another from its
+                // first step adds to the emptied list, and that one starts on the next frame.
                 lock (lockObject)
                 {
-                    foreach (EventVoid e in AddFunctionsThreadSafeList)
-                        AddEventVoid(e);
+                    EventVoid[] queued = new EventVoid[AddFunctionsThreadSafeList.Count];
+                    AddFunctionsThreadSafeList.CopyTo(queued, 0);
                     AddFunctionsThreadSafeList.Clear();
+                    foreach (EventVoid e in queued)
+                        AddEventVoid(e);
                 }
 
                 AddToScheduleList(LateScheduleList, LateAddToScheduleList);

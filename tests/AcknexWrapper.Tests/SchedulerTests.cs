@@ -71,5 +71,30 @@ namespace AcknexWrapper.Tests
             EngineTests.RunSession(Main);
             Assert.Equal(new[] { "plain", "moved", "plain" }, log.GetRange(0, 3));
         }
+
+        [Fact]
+        public void FunctionQueuedThreadSafeQueuesAnotherFromItsFirstStep()
+        {
+            List<string> log = new List<string>();
+            IEnumerable Second()
+            {
+                log.Add("second");
+                yield break;
+            }
+            IEnumerable First()
+            {
+                log.Add("first");
+                Scheduler.AddEventVoidThreadSafe(Second);
+                yield break;
+            }
+            IEnumerable Main()
+            {
+                Scheduler.AddEventVoidThreadSafe(First);
+                yield return 3;
+                EngFun.engine_close();
+            }
+            EngineTests.RunSession(Main);
+            Assert.Equal(new[] { "first", "second" }, log);
+        }
     }
 }
