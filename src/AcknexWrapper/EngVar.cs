@@ -39,7 +39,7 @@ namespace AcknexWrapper
             d3d_automaterial_ = null;
             d3d_autotransparency_ = null;
             d3d_caps_ = null;
-            d3d_texlimit_ = null;
+            d3d_flags_ = null;
             d3d_entsort_ = null;
             d3d_fogcolor1_ = null;
             d3d_fogcolor2_ = null;
@@ -110,6 +110,7 @@ namespace AcknexWrapper
             edition_ = null;
             enable_joystick_ = null;
             enable_mouse_ = null;
+            enable_key_ = null;
             enable_polycollision_ = null;
             event_type_ = null;
             floor_range_ = null;
@@ -124,6 +125,7 @@ namespace AcknexWrapper
             hull_narrowmax_ = null;
             hull_narrowmin_ = null;
             in_passable_ = null;
+            on_passable_ = null;
             in_solid_ = null;
             inkey_active_ = null;
             joy_1_ = null;
@@ -302,6 +304,7 @@ namespace AcknexWrapper
             move_restrict_ = null;
             mtl_mode_ = null;
             nexus_ = null;
+            normal_ = null;
             num_actions_ = null;
             num_clients_ = null;
             num_entities_ = null;
