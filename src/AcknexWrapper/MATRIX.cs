@@ -93,7 +93,7 @@ namespace AcknexWrapper
         {
             if (row < 1 || row > 4 || column < 1 || column > 4)
             {
-                new Exception("Wrong index");
+                throw new Exception("Wrong index");
             }
             int index = (row - 1) * 4 + column;
             unsafe
@@ -149,7 +149,7 @@ namespace AcknexWrapper
         {
             if (row < 1 || row > 4 || column < 1 || column > 4)
             {
-                new Exception("Wrong index");
+                throw new Exception("Wrong index");
             }
             int index = (row - 1) * 4 + column;
             unsafe
