@@ -315,6 +315,7 @@ namespace AcknexWrapper
 			// This assignment only changes the local parameter. C# strings are passed by value, so
 			// the caller's string is never affected.
 			parameter3 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter3);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter3);
 					
 			return returnValue;
 		}
@@ -354,6 +355,7 @@ namespace AcknexWrapper
 			// which may differ from the returned Angle object.
 			parameter1.getValueFrom(nativeParameter1);
 			parameter3 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter3);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter3);
 
 			return returnAngle;
 		}
@@ -809,6 +811,7 @@ namespace AcknexWrapper
 			STRING returnValue = (STRING)(IntPtr)NativeEngFun.str_create(nativeParameter1);
 	
 			parameter1 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter1);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter1);
 					
 			return returnValue;
 		}
@@ -853,6 +856,7 @@ namespace AcknexWrapper
 			STRING returnValue = (STRING)(IntPtr)NativeEngFun.str_cpy(nativeParameter1, nativeParameter2);
 	
 			parameter2 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter2);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter2);
 					
 			return returnValue;
 		}
@@ -877,6 +881,7 @@ namespace AcknexWrapper
 			STRING returnValue = (STRING)(IntPtr)NativeEngFun.str_cat(nativeParameter1, nativeParameter2);
 	
 			parameter2 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter2);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter2);
 					
 			return returnValue;
 		}
@@ -899,6 +904,7 @@ namespace AcknexWrapper
 	
 			if (parameter3 == null)
 			{
+				Marshal.FreeHGlobal((IntPtr)nativeParameter2);
 				throw new ArgumentNullException("parameter");
 			}
 	
@@ -908,6 +914,7 @@ namespace AcknexWrapper
 			STRING returnValue = (STRING)(IntPtr)NativeEngFun.str_cat_num(nativeParameter1, nativeParameter2, nativeParameter3);
 	
 			parameter2 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter2);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter2);
 			parameter3.getValueFrom(nativeParameter3);
 					
 			return returnValue;
@@ -1011,6 +1018,7 @@ namespace AcknexWrapper
 			Var returnValue = NativeEngFun.str_cmp(nativeParameter1, nativeParameter2);
 	
 			parameter2 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter2);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter2);
 					
 			return returnValue;
 		}
@@ -1035,6 +1043,7 @@ namespace AcknexWrapper
 			Var returnValue = NativeEngFun.str_cmpi(nativeParameter1, nativeParameter2);
 	
 			parameter2 = Marshal.PtrToStringAnsi((IntPtr)nativeParameter2);
+			Marshal.FreeHGlobal((IntPtr)nativeParameter2);
 					
 			return returnValue;
 		}		

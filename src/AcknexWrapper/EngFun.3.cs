@@ -27,6 +27,7 @@ namespace AcknexWrapper
             // This reads the unmanaged buffer back into the local parameter only. The caller's
             // string is never changed, because C# strings are passed by value.
             param1 = Marshal.PtrToStringAnsi(s1);
+            Marshal.FreeHGlobal(s1);
             return r;
         }
         public static unsafe Var str_len(string param0)
@@ -36,6 +37,7 @@ namespace AcknexWrapper
             var s0 = Marshal.StringToHGlobalAnsi(param0);
             var r = (Var)NativeEngFun.str_len((char*)s0);
             param0 = Marshal.PtrToStringAnsi(s0);
+            Marshal.FreeHGlobal(s0);
             return r;
         }
         /// <summary>
@@ -70,6 +72,7 @@ namespace AcknexWrapper
             var s1 = Marshal.StringToHGlobalAnsi(param1);
             var r = (Var)NativeEngFun.str_stri(s0, (char*)s1);
             param1 = Marshal.PtrToStringAnsi(s1);
+            Marshal.FreeHGlobal(s1);
             return r;
         }
         public static unsafe STRING str_for_asc(STRING param0, Var param1)
@@ -91,6 +94,7 @@ namespace AcknexWrapper
             var s0 = Marshal.StringToHGlobalAnsi(param0);
             var r = (Var)NativeEngFun.str_to_asc((char*)s0);
             param0 = Marshal.PtrToStringAnsi(s0);
+            Marshal.FreeHGlobal(s0);
             return r;
         }
         public static unsafe STRING str_for_float(STRING param0, double param1)
@@ -146,6 +150,7 @@ namespace AcknexWrapper
             // The double comes straight back from the engine with no Var wrapping. This differs
             // from str_to_num, which returns a Var.
             var r = NativeEngFun.str_to_float(s0);
+            Marshal.FreeHGlobal((IntPtr)s0);
             return r;
         }
         public static unsafe int str_to_int(string param0)
@@ -156,6 +161,7 @@ namespace AcknexWrapper
             else
                 s0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             var r = NativeEngFun.str_to_int(s0);
+            Marshal.FreeHGlobal((IntPtr)s0);
             return r;
         }
         public static unsafe Var str_to_num(string param0)
@@ -165,6 +171,7 @@ namespace AcknexWrapper
             var s0 = Marshal.StringToHGlobalAnsi(param0);
             var r = (Var)NativeEngFun.str_to_num((char*)s0);
             param0 = Marshal.PtrToStringAnsi(s0);
+            Marshal.FreeHGlobal(s0);
             return r;
         }
         public static unsafe Var str_cursor(STRING param0)
@@ -192,6 +199,7 @@ namespace AcknexWrapper
                 s1 = (NativeFONT*)(IntPtr)param1;
             var r = (Var)NativeEngFun.str_width((char*)s0, s1);
             param0 = Marshal.PtrToStringAnsi(s0);
+            Marshal.FreeHGlobal(s0);
             return r;
         }
         /// <summary>
@@ -249,6 +257,7 @@ namespace AcknexWrapper
             var s0 = Marshal.StringToHGlobalAnsi(param0);
             var r = (IntPtr)NativeEngFun.bmap_create((char*)s0);
             param0 = Marshal.PtrToStringAnsi(s0);
+            Marshal.FreeHGlobal(s0);
             if (r == IntPtr.Zero)
                 return null;
             else
@@ -332,6 +341,7 @@ namespace AcknexWrapper
             var s0 = Marshal.StringToHGlobalAnsi(param0);
             var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_texture((char*)s0);
             param0 = Marshal.PtrToStringAnsi(s0);
+            Marshal.FreeHGlobal(s0);
             return r;
         }
         /// <summary>
@@ -368,11 +378,15 @@ namespace AcknexWrapper
                 throw new ArgumentNullException("parameter");
             var s1 = Marshal.StringToHGlobalAnsi(param1);
             if (param2 == null)
+            {
+                Marshal.FreeHGlobal(s1);
                 throw new ArgumentNullException("parameter");
+            }
             NativeVar v0 = (NativeVar)param2;
             var r = (BMAP)(IntPtr)NativeEngFun.bmap_load(s0, (char*)s1, v0);
             // The filename is read back before the Var. Neither step affects the other.
             param1 = Marshal.PtrToStringAnsi(s1);
+            Marshal.FreeHGlobal(s1);
             param2.getValueFrom((Var)v0);
             return r;
         }
@@ -386,6 +400,7 @@ namespace AcknexWrapper
             var s1 = Marshal.StringToHGlobalAnsi(param1);
             var r = (BMAP)(IntPtr)NativeEngFun.bmap_save(s0, (char*)s1);
             param1 = Marshal.PtrToStringAnsi(s1);
+            Marshal.FreeHGlobal(s1);
             return r;
         }
         public static unsafe BMAP bmap_to_alpha(BMAP param0, Var param1)

@@ -255,6 +255,7 @@ namespace AcknexWrapper
 			}
 			if (param2 == null)
 			{
+				Marshal.FreeHGlobal(p0);
 				throw new ArgumentNullException("parameter");
 			}
 			Native.NativeVar p2 = (Native.NativeVar)param2;
@@ -264,6 +265,7 @@ namespace AcknexWrapper
 			// The string is read back from the unmanaged buffer into the local param0. Because
 			// param0 is a by-value parameter, the caller's string is not changed.
 			param0 = Marshal.PtrToStringAnsi((IntPtr)p0);
+			Marshal.FreeHGlobal(p0);
 			param2.getValueFrom((Var)p2);
 			return res;
 		}
@@ -295,11 +297,13 @@ namespace AcknexWrapper
 			}
 			if (param2 == null)
 			{
+				Marshal.FreeHGlobal(p0);
 				throw new ArgumentNullException("parameter");
 			}
 			Native.NativeVar p2 = (Native.NativeVar)param2;
 			Var res = (Var)Native.NativeEngFun.media_loop((char *)p0, p1, p2);
 			param0 = Marshal.PtrToStringAnsi((IntPtr)p0);
+			Marshal.FreeHGlobal(p0);
 			param2.getValueFrom((Var)p2);
 			return res;
 		}
@@ -426,6 +430,7 @@ namespace AcknexWrapper
 			IntPtr p0 = Marshal.StringToHGlobalAnsi(param0);
 			IntPtr res = (IntPtr)Native.NativeEngFun.snd_create((char *)p0);
 			param0 = Marshal.PtrToStringAnsi((IntPtr)p0);
+			Marshal.FreeHGlobal(p0);
 			// A zero handle from the engine becomes null, so callers get no wrapper around an
 			// invalid pointer. They must test for null before using the result.
 			if (res == IntPtr.Zero) return null; else return (SOUND)res;

@@ -725,6 +725,7 @@ namespace AcknexWrapper
 			else
 				nfilename = (char*)Marshal.StringToHGlobalAnsi(filename);
 			Var returnValue = (Var)Native.NativeEngFun.effect_load(ntheMaterial,nfilename);
+			Marshal.FreeHGlobal((IntPtr)nfilename);
 			return returnValue;
 		}
 		
@@ -780,15 +781,22 @@ namespace AcknexWrapper
 			// zone argument therefore throws after this conversion has already run.
 			char* nname = (char*)Marshal.StringToHGlobalAnsi(name);
 			if(flags==null) 
+			{
+				Marshal.FreeHGlobal((IntPtr)nname);
 				throw new ArgumentNullException("parameter");
+			}
 			Native.NativeVar nflags = (Native.NativeVar)flags;
 			if(zone==null) 
+			{
+				Marshal.FreeHGlobal((IntPtr)nname);
 				throw new ArgumentNullException("parameter");
+			}
 			Native.NativeVar nzone = (Native.NativeVar)zone;
 			// Flags and zone go by value. They are copied back into the caller's objects after the
 			// layer entity is created.
 			ENTITY returnValue = (ENTITY)(IntPtr)Native.NativeEngFun.ent_createlayer(nname,nflags,nzone);
 			name = Marshal.PtrToStringAnsi((IntPtr)nname);
+			Marshal.FreeHGlobal((IntPtr)nname);
 			flags.getValueFrom((Var)nflags);
 			zone.getValueFrom((Var)nzone);
 			return returnValue;

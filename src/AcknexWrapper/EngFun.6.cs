@@ -148,6 +148,7 @@ namespace AcknexWrapper
            // The string is read back from the same unmanaged buffer after the call. The value is
            // stored only in the local parameter, so the caller never sees it.
            param0 = Marshal.PtrToStringAnsi((IntPtr)_param0);
+           Marshal.FreeHGlobal((IntPtr)_param0);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -168,6 +169,7 @@ namespace AcknexWrapper
            sbyte* _param0 = param0_;
            IntPtr result = (IntPtr) NativeEngFun.ent_for_file((char*)_param0);
            param0 = Marshal.PtrToStringAnsi((IntPtr)_param0);
+           Marshal.FreeHGlobal((IntPtr)_param0);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -423,6 +425,7 @@ namespace AcknexWrapper
            sbyte* _param1 = param1_;
            Var result = (Var) NativeEngFun.ent_morph(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            return result;
         }
         
@@ -440,6 +443,7 @@ namespace AcknexWrapper
            sbyte* _param1 = param1_;
            Var result = (Var) NativeEngFun.ent_morphskin(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            return result;
         }
         
@@ -585,16 +589,19 @@ namespace AcknexWrapper
             _param2 = param2_;
            }
            if (param3 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param2);
             throw new ArgumentNullException("parameter");
            }
            NativeVar param3_;
            param3_ = (NativeVar)param3;
            if (param4 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param2);
             throw new ArgumentNullException("parameter");
            }
            NativeVar param4_;
            param4_ = (NativeVar)param4;
            Var result = (Var) NativeEngFun.ent_animatefrom(_param0, _param1, (char*)_param2, param3_, param4_);
+           Marshal.FreeHGlobal((IntPtr)_param2);
            param3.getValueFrom((Var)param3_);
            param4.getValueFrom((Var)param4_);
            return result;
@@ -619,16 +626,19 @@ namespace AcknexWrapper
             _param1 = param1_;
            }
            if (param2 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
            NativeVar param2_;
            param2_ = (NativeVar)param2;
            if (param3 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
            NativeVar param3_;
            param3_ = (NativeVar)param3;
            Var result = (Var) NativeEngFun.ent_animate(_param0, (char*)_param1, param2_, param3_);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            param2.getValueFrom((Var)param2_);
            param3.getValueFrom((Var)param3_);
            return result;
@@ -744,6 +754,7 @@ namespace AcknexWrapper
            sbyte* _param1 = param1_;
            Var result = (Var) NativeEngFun.ent_bonereset(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            return result;
         }
         
@@ -761,6 +772,7 @@ namespace AcknexWrapper
            sbyte* _param1 = param1_;
            Var result = (Var) NativeEngFun.ent_bonereset_branch(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            return result;
         }
         
@@ -781,6 +793,7 @@ namespace AcknexWrapper
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
            if (param2 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
            NativeVector param2_;
@@ -788,6 +801,7 @@ namespace AcknexWrapper
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonerotate(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;
         }
@@ -809,6 +823,7 @@ namespace AcknexWrapper
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
            if (param2 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
            NativeVector param2_;
@@ -816,6 +831,7 @@ namespace AcknexWrapper
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonerotate_parent(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;
         }
@@ -837,6 +853,7 @@ namespace AcknexWrapper
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
            if (param2 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
            NativeVector param2_;
@@ -844,6 +861,7 @@ namespace AcknexWrapper
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonemove(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;
         }
@@ -865,6 +883,7 @@ namespace AcknexWrapper
            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            sbyte* _param1 = param1_;
            if (param2 == null) {
+            Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
            NativeVector param2_;
@@ -872,6 +891,7 @@ namespace AcknexWrapper
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonescale(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
+           Marshal.FreeHGlobal((IntPtr)_param1);
            param2.getValueFrom((Vector)(*_param2));
            return result;
         }

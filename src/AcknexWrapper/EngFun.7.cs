@@ -25,6 +25,7 @@ namespace AcknexWrapper {
                 Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             }
             if (param2 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
                 throw new System.ArgumentNullException("parameter");
             }
             // NativeVar is passed by value, so the native function works on a copy made at this
@@ -34,6 +35,7 @@ namespace AcknexWrapper {
             // Assigning to a string parameter changes only the local copy; it has no effect on the
             // caller's string.
             param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             // Copies the value held in the native copy back into the caller's Var, which keeps Var
             // arguments in step with the native form.
             param2.getValueFrom((Var)Argvalue2);
@@ -55,11 +57,13 @@ namespace AcknexWrapper {
                 Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             }
             if (param2 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
                 throw new System.ArgumentNullException("parameter");
             }
             AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
             int ret = AcknexWrapper.Native.NativeEngFun.ent_boneparent(Argvalue0, Argvalue1, Argvalue2);
             param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             param2.getValueFrom((Var)Argvalue2);
             return ret;
         }
@@ -164,6 +168,7 @@ namespace AcknexWrapper {
                 Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             }
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_set(Argvalue0, Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             return ret;
         }
         
@@ -329,6 +334,7 @@ namespace AcknexWrapper {
             }
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
                 throw new System.ArgumentNullException("parameter");
             }
             char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
@@ -336,7 +342,9 @@ namespace AcknexWrapper {
             // should expect a null return.
             string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_cpy(Argvalue0, Argvalue1));
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             return ret;
         }
         
@@ -346,12 +354,15 @@ namespace AcknexWrapper {
             }
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
                 throw new System.ArgumentNullException("parameter");
             }
             char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_rename(Argvalue0, Argvalue1));
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             return ret;
         }
         
@@ -365,11 +376,13 @@ namespace AcknexWrapper {
             }
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
                 throw new System.ArgumentNullException("parameter");
             }
             AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
             string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_for_screen(Argvalue0, Argvalue1));
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             param1.getValueFrom((Var)Argvalue1);
             return ret;
         }
@@ -385,6 +398,7 @@ namespace AcknexWrapper {
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             int ret = (int)(Var)AcknexWrapper.Native.NativeEngFun.file_date(Argvalue0);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -395,6 +409,7 @@ namespace AcknexWrapper {
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_delete(Argvalue0));
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -408,6 +423,7 @@ namespace AcknexWrapper {
             }
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == System.IntPtr.Zero) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
                 throw new System.ArgumentNullException("parameter");
             }
             void* Argvalue1 = (void*)param1;
@@ -416,6 +432,7 @@ namespace AcknexWrapper {
             // value.
             System.IntPtr ret = (System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_save(Argvalue0, Argvalue1, Argvalue2);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -426,6 +443,7 @@ namespace AcknexWrapper {
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_append(Argvalue0);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -436,6 +454,7 @@ namespace AcknexWrapper {
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_game(Argvalue0);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -446,6 +465,7 @@ namespace AcknexWrapper {
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_read(Argvalue0);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -456,6 +476,7 @@ namespace AcknexWrapper {
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_write(Argvalue0);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -495,6 +516,7 @@ namespace AcknexWrapper {
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_find(Argvalue0, Argvalue1);
             param0.getValueFrom((Var)Argvalue0);
             param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             return ret;
         }
         
@@ -606,10 +628,12 @@ namespace AcknexWrapper {
                 Argvalue2 = (char*)Marshal.StringToHGlobalAnsi(param2);
             }
             if (param3 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue2);
                 throw new System.ArgumentNullException("parameter");
             }
             AcknexWrapper.Native.NativeVar Argvalue3 = (AcknexWrapper.Native.NativeVar)param3;
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_readto(Argvalue0, Argvalue1, Argvalue2, Argvalue3);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue2);
             param0.getValueFrom((Var)Argvalue0);
             param3.getValueFrom((Var)Argvalue3);
             return ret;
@@ -627,6 +651,7 @@ namespace AcknexWrapper {
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_write(Argvalue0, Argvalue1);
             param0.getValueFrom((Var)Argvalue0);
             param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             return ret;
         }
         
@@ -643,12 +668,14 @@ namespace AcknexWrapper {
             }
             char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             if (param2 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
                 throw new System.ArgumentNullException("parameter");
             }
             AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_writeto(Argvalue0, Argvalue1, Argvalue2);
             param0.getValueFrom((Var)Argvalue0);
             param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
             param2.getValueFrom((Var)Argvalue2);
             return ret;
         }
@@ -685,6 +712,7 @@ namespace AcknexWrapper {
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.key_for_str(Argvalue0);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -755,6 +783,7 @@ namespace AcknexWrapper {
                 Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             }
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.level_load(Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             return ret;
         }
         
@@ -779,11 +808,13 @@ namespace AcknexWrapper {
             }
             char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
+                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
                 throw new System.ArgumentNullException("parameter");
             }
             AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
             Var ret = (Var)AcknexWrapper.Native.NativeEngFun.update(Argvalue0, Argvalue1);
             param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
+            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
             param1.getValueFrom((Var)Argvalue1);
             return ret;
         }

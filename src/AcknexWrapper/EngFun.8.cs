@@ -19,15 +19,18 @@ namespace AcknexWrapper
 			// that code page do not reach the engine unchanged.
 			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			if(parameter1 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar pparameter1 = parameter1;
 			if(parameter2 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar pparameter2 = parameter2;
 			Var retval = NativeEngFun.game_save(pparameter, pparameter1, pparameter2);
 			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
+			Marshal.FreeHGlobal((IntPtr) pparameter);
 			// The engine may have changed the value copies. Copying them back here is the only way
 			// the caller's Var objects see those changes.
 			parameter1.getValueFrom(pparameter1);
@@ -42,11 +45,13 @@ namespace AcknexWrapper
 			}
 			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			if(parameter1 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar pparameter1 = parameter1;
 			Var retval = NativeEngFun.game_load(pparameter, pparameter1);
 			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
+			Marshal.FreeHGlobal((IntPtr) pparameter);
 			// The caller's Var is only updated after the native call has returned.
 			parameter1.getValueFrom(pparameter1);
 			return retval;
@@ -65,7 +70,9 @@ namespace AcknexWrapper
 			}	else	{
 				pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			}
-			return NativeEngFun.sys_active(pparameter);
+			IntPtr retval = NativeEngFun.sys_active(pparameter);
+			Marshal.FreeHGlobal((IntPtr) pparameter);
+			return retval;
 		}
 
 		public unsafe static Var sys_record(string parameter, Var parameter1)
@@ -75,11 +82,13 @@ namespace AcknexWrapper
 			}
 			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			if(parameter1 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar pparameter1 = parameter1;
 			Var retval = NativeEngFun.sys_record(pparameter, pparameter1);
 			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
+			Marshal.FreeHGlobal((IntPtr) pparameter);
 			// Like game_save, the engine works on a copy, and the result is written back into the
 			// caller's Var.
 			parameter1.getValueFrom(pparameter1);
@@ -94,6 +103,7 @@ namespace AcknexWrapper
 			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			Var retval = NativeEngFun.sys_replay(pparameter);
 			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
+			Marshal.FreeHGlobal((IntPtr) pparameter);
 			return retval;
 		}
 
@@ -116,6 +126,7 @@ namespace AcknexWrapper
 			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			Var retval = NativeEngFun.sys_message(pparameter);
 			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
+			Marshal.FreeHGlobal((IntPtr) pparameter);
 			return retval;
 		}
 
@@ -246,6 +257,7 @@ namespace AcknexWrapper
 				pparameter3 = (char*) Marshal.StringToHGlobalAnsi(parameter3);
 			}
 			Var retval = NativeEngFun.video_window(pparameter, pparameter1, pparameter2, pparameter3);
+			Marshal.FreeHGlobal((IntPtr) pparameter3);
 			// Only the Var is copied back. Any change the engine makes to the vector copies does
 			// not reach the caller's Vector objects.
 			parameter2.getValueFrom(pparameter2);
@@ -264,6 +276,7 @@ namespace AcknexWrapper
 				pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			}
 			if(parameter1 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar pparameter1 = parameter1;
@@ -414,15 +427,18 @@ namespace AcknexWrapper
 			}
 			char* pparameter4 = (char*) Marshal.StringToHGlobalAnsi(parameter4);
 			if(parameter5 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter4);
 				throw new ArgumentNullException("parameter");
 			}
 			// The FONT handle is cast straight to a native pointer, and nothing is copied.
 			NativeFONT* pparameter5 = (NativeFONT*) (IntPtr) parameter5;
 			if(parameter6 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter4);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar pparameter6 = parameter6;
 			if(parameter7 == null) {
+				Marshal.FreeHGlobal((IntPtr) pparameter4);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar* pparameter7 = (NativeVar*) (IntPtr) parameter7;
@@ -724,6 +740,7 @@ namespace AcknexWrapper
 			char* pparameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
 			Var retval = NativeEngFun.txt_for_dir(pparameter, pparameter1);
 			parameter1 = Marshal.PtrToStringAnsi((IntPtr) pparameter1);
+			Marshal.FreeHGlobal((IntPtr) pparameter1);
 			return retval;
 		}
 
@@ -749,6 +766,7 @@ namespace AcknexWrapper
 			char* pparameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
 			Var retval = NativeEngFun.txt_load(pparameter, pparameter1);
 			parameter1 = Marshal.PtrToStringAnsi((IntPtr) pparameter1);
+			Marshal.FreeHGlobal((IntPtr) pparameter1);
 			return retval;
 		}
 
@@ -769,6 +787,7 @@ namespace AcknexWrapper
 				pparameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
 			}
 			Var retval = NativeEngFun.txt_addstring(pparameter, pparameter1);
+			Marshal.FreeHGlobal((IntPtr) pparameter1);
 			return retval;
 		}
 

@@ -299,6 +299,7 @@ namespace AcknexWrapper {
 			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			STRING result = (STRING)(IntPtr)NativeEngFun._str(param0_void);
 			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);
+			Marshal.FreeHGlobal((IntPtr)param0_void);
 			return result;
 		}
 		
@@ -406,6 +407,7 @@ namespace AcknexWrapper {
 			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			int result = NativeEngFun.engine_getobj(param0_void);
 			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);
+			Marshal.FreeHGlobal((IntPtr)param0_void);
 			return result;
 		}
 		
@@ -421,6 +423,7 @@ namespace AcknexWrapper {
 			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			int result = NativeEngFun.engine_getfunc(param0_void);
 			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);			
+			Marshal.FreeHGlobal((IntPtr)param0_void);
 			return result;
 		}
 		
@@ -758,6 +761,7 @@ namespace AcknexWrapper {
 				param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			}
 			if(param1 == null) {
+				Marshal.FreeHGlobal((IntPtr)param0_void);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVector* param1_native;
@@ -774,6 +778,7 @@ namespace AcknexWrapper {
 				param2_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param2_ref.NativeEventIntPtrFunc);
 			}
 			NativeENTITY* result = NativeEngFun.ent_create(param0_void, param1_native, param2_native);
+			Marshal.FreeHGlobal((IntPtr)param0_void);
 			// Only a non-null function has a reference to update; with no function the native
 			// event pointer is null and nothing is bound.
 			if(param2_ref != null) {
@@ -788,6 +793,7 @@ namespace AcknexWrapper {
 			}
 			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			if(param1 == null) {
+				Marshal.FreeHGlobal((IntPtr)param0_void);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVector* param1_native;
@@ -804,6 +810,7 @@ namespace AcknexWrapper {
 				param2_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param2_ref.NativeEventIntPtrFunc);
 			}
 			NativeENTITY* result = NativeEngFun.ent_createlocal(param0_void, param1_native, param2_native);
+			Marshal.FreeHGlobal((IntPtr)param0_void);
 			if(param2_ref != null) {
 				param2_ref.EngObjIntPtr = (IntPtr)result;
 			}
@@ -1067,6 +1074,7 @@ namespace AcknexWrapper {
 			// a pointer to a long.
 			long* param2_long = (long*)(void*)(IntPtr)param2;
 			IntPtr result = (IntPtr)NativeEngFun.file_load(param0_void, param1_void, param2_long);
+			Marshal.FreeHGlobal((IntPtr)param0_void);
 			// A failed load gives IntPtr.Zero, so callers test for zero rather than catch an
 			// exception.
 			if(result == IntPtr.Zero) {
