@@ -27,7 +27,10 @@ namespace AcknexWrapper
         {
             // Native memory is allocated on the first cast; every cast copies x, y and z into it.
             if (d.getPointer() == IntPtr.Zero)
+            {
                 d.setPointer(Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeVector))));
+                d.OwnsPointer = true;
+            }
             d.HiddenVector.x = (NativeVar)d.x;
             d.HiddenVector.y = (NativeVar)d.y;
             d.HiddenVector.z = (NativeVar)d.z;

@@ -20,7 +20,10 @@ namespace AcknexWrapper
             // Memory is allocated on the first conversion; every conversion copies the current x,
             // y and z into it.
             if (d.getPointer() == IntPtr.Zero)
+            {
                 d.setPointer(Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeVector))));
+                d.OwnsPointer = true;
+            }
             d.HiddenVector.x = (NativeVar)d.x;
             d.HiddenVector.y = (NativeVar)d.y;
             d.HiddenVector.z = (NativeVar)d.z;

@@ -9,8 +9,8 @@ namespace AcknexWrapper
 {
     /// <summary>
     /// This class wraps a native entity by pointer and reads and writes its memory directly. It
-    /// owns nothing: no native memory is freed here, and two wrappers around the same address see
-    /// each other's writes.
+    /// owns nothing but the name copies its string setters make: no other native memory is freed
+    /// here, and two wrappers around the same address see each other's writes.
     /// </summary>
     public class ENTITY
     {
@@ -79,14 +79,16 @@ namespace AcknexWrapper
         /// </summary>
         public unsafe i32 vmask { get { return (*ENTITYPointer).vmask; } set { (*ENTITYPointer).vmask = value; } }
         
+        IntPtr type_ = IntPtr.Zero;
         public unsafe String type {
 				get{ return Marshal.PtrToStringAnsi((IntPtr)(*ENTITYPointer).type); }
 				// The setter allocates a new unmanaged ANSI copy with Marshal.StringToHGlobalAnsi
-				// on every assignment and stores its address in the native field. Nothing in this
-				// class ever frees that block, so the native object keeps pointing at it.
+				// on every assignment and stores its address in the native field. The copy this
+				// wrapper stored before is freed then, if the field still points at it; the
+				// engine's own name is never freed here (see STRING.ReplaceCopy).
 				// Assigning null stores a zero pointer, and reading a zero pointer back returns
 				// null.
-				set{ (*ENTITYPointer).type = (char*)Marshal.StringToHGlobalAnsi(value); }
+				set{ (*ENTITYPointer).type = STRING.ReplaceCopy((*ENTITYPointer).type, ref type_, value); }
 		}
         
         public unsafe ENTITY shadow {
@@ -238,18 +240,20 @@ namespace AcknexWrapper
         public unsafe bool SCENE			    { get { if ((((*ENTITYPointer).flags2) & ((int)FLAGS2.SCENE)) == 0)        return false; else return true; }  set { if (value) (*ENTITYPointer).flags2 |= ((int)FLAGS2.SCENE);  else (*ENTITYPointer).flags2 &= ~((int)FLAGS2.SCENE); }  }		
         public unsafe bool DOME			    { get { if ((((*ENTITYPointer).flags2) & ((int)FLAGS2.DOME)) == 0)        return false; else return true; }  set { if (value) (*ENTITYPointer).flags2 |= ((int)FLAGS2.DOME);  else (*ENTITYPointer).flags2 &= ~((int)FLAGS2.DOME); }  }		
 		
+        IntPtr string1_ = IntPtr.Zero;
         /// <summary>
         /// This behaves the same way as the type setter. Each assignment allocates a fresh
-        /// unmanaged ANSI block with Marshal.StringToHGlobalAnsi that this class never releases,
-        /// and the native field points at that block from then on.
+        /// unmanaged ANSI block with Marshal.StringToHGlobalAnsi and frees the one this wrapper
+        /// stored before, if the field still points at it; the field points at the new block.
         /// </summary>
-        public unsafe   String string1   { get { return Marshal.PtrToStringAnsi((IntPtr)(*ENTITYPointer).string1); }      set { (*ENTITYPointer).string1 = (char*)Marshal.StringToHGlobalAnsi(value); }       }
+        public unsafe   String string1   { get { return Marshal.PtrToStringAnsi((IntPtr)(*ENTITYPointer).string1); }      set { (*ENTITYPointer).string1 = STRING.ReplaceCopy((*ENTITYPointer).string1, ref string1_, value); }       }
 
+        IntPtr string2_ = IntPtr.Zero;
         /// <summary>
-        /// This works exactly like string1: an unmanaged ANSI copy is made on every set, and the
-        /// field is left pointing at it.
+        /// This works exactly like string1: an unmanaged ANSI copy is made on every set, the
+        /// field is left pointing at it, and the copy this wrapper stored before is freed.
         /// </summary>
-        public unsafe   String string2   { get { return Marshal.PtrToStringAnsi((IntPtr)(*ENTITYPointer).string2); }      set { (*ENTITYPointer).string2 = (char*)Marshal.StringToHGlobalAnsi(value); }       }
+        public unsafe   String string2   { get { return Marshal.PtrToStringAnsi((IntPtr)(*ENTITYPointer).string2); }      set { (*ENTITYPointer).string2 = STRING.ReplaceCopy((*ENTITYPointer).string2, ref string2_, value); }       }
 
         /// <summary>
         /// The event callback can only be set. There is no getter, because the native slot holds

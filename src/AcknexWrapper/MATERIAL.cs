@@ -58,6 +58,7 @@ namespace AcknexWrapper
 
         private MATRIX matrix_ = null;
         private Var lod_ = null;
+        private IntPtr effect_ = IntPtr.Zero;
         #endregion
 
         #region normal props
@@ -75,12 +76,14 @@ namespace AcknexWrapper
                 }
             }
             // The text is copied into unmanaged memory from the process heap, and that new pointer
-            // is stored in the struct. A null value stores a zero pointer.
+            // is stored in the struct. A null value stores a zero pointer. The copy this wrapper
+            // stored before is freed, if the struct still points at it; the engine's own text is
+            // left alone (see STRING.ReplaceCopy).
             set
             {
                 unsafe
                 {
-                    (*MATERIALPointer).effect = (char*)Marshal.StringToHGlobalAnsi(value);
+                    (*MATERIALPointer).effect = STRING.ReplaceCopy((*MATERIALPointer).effect, ref effect_, value);
                 }
             }
         }

@@ -29,6 +29,8 @@ namespace AcknexWrapper
         Color greenBlueRed_ = null;
         Var skill_x_ = null;
         Var skill_y_ = null;
+        // The ANSI copy pstring stored last in each engine string, by the string's address.
+        System.Collections.Generic.Dictionary<IntPtr, IntPtr> chars_ = new System.Collections.Generic.Dictionary<IntPtr, IntPtr>();
     
         public unsafe TEXT (IntPtr param0)
         {
@@ -54,9 +56,13 @@ namespace AcknexWrapper
 					// slot would be dereferenced on the next line.
 					t_ptr = (NativeSTRING*) (*(p_ptr + b));
                     // The text is converted to an ANSI copy on the unmanaged heap and its address
-                    // stored in the engine string; nothing here frees that memory or the buffer it
-                    // replaces, so each assignment leaves the previous allocation in place.
-                    t_ptr->chars = (char*) Marshal.StringToHGlobalAnsi(value[b]);
+                    // stored in the engine string. The copy this wrapper stored there before is
+                    // freed, if the string still points at it; a buffer the engine put there is
+                    // left alone (see STRING.ReplaceCopy).
+                    IntPtr stored;
+                    chars_.TryGetValue((IntPtr)t_ptr, out stored);
+                    t_ptr->chars = STRING.ReplaceCopy(t_ptr->chars, ref stored, value[b]);
+                    chars_[(IntPtr)t_ptr] = stored;
                     
                     }
             }

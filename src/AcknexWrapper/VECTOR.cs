@@ -28,10 +28,17 @@ namespace AcknexWrapper
                 return true;
         }
         /// <summary>
-        /// Replaces the native buffer. A later IntPtr conversion copies x, y and z into it.
+        /// Replaces the native buffer. A later IntPtr conversion copies x, y and z into it. A
+        /// buffer the conversion allocated is freed when replaced; one given here is not the
+        /// Vector's, so it is never freed here.
         /// </summary>
         public void setPointer(IntPtr VecPtr)
         {
+            if (VecPtr != VectorIntPtr && OwnsPointer)
+            {
+                Marshal.FreeHGlobal(VectorIntPtr);
+                OwnsPointer = false;
+            }
             this.VectorIntPtr = VecPtr;
         }
         public IntPtr getPointer()
@@ -40,6 +47,16 @@ namespace AcknexWrapper
         }
         internal NativeVector HiddenVector = new NativeVector();
         private IntPtr VectorIntPtr = IntPtr.Zero;
+        /// <summary>
+        /// True while VectorIntPtr is a buffer an IntPtr conversion allocated; the Vector frees it.
+        /// </summary>
+        internal bool OwnsPointer = false;
+
+        ~Vector()
+        {
+            if (OwnsPointer)
+                Marshal.FreeHGlobal(VectorIntPtr);
+        }
         /// <summary>
         /// Keeps the given Var references rather than copying them, so changes made to those Vars
         /// elsewhere show through x, y and z.
@@ -62,13 +79,17 @@ namespace AcknexWrapper
 
         /// <summary>
         /// Allocates the native buffer on the first conversion and copies the current x, y and z
-        /// into it on every conversion. A null vector throws here because the code dereferences it
+        /// into it on every conversion. The buffer is freed with the Vector, so the address is good
+        /// only while the Vector lives. A null vector throws here because the code dereferences it
         /// without a check.
         /// </summary>
         public static explicit operator IntPtr(Vector d)
         {
             if (d.VectorIntPtr == IntPtr.Zero)
+            {
                 d.VectorIntPtr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(NativeVector)));
+                d.OwnsPointer = true;
+            }
             d.HiddenVector.x = (NativeVar)d.X;
             d.HiddenVector.y = (NativeVar)d.Y;
             d.HiddenVector.z = (NativeVar)d.Z;

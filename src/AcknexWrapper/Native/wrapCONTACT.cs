@@ -56,10 +56,11 @@ namespace AcknexWrapper
 			get {
 				return Marshal.PtrToStringAnsi((IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->texname));
 			}
-			// Each assignment allocates unmanaged memory for the string, which this wrapper never
-			// frees.
+			// Each assignment allocates unmanaged memory for the string, and frees the copy this
+			// wrapper stored before if the record still points at it; the engine's own name is
+			// left alone (see STRING.ReplaceCopy).
 			set {
-				(((Native.NativeCONTACT*)(CONTACTPointer))->texname) = (char *)Marshal.StringToHGlobalAnsi(value);
+				(((Native.NativeCONTACT*)(CONTACTPointer))->texname) = STRING.ReplaceCopy(((Native.NativeCONTACT*)(CONTACTPointer))->texname, ref texname_, value);
 			}
 		}
 		private enum HIT:int
@@ -87,6 +88,7 @@ namespace AcknexWrapper
 		private Var triangle_ = null;
 		private Var chunk_ = null;
 		private Var subset_ = null;
+		private IntPtr texname_ = IntPtr.Zero;
 		private unsafe  Native.NativeCONTACT* CONTACTPointer;
 		/// <summary>
 		/// Wraps the engine's contact record in place; the pointer must stay valid while it is
