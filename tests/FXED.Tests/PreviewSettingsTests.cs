@@ -127,7 +127,11 @@ namespace FXED.Tests
             GridItem item = Root(main.pgr_main);
             item.GridItems["Light Settings"].GridItems["Range"].PropertyDescriptor.SetValue(light, 300);
             item.GridItems["Light Settings"].GridItems["Color"].PropertyDescriptor.SetValue(light, Color.FromArgb(10, 20, 30));
-            Assert.True(SpinWait.SpinUntil(() => EngineLights(preview).ContainsKey(light.Name) && EngineLights(preview)[light.Name].blue.IntValue == 30, 5000));
+            // the engine thread adds the light to its dictionary: read it once that thread has run what was queued
+            bool written = false;
+            Scheduler.AddEventVoidThreadSafe(() => { written = true; return new object[0]; });
+            Assert.True(SpinWait.SpinUntil(() => written, 5000));
+            Assert.Equal(30, EngineLights(preview)[light.Name].blue.IntValue);
             Assert.Equal(300, EngineLights(preview)[light.Name].lightrange.IntValue);
             Assert.Equal(10, EngineLights(preview)[light.Name].red.IntValue);
 
