@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using FXED.Classes.Helper;
 using System.Text;
-using DX = System.ComponentModel;
 using System.ComponentModel;
 
 namespace FXED.Classes.Objects
@@ -47,103 +46,103 @@ namespace FXED.Classes.Objects
         public List<Skill> Skills { get { return this.skills; } set { this.skills = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill1.x in shaders.")]
-        [DX.DisplayName("Skill1")]
+        [Description("A general purpose variable.\r\nvecSkill1.x in shaders.")]
+        [DisplayName("Skill1")]
         public Skill Skill1 { get { return this.skills[0]; } set { this.skills[0] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill1.y in shaders.")]
-        [DX.DisplayName("Skill2")]
+        [Description("A general purpose variable.\r\nvecSkill1.y in shaders.")]
+        [DisplayName("Skill2")]
         public Skill Skill2 { get { return this.skills[1]; } set { this.skills[1] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill1.z in shaders.")]
-        [DX.DisplayName("Skill3")]
+        [Description("A general purpose variable.\r\nvecSkill1.z in shaders.")]
+        [DisplayName("Skill3")]
         public Skill Skill3 { get { return this.skills[2]; } set { this.skills[2] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill1.w in shaders.")]
-        [DX.DisplayName("Skill4")]
+        [Description("A general purpose variable.\r\nvecSkill1.w in shaders.")]
+        [DisplayName("Skill4")]
         public Skill Skill4 { get { return this.skills[3]; } set { this.skills[3] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill5.x in shaders.")]
-        [DX.DisplayName("Skill5")]
+        [Description("A general purpose variable.\r\nvecSkill5.x in shaders.")]
+        [DisplayName("Skill5")]
         public Skill Skill5 { get { return this.skills[4]; } set { this.skills[4] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill5.y in shaders.")]
-        [DX.DisplayName("Skill6")]
+        [Description("A general purpose variable.\r\nvecSkill5.y in shaders.")]
+        [DisplayName("Skill6")]
         public Skill Skill6 { get { return this.skills[5]; } set { this.skills[5] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill5.z in shaders.")]
-        [DX.DisplayName("Skill7")]
+        [Description("A general purpose variable.\r\nvecSkill5.z in shaders.")]
+        [DisplayName("Skill7")]
         public Skill Skill7 { get { return this.skills[6]; } set { this.skills[6] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill5.w in shaders.")]
-        [DX.DisplayName("Skill8")]
+        [Description("A general purpose variable.\r\nvecSkill5.w in shaders.")]
+        [DisplayName("Skill8")]
         public Skill Skill8 { get { return this.skills[7]; } set { this.skills[7] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill9.x in shaders.")]
-        [DX.DisplayName("Skill9")]
+        [Description("A general purpose variable.\r\nvecSkill9.x in shaders.")]
+        [DisplayName("Skill9")]
         public Skill Skill9 { get { return this.skills[8]; } set { this.skills[8] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill9.y in shaders.")]
-        [DX.DisplayName("Skill10")]
+        [Description("A general purpose variable.\r\nvecSkill9.y in shaders.")]
+        [DisplayName("Skill10")]
         public Skill Skill10 { get { return this.skills[9]; } set { this.skills[9] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill9.z in shaders.")]
-        [DX.DisplayName("Skill11")]
+        [Description("A general purpose variable.\r\nvecSkill9.z in shaders.")]
+        [DisplayName("Skill11")]
         public Skill Skill11 { get { return this.skills[10]; } set { this.skills[10] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill9.w in shaders.")]
-        [DX.DisplayName("Skill12")]
+        [Description("A general purpose variable.\r\nvecSkill9.w in shaders.")]
+        [DisplayName("Skill12")]
         public Skill Skill12 { get { return this.skills[11]; } set { this.skills[11] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill13.x in shaders.")]
-        [DX.DisplayName("Skill13")]
+        [Description("A general purpose variable.\r\nvecSkill13.x in shaders.")]
+        [DisplayName("Skill13")]
         public Skill Skill13 { get { return this.skills[12]; } set { this.skills[12] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill13.y in shaders.")]
-        [DX.DisplayName("Skill14")]
+        [Description("A general purpose variable.\r\nvecSkill13.y in shaders.")]
+        [DisplayName("Skill14")]
         public Skill Skill14 { get { return this.skills[13]; } set { this.skills[13] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill13.z in shaders.")]
-        [DX.DisplayName("Skill15")]
+        [Description("A general purpose variable.\r\nvecSkill13.z in shaders.")]
+        [DisplayName("Skill15")]
         public Skill Skill15 { get { return this.skills[14]; } set { this.skills[14] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill13.w in shaders.")]
-        [DX.DisplayName("Skill16")]
+        [Description("A general purpose variable.\r\nvecSkill13.w in shaders.")]
+        [DisplayName("Skill16")]
         public Skill Skill16 { get { return this.skills[15]; } set { this.skills[15] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill17.x in shaders.")]
-        [DX.DisplayName("Skill17")]
+        [Description("A general purpose variable.\r\nvecSkill17.x in shaders.")]
+        [DisplayName("Skill17")]
         public Skill Skill17 { get { return this.skills[16]; } set { this.skills[16] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill17.y in shaders.")]
-        [DX.DisplayName("Skill18")]
+        [Description("A general purpose variable.\r\nvecSkill17.y in shaders.")]
+        [DisplayName("Skill18")]
         public Skill Skill18 { get { return this.skills[17]; } set { this.skills[17] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill17.z in shaders.")]
-        [DX.DisplayName("Skill19")]
+        [Description("A general purpose variable.\r\nvecSkill17.z in shaders.")]
+        [DisplayName("Skill19")]
         public Skill Skill19 { get { return this.skills[18]; } set { this.skills[18] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill17.w in shaders.")]
-        [DX.DisplayName("Skill20")]
+        [Description("A general purpose variable.\r\nvecSkill17.w in shaders.")]
+        [DisplayName("Skill20")]
         public Skill Skill20 { get { return this.skills[19]; } set { this.skills[19] = value; } }
 
         /// <summary>
@@ -151,43 +150,43 @@ namespace FXED.Classes.Objects
         /// given to entries 20 to 27 in the constructor.
         /// </summary>
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill41.x in shaders.")]
-        [DX.DisplayName("Skill41")]
+        [Description("A general purpose variable.\r\nvecSkill41.x in shaders.")]
+        [DisplayName("Skill41")]
         public Skill Skill41 { get { return this.skills[20]; } set { this.skills[20] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill41.y in shaders.")]
-        [DX.DisplayName("Skill42")]
+        [Description("A general purpose variable.\r\nvecSkill41.y in shaders.")]
+        [DisplayName("Skill42")]
         public Skill Skill42 { get { return this.skills[21]; } set { this.skills[21] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill41.z in shaders.")]
-        [DX.DisplayName("Skill43")]
+        [Description("A general purpose variable.\r\nvecSkill41.z in shaders.")]
+        [DisplayName("Skill43")]
         public Skill Skill43 { get { return this.skills[22]; } set { this.skills[22] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill41.w in shaders.")]
-        [DX.DisplayName("Skill44")]
+        [Description("A general purpose variable.\r\nvecSkill41.w in shaders.")]
+        [DisplayName("Skill44")]
         public Skill Skill44 { get { return this.skills[23]; } set { this.skills[23] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill45.x in shaders.")]
-        [DX.DisplayName("Skill45")]
+        [Description("A general purpose variable.\r\nvecSkill45.x in shaders.")]
+        [DisplayName("Skill45")]
         public Skill Skill45 { get { return this.skills[24]; } set { this.skills[24] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill45.y in shaders.")]
-        [DX.DisplayName("Skill46")]
+        [Description("A general purpose variable.\r\nvecSkill45.y in shaders.")]
+        [DisplayName("Skill46")]
         public Skill Skill46 { get { return this.skills[25]; } set { this.skills[25] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill45.z in shaders.")]
-        [DX.DisplayName("Skill47")]
+        [Description("A general purpose variable.\r\nvecSkill45.z in shaders.")]
+        [DisplayName("Skill47")]
         public Skill Skill47 { get { return this.skills[26]; } set { this.skills[26] = value; } }
 
         [TypeConverter(typeof(SkillExpandableConverter))]
-        [DX.Description("A general purpose variable.\r\nvecSkill45.w in shaders.")]
-        [DX.DisplayName("Skill48")]
+        [Description("A general purpose variable.\r\nvecSkill45.w in shaders.")]
+        [DisplayName("Skill48")]
         public Skill Skill48 { get { return this.skills[27]; } set { this.skills[27] = value; } }
         #endregion
 
