@@ -1773,7 +1773,7 @@ namespace FXED.Forms
 
             Variables.my_effect.Passes.Add(pass);
 
-            ListViewItem item = new ListViewItem(pass.Name, 0);
+            ListViewItem item = new ListViewItem(pass.Name, (int)ShaderIcons.pass);
                          item.Name = pass.Name;
                          item.Tag = "Pass";
 
@@ -1789,7 +1789,7 @@ namespace FXED.Forms
             Variable var = new Variable(Functions.GetNewName("Variable"), false);
             Variables.my_effect.Variables.Add(var);
 
-            ListViewItem item = new ListViewItem(var.Name, 1);
+            ListViewItem item = new ListViewItem(var.Name, (int)ShaderIcons.variable);
                          item.Name = var.Name;
             Variables.objects.Add(var.Name);
 
@@ -1817,7 +1817,7 @@ namespace FXED.Forms
 
             Variables.my_effect.Variables.Add(predef_var);
 
-            ListViewItem list_item = new ListViewItem(predef_var.Name, 1);
+            ListViewItem list_item = new ListViewItem(predef_var.Name, (int)ShaderIcons.variable);
                          list_item.Name = predef_var.Name;
             Variables.objects.Add(predef_var.Name);
 
@@ -1839,7 +1839,7 @@ namespace FXED.Forms
             Array arr = new Array(Functions.GetNewName("Array"), item.Text);
             Variables.my_effect.Arrays.Add(arr);
 
-            ListViewItem list_item = new ListViewItem(arr.Name, 2);
+            ListViewItem list_item = new ListViewItem(arr.Name, (int)ShaderIcons.array);
                          list_item.Name = arr.Name;
             Variables.objects.Add(arr.Name);
 
@@ -1858,7 +1858,7 @@ namespace FXED.Forms
             Vector vec = new Vector(Functions.GetNewName("Vector"), false);
             Variables.my_effect.Vectors.Add(vec);
 
-            ListViewItem item = new ListViewItem(vec.Name, 3);
+            ListViewItem item = new ListViewItem(vec.Name, (int)ShaderIcons.vector);
                          item.Name = vec.Name;
             Variables.objects.Add(vec.Name);
 
@@ -1886,7 +1886,7 @@ namespace FXED.Forms
 
             Variables.my_effect.Vectors.Add(predef_vec);
 
-            ListViewItem list_item = new ListViewItem(predef_vec.Name, 3);
+            ListViewItem list_item = new ListViewItem(predef_vec.Name, (int)ShaderIcons.vector);
                          list_item.Name = predef_vec.Name;
 
             switch (predef_vec.Name)
@@ -1924,7 +1924,7 @@ namespace FXED.Forms
             Color col = new Color(Functions.GetNewName("Color"));
             Variables.my_effect.Colors.Add(col);
 
-            ListViewItem item = new ListViewItem(col.Name, 4);
+            ListViewItem item = new ListViewItem(col.Name, (int)ShaderIcons.color);
                          item.Name = col.Name;
             Variables.objects.Add(col.Name);
 
@@ -1944,7 +1944,7 @@ namespace FXED.Forms
             Matrix mat = new Matrix(Functions.GetNewName("Matrix"), false);
             Variables.my_effect.Matrices.Add(mat);
 
-            ListViewItem item = new ListViewItem(mat.Name, 5);
+            ListViewItem item = new ListViewItem(mat.Name, (int)ShaderIcons.matrix);
                          item.Name = mat.Name;
             Variables.objects.Add(mat.Name);
 
@@ -1969,7 +1969,7 @@ namespace FXED.Forms
 
             Variables.my_effect.Matrices.Add(predef_mat);
 
-            ListViewItem list_item = new ListViewItem(predef_mat.Name, 5);
+            ListViewItem list_item = new ListViewItem(predef_mat.Name, (int)ShaderIcons.matrix);
                          list_item.Name = predef_mat.Name;
             Variables.objects.Add(predef_mat.Name);
 
@@ -1994,7 +1994,7 @@ namespace FXED.Forms
 
             Variables.my_effect.Textures.Add(predef_tex);
 
-            ListViewItem list_item = new ListViewItem(predef_tex.Name, 6);
+            ListViewItem list_item = new ListViewItem(predef_tex.Name, (int)ShaderIcons.texture);
                          list_item.Name = predef_tex.Name;
             Variables.objects.Add(predef_tex.Name);
 
@@ -2014,7 +2014,7 @@ namespace FXED.Forms
             Sampler sam = new Sampler(Functions.GetNewName("Sampler"));
             Variables.my_effect.Samplers.Add(sam);
 
-            ListViewItem item = new ListViewItem(sam.Name, 7);
+            ListViewItem item = new ListViewItem(sam.Name, (int)ShaderIcons.sampler);
                          item.Name = sam.Name;
             Variables.objects.Add(sam.Name);
 
@@ -2034,7 +2034,7 @@ namespace FXED.Forms
             Function fun = new Function(Functions.GetNewName("Function"));
             Variables.my_effect.Functions.Add(fun);
 
-            ListViewItem item = new ListViewItem(fun.Name, 8);
+            ListViewItem item = new ListViewItem(fun.Name, (int)ShaderIcons.function);
                          item.Name = item.Text;
             Variables.objects.Add(fun.Name);
 
@@ -2070,7 +2070,7 @@ namespace FXED.Forms
             // load variable objects
             foreach (ParentComponent var in Variables.my_effect.Variables)
             {
-                ListViewItem item = new ListViewItem(var.Name, 1);
+                ListViewItem item = new ListViewItem(var.Name, (int)ShaderIcons.variable);
                              item.Name = var.Name;
                 Variables.objects.Add(var.Name);
                              item.Tag = "Variable";
@@ -2082,7 +2082,7 @@ namespace FXED.Forms
             // load array objects
             foreach (ParentComponent arr in Variables.my_effect.Arrays)
             {
-                ListViewItem item = new ListViewItem(arr.Name, 2);
+                ListViewItem item = new ListViewItem(arr.Name, (int)ShaderIcons.array);
                              item.Name = arr.Name;
                 Variables.objects.Add(arr.Name);
                              item.Tag = "Array";
@@ -2094,7 +2094,7 @@ namespace FXED.Forms
             // load vector objects
             foreach (ParentComponent vec in Variables.my_effect.Vectors)
             {
-                ListViewItem item = new ListViewItem(vec.Name, 3);
+                ListViewItem item = new ListViewItem(vec.Name, (int)ShaderIcons.vector);
                              item.Name = vec.Name;
 
                 switch (vec.Name)
@@ -2125,7 +2125,7 @@ namespace FXED.Forms
             // load color objects
             foreach (ParentComponent col in Variables.my_effect.Colors)
             {
-                ListViewItem item = new ListViewItem(col.Name, 4);
+                ListViewItem item = new ListViewItem(col.Name, (int)ShaderIcons.color);
                              item.Name = col.Name;
                 Variables.objects.Add(col.Name);
                              item.Tag = "Color";
@@ -2137,7 +2137,7 @@ namespace FXED.Forms
             // load matrix objects
             foreach (ParentComponent mat in Variables.my_effect.Matrices)
             {
-                ListViewItem item = new ListViewItem(mat.Name, 5);
+                ListViewItem item = new ListViewItem(mat.Name, (int)ShaderIcons.matrix);
                              item.Name = mat.Name;
                 Variables.objects.Add(mat.Name);
                              item.Tag = "Matrix";
@@ -2149,7 +2149,7 @@ namespace FXED.Forms
             // load texture objects
             foreach (ParentComponent tex in Variables.my_effect.Textures)
             {
-                ListViewItem item = new ListViewItem(tex.Name, 6);
+                ListViewItem item = new ListViewItem(tex.Name, (int)ShaderIcons.texture);
                              item.Name = tex.Name;
                 Variables.objects.Add(tex.Name);
                              item.Tag = "Texture";
@@ -2161,7 +2161,7 @@ namespace FXED.Forms
             // load sampler objects
             foreach (ParentComponent sam in Variables.my_effect.Samplers)
             {
-                ListViewItem item = new ListViewItem(sam.Name, 7);
+                ListViewItem item = new ListViewItem(sam.Name, (int)ShaderIcons.sampler);
                              item.Name = sam.Name;
                 Variables.objects.Add(sam.Name);
                              item.Tag = "Sampler";
@@ -2173,7 +2173,7 @@ namespace FXED.Forms
             // load function objects
             foreach (Function fun in Variables.my_effect.Functions)
             {
-                ListViewItem item = new ListViewItem(fun.Name, 8);
+                ListViewItem item = new ListViewItem(fun.Name, (int)ShaderIcons.function);
                              item.Name = item.Text;
                              item.Tag = "Function";
                              item.ToolTipText = fun.Comment;
@@ -2194,7 +2194,7 @@ namespace FXED.Forms
             // load pass objects
             foreach (Pass pass in Variables.my_effect.Passes)
             {
-                ListViewItem item = new ListViewItem(pass.Name, 0);
+                ListViewItem item = new ListViewItem(pass.Name, (int)ShaderIcons.pass);
                              item.Name = pass.Name;
                              item.Tag = "Pass";
                              item.ToolTipText = pass.Comment;
