@@ -401,13 +401,13 @@ namespace FXED.Classes.Objects
                 // highlighting are updated only after a successful rename.
                 if (Functions.CheckNameIsUnique(value, "component"))
                 {
-                    string oldname = base.Name;
+                    string old_name = base.Name;
                     base.Name = value;
 
                     // The old name must still be in Variables.objects, because IndexOf returns -1
                     // when it is missing and the assignment then throws.
-                    Variables.objects[Variables.objects.IndexOf(oldname)] = value;
-                    Variables.main_form.RenameComponent(oldname, value);
+                    Variables.objects[Variables.objects.IndexOf(old_name)] = value;
+                    Variables.main_form.RenameComponent(old_name, value);
 
                     Functions.ProjectChanged();
                     Functions.UpdateHighlighting();

@@ -125,12 +125,12 @@ namespace FXED.Classes.Objects
                 // component.
                 if (Functions.CheckNameIsUnique(value, "component"))
                 {
-						// The old name must be read before base.Name changes, because it is the
-						// key used to find the entry in Variables.objects and in the main form.
-						string prev = this.Name;
-						base.Name = value;
-                    Variables.objects[Variables.objects.IndexOf(prev)] = value;
-                    Variables.main_form.RenameComponent(prev, value);
+                    // The old name must be read before base.Name changes, because it is the
+                    // key used to find the entry in Variables.objects and in the main form.
+                    string old_name = this.Name;
+                    base.Name = value;
+                    Variables.objects[Variables.objects.IndexOf(old_name)] = value;
+                    Variables.main_form.RenameComponent(old_name, value);
                     Functions.ProjectChanged();
                     Functions.UpdateHighlighting();
                 }

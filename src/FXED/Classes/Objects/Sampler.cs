@@ -132,10 +132,10 @@ namespace FXED.Classes.Objects
             {
                 if (Functions.CheckNameIsUnique(value, "component"))
                 {
-						string prev = this.Name;
-						base.Name = value;
-                    Variables.objects[Variables.objects.IndexOf(prev)] = value;
-                    Variables.main_form.RenameComponent(prev, value);
+                    string old_name = this.Name;
+                    base.Name = value;
+                    Variables.objects[Variables.objects.IndexOf(old_name)] = value;
+                    Variables.main_form.RenameComponent(old_name, value);
                     Functions.ProjectChanged();
                     Functions.UpdateHighlighting();
                 }

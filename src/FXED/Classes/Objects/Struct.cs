@@ -50,9 +50,9 @@ namespace FXED.Classes.Objects
                 {
                     // The old name is kept so that UpdateReferences gets both old and new. The
                     // field is changed before that call.
-                    string tmp = name;
+                    string old_name = name;
                     name = value;
-                    Functions.UpdateReferences("Struct", tmp, value);
+                    Functions.UpdateReferences("Struct", old_name, value);
                     Functions.ProjectChanged();
                 }
             }

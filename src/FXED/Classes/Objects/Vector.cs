@@ -118,11 +118,11 @@ namespace FXED.Classes.Objects
             {
                 if (Functions.CheckNameIsUnique(value, "component"))
                 {
-                    string oldname = base.Name;
+                    string old_name = base.Name;
                     base.Name = value;
 
-                    Variables.objects[Variables.objects.IndexOf(oldname)] = value;
-                    Variables.main_form.RenameComponent(oldname, value);
+                    Variables.objects[Variables.objects.IndexOf(old_name)] = value;
+                    Variables.main_form.RenameComponent(old_name, value);
 
                     Functions.ProjectChanged();
                     Functions.UpdateHighlighting();
