@@ -122,16 +122,16 @@ namespace FXED.Classes.Objects
                 matWorldViewProj.SetComment("The product of the world, view, and projection matrix.");
                 matrices.Add(matWorldViewProj);
 
-                Pass pass1 = new Pass("AmbientPass");
-                pass1.SetComment("Renders the object in a single color.");
-                pass1.VertexShader.Inputs.Add(new Parameter("in", "float4", "inPos", "POSITION"));
-                pass1.VertexShader.Outputs.Add(new Parameter("out", "float4", "outPos", "POSITION"));
+                Pass ambient_pass = new Pass("AmbientPass");
+                ambient_pass.SetComment("Renders the object in a single color.");
+                ambient_pass.VertexShader.Inputs.Add(new Parameter("in", "float4", "inPos", "POSITION"));
+                ambient_pass.VertexShader.Outputs.Add(new Parameter("out", "float4", "outPos", "POSITION"));
                 // The shader code refers to the matrix by name, so the name must stay
                 // "matWorldViewProj" as declared above.
-                pass1.VertexShader.SetCode("outPos = mul(inPos, matWorldViewProj);");
-                pass1.PixelShader.Outputs.Add(new Parameter("out", "float4", "outColor", "COLOR"));
-                pass1.PixelShader.SetCode("outColor = float4(1,0,0,1);");
-                passes.Add(pass1);
+                ambient_pass.VertexShader.SetCode("outPos = mul(inPos, matWorldViewProj);");
+                ambient_pass.PixelShader.Outputs.Add(new Parameter("out", "float4", "outColor", "COLOR"));
+                ambient_pass.PixelShader.SetCode("outColor = float4(1,0,0,1);");
+                passes.Add(ambient_pass);
             }
             else
             {
@@ -146,22 +146,22 @@ namespace FXED.Classes.Objects
                 MapSampler.Texture = "TargetMap";
                 samplers.Add(MapSampler);
 
-                Pass pass3 = new Pass("MonochromePass");
+                Pass monochrome_pass = new Pass("MonochromePass");
                 // A post-processing pass has only a pixel shader. GenerateEffect skips a null
                 // shader when it writes the shader functions.
-                pass3.VertexShader = null;
-                pass3.PixelShader.Inputs.Add(new Parameter("in", "float2", "inTex", "TEXCOORD"));
-                pass3.PixelShader.Outputs.Add(new Parameter("out", "float4", "outColor", "COLOR"));
-                StringBuilder sbPass3 = new StringBuilder();
+                monochrome_pass.VertexShader = null;
+                monochrome_pass.PixelShader.Inputs.Add(new Parameter("in", "float2", "inTex", "TEXCOORD"));
+                monochrome_pass.PixelShader.Outputs.Add(new Parameter("out", "float4", "outColor", "COLOR"));
+                StringBuilder monochrome_code = new StringBuilder();
                 // "screen_sampler" must match the sampler name declared above.
-                sbPass3.Append("float4 Color = tex2D(screen_sampler, inTex);\r\n");
+                monochrome_code.Append("float4 Color = tex2D(screen_sampler, inTex);\r\n");
                 // Makes the colour grey by averaging the channels. For example, (0.3 + 0.6 + 0.9)
                 // / 3 = 0.6 in all three.
-                sbPass3.Append("Color.rgb = (Color.r+Color.g+Color.b)/3.0f;\r\n");
+                monochrome_code.Append("Color.rgb = (Color.r+Color.g+Color.b)/3.0f;\r\n");
                 // The grey is doubled and alpha is kept, so 0.6 becomes 1.2 per channel.
-                sbPass3.Append("outColor = float4(2*Color.xyz,Color.w);");
-                pass3.PixelShader.SetCode(sbPass3.ToString());
-                passes.Add(pass3);
+                monochrome_code.Append("outColor = float4(2*Color.xyz,Color.w);");
+                monochrome_pass.PixelShader.SetCode(monochrome_code.ToString());
+                passes.Add(monochrome_pass);
             }
         }
 

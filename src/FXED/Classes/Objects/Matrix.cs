@@ -68,7 +68,7 @@ namespace FXED.Classes.Objects
                 row3 = new string[] { grid_values[8], grid_values[9], grid_values[10], grid_values[11] };
                 row4 = new string[] { grid_values[12], grid_values[13], grid_values[14], grid_values[15] };
 
-                int holder = 0;
+                int result = 0;
                 // Rows and Columns are strings from the property grid, so these conversions throw
                 // if either is not an integer. Values above 4 overrun the row arrays, and a row
                 // count above 4 leaves the last row array in use.
@@ -96,7 +96,7 @@ namespace FXED.Classes.Objects
                         builder.Append(target_array[j]);
                         // Cells that do not parse as integers get an "f" suffix on float and half
                         // matrices, so "0.5" becomes "0.5f" while "1" stays "1".
-                        if ((this.type.ToString() == "float" || this.type.ToString() == "half") && !Int32.TryParse(target_array[j], out holder))
+                        if ((this.type.ToString() == "float" || this.type.ToString() == "half") && !Int32.TryParse(target_array[j], out result))
                                 builder.Append("f");
                         builder.Append(",");
                     }

@@ -1049,9 +1049,9 @@ namespace FXED.Classes.Objects
         public string GenerateCode()
         {
             //Create a default renderstates class
-            RenderStates defaultrs = new RenderStates();
+            RenderStates default_states = new RenderStates();
             //Used for exporting code
-            string strDefault = string.Empty;
+            string code = string.Empty;
             //Loop through the properties of our class
             foreach (System.Reflection.PropertyInfo prop in this.GetType().GetProperties())
             {
@@ -1059,7 +1059,7 @@ namespace FXED.Classes.Objects
                 if (prop.Name == "Visible" || prop.Name == "Size" || prop.Name == "Location"){continue;}
 
                 //Get the default value of the property for comparison
-                if (defaultrs.GetType().GetProperty(prop.Name).GetValue(defaultrs, null).ToString() != prop.GetValue(this, null).ToString())
+                if (default_states.GetType().GetProperty(prop.Name).GetValue(default_states, null).ToString() != prop.GetValue(this, null).ToString())
                 {
                     //Some statemanager calls take in a DWORD instead of how the property value actually is
                     //So handle those specific cases with a different string
@@ -1069,14 +1069,14 @@ namespace FXED.Classes.Objects
                         // colour name. For example, opaque white gives 0xFFFFFFFF and opaque black
                         // gives 0xFF000000. ToString("X") adds no leading zeros, so a fully
                         // transparent colour prints with fewer than eight digits.
-                        strDefault += prop.Name.ToUpper() + " = 0x" + ((System.Drawing.Color)prop.GetValue(this, null)).ToArgb().ToString("X") + ";\r\n";
+                        code += prop.Name.ToUpper() + " = 0x" + ((System.Drawing.Color)prop.GetValue(this, null)).ToArgb().ToString("X") + ";\r\n";
                     }
                     else if (prop.Name == "StencilMask" || prop.Name == "StencilWriteMask" || prop.Name == "MultiSampleMask" || prop.Name == "ColorWriteEnable" || prop.Name == "ColorWriteEnable1" || prop.Name == "ColorWriteEnable2" || prop.Name == "ColorWriteEnable3")
                     {
                         // Mask values are already typed as hexadecimal text such as "0xFFFFFFFF".
                         // They are copied exactly as entered. Upper-casing them like the other
                         // settings would turn the "0x" prefix into "0X".
-                        strDefault += prop.Name.ToUpper() + " = " + prop.GetValue(this, null).ToString() + ";\r\n";
+                        code += prop.Name.ToUpper() + " = " + prop.GetValue(this, null).ToString() + ";\r\n";
                     }
                     else
                     {
@@ -1084,12 +1084,12 @@ namespace FXED.Classes.Objects
                         // For example, CullMode "CCW" stays "CCW", and FillMode "Wireframe"
                         // becomes "WIREFRAME". Numbers are written with a decimal point, whatever
                         // the current culture.
-                        strDefault += prop.Name.ToUpper() + " = " + System.Convert.ToString(prop.GetValue(this, null), CultureInfo.InvariantCulture).ToUpper() + ";\r\n";
+                        code += prop.Name.ToUpper() + " = " + System.Convert.ToString(prop.GetValue(this, null), CultureInfo.InvariantCulture).ToUpper() + ";\r\n";
                     }
                 }
             }
             //Return what we generated
-            return strDefault;
+            return code;
         }
     }
 }
