@@ -2513,7 +2513,7 @@ namespace FXED.Forms
         // duplicate the selected component
         void DuplicateComponent(object sender, EventArgs e)
         {
-            string type = string.Empty;
+            string new_name = string.Empty;
 
             switch (lstview_components.SelectedItems[0].Tag.ToString())
             {
@@ -2529,7 +2529,7 @@ namespace FXED.Forms
                     pass.PixelShader.Location = new Point(0, 0);
 
                     Variables.my_effect.Passes.Add(pass);
-                    type = pass.Name;
+                    new_name = pass.Name;
                     pgr_main.SelectedObject = pass;
                     break;
 
@@ -2538,7 +2538,7 @@ namespace FXED.Forms
                                     var.SetName(Functions.GetNewName((string)lstview_components.SelectedItems[0].Tag));
 
                     Variables.my_effect.Variables.Add(var);
-                    type = var.Name;
+                    new_name = var.Name;
                     pgr_main.SelectedObject = var;
                     break;
 
@@ -2547,7 +2547,7 @@ namespace FXED.Forms
                     arr.SetName(Functions.GetNewName((string)lstview_components.SelectedItems[0].Tag));
 
                     Variables.my_effect.Arrays.Add(arr);
-                    type = arr.Name;
+                    new_name = arr.Name;
                     pgr_main.SelectedObject = arr;
                     break;
 
@@ -2556,7 +2556,7 @@ namespace FXED.Forms
                     vec.SetName(Functions.GetNewName((string)lstview_components.SelectedItems[0].Tag));
 
                     Variables.my_effect.Vectors.Add(vec);
-                    type = vec.Name;
+                    new_name = vec.Name;
                     pgr_main.SelectedObject = vec;
                     break;
 
@@ -2565,7 +2565,7 @@ namespace FXED.Forms
                     col.SetName(Functions.GetNewName((string)lstview_components.SelectedItems[0].Tag));
 
                     Variables.my_effect.Colors.Add(col);
-                    type = col.Name;
+                    new_name = col.Name;
                     pgr_main.SelectedObject = col;
                     break;
 
@@ -2574,7 +2574,7 @@ namespace FXED.Forms
                     mat.SetName(Functions.GetNewName((string)lstview_components.SelectedItems[0].Tag));
 
                     Variables.my_effect.Matrices.Add(mat);
-                    type = mat.Name;
+                    new_name = mat.Name;
                     pgr_main.SelectedObject = mat;
                     break;
                 
@@ -2583,7 +2583,7 @@ namespace FXED.Forms
                     sam.SetName(Functions.GetNewName((string)lstview_components.SelectedItems[0].Tag));
 
                     Variables.my_effect.Samplers.Add(sam);
-                    type = sam.Name;
+                    new_name = sam.Name;
                     pgr_main.SelectedObject = sam;
                     break;
 
@@ -2592,18 +2592,18 @@ namespace FXED.Forms
                     fun.SetName(Functions.GetNewName((string)lstview_components.SelectedItems[0].Tag));
 
                     Variables.my_effect.Functions.Add(fun);
-                    type = fun.Name;
+                    new_name = fun.Name;
                     pgr_main.SelectedObject = fun;
                     break;
             }
             
-            ListViewItem item = new ListViewItem(type, lstview_components.SelectedItems[0].ImageIndex);
+            ListViewItem item = new ListViewItem(new_name, lstview_components.SelectedItems[0].ImageIndex);
                          item.Name = item.Text;
                          item.Tag = lstview_components.SelectedItems[0].Tag;
             lstview_components.Items.Add(item);
 
             if (lstview_components.SelectedItems[0].Tag.ToString() != "Pass")
-                Variables.objects.Add(type);
+                Variables.objects.Add(new_name);
 
             Functions.UpdateHighlighting();
 

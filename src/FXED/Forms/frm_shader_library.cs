@@ -36,20 +36,20 @@ namespace FXED.Forms
                             FileAccess.Read))
                 {
                     string type = (string)bf.Deserialize(fs);
-                    Effect e_c = (Effect)bf.Deserialize(fs);
+                    Effect effect = (Effect)bf.Deserialize(fs);
                     LibraryItem item = new LibraryItem(Path.GetFileNameWithoutExtension(fi.Name),
-                        e_c.Author, e_c.Description, e_c.ShaderModel);
+                        effect.Author, effect.Description, effect.ShaderModel);
                     items.Add(item);
-                    imglst_thumbs.Images.Add((Image)e_c.Thumbnail);
-                    ListViewItem lst = new ListViewItem();
-                    lst.Text = item.Name;
-                    lst.Tag = fi.FullName;
-                    lst.ImageIndex = imglst_thumbs.Images.Count - 1;
+                    imglst_thumbs.Images.Add((Image)effect.Thumbnail);
+                    ListViewItem list_item = new ListViewItem();
+                    list_item.Text = item.Name;
+                    list_item.Tag = fi.FullName;
+                    list_item.ImageIndex = imglst_thumbs.Images.Count - 1;
 
                     if (type == "entity")
-                        lst_entity.Items.Add(lst);                        
+                        lst_entity.Items.Add(list_item);                        
                     else                    
-                        lst_pp.Items.Add(lst);
+                        lst_pp.Items.Add(list_item);
                     
                     fs.Close();
                 }
