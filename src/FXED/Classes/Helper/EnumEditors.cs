@@ -239,50 +239,50 @@ namespace FXED.Classes.Helper
 
         public override void FormShown(object sender, EventArgs e)
         {
-            Objects.Array array_values = (Objects.Array)Context.Instance;
+            Objects.Array array = (Objects.Array)Context.Instance;
 
             // Visibility is set on the first item only; an empty array skips this and just
             // refreshes the grid.
-            if (array_values.Values.Count > 0)
+            if (array.Values.Count > 0)
             {
-                if (array_values.Mode == "Variable")
+                if (array.Mode == "Variable")
                 {
-                    Functions.SetBrowsable(array_values.Values[0], "Value", true);
-                    Functions.SetBrowsable(array_values.Values[0], "X", false);
-                    Functions.SetBrowsable(array_values.Values[0], "Y", false);
-                    Functions.SetBrowsable(array_values.Values[0], "Z", false);
-                    Functions.SetBrowsable(array_values.Values[0], "W", false);
+                    Functions.SetBrowsable(array.Values[0], "Value", true);
+                    Functions.SetBrowsable(array.Values[0], "X", false);
+                    Functions.SetBrowsable(array.Values[0], "Y", false);
+                    Functions.SetBrowsable(array.Values[0], "Z", false);
+                    Functions.SetBrowsable(array.Values[0], "W", false);
                 }
                 else
                 {
-                    Functions.SetBrowsable(array_values.Values[0], "Value", false);
+                    Functions.SetBrowsable(array.Values[0], "Value", false);
 
                     // The element count decides which of X, Y, Z and W show; any count other than
                     // "2", "3" or "4" leaves them as they were.
-                    switch (array_values.Elements)
+                    switch (array.Elements)
                     {
                         case "2":
                             {
-                                Functions.SetBrowsable(array_values.Values[0], "X", true);
-                                Functions.SetBrowsable(array_values.Values[0], "Y", true);
-                                Functions.SetBrowsable(array_values.Values[0], "Z", false);
-                                Functions.SetBrowsable(array_values.Values[0], "W", false);
+                                Functions.SetBrowsable(array.Values[0], "X", true);
+                                Functions.SetBrowsable(array.Values[0], "Y", true);
+                                Functions.SetBrowsable(array.Values[0], "Z", false);
+                                Functions.SetBrowsable(array.Values[0], "W", false);
                                 break;
                             }
                         case "3":
                             {
-                                Functions.SetBrowsable(array_values.Values[0], "X", true);
-                                Functions.SetBrowsable(array_values.Values[0], "Y", true);
-                                Functions.SetBrowsable(array_values.Values[0], "Z", true);
-                                Functions.SetBrowsable(array_values.Values[0], "W", false);
+                                Functions.SetBrowsable(array.Values[0], "X", true);
+                                Functions.SetBrowsable(array.Values[0], "Y", true);
+                                Functions.SetBrowsable(array.Values[0], "Z", true);
+                                Functions.SetBrowsable(array.Values[0], "W", false);
                                 break;
                             }
                         case "4":
                             {
-                                Functions.SetBrowsable(array_values.Values[0], "X", true);
-                                Functions.SetBrowsable(array_values.Values[0], "Y", true);
-                                Functions.SetBrowsable(array_values.Values[0], "Z", true);
-                                Functions.SetBrowsable(array_values.Values[0], "W", true);
+                                Functions.SetBrowsable(array.Values[0], "X", true);
+                                Functions.SetBrowsable(array.Values[0], "Y", true);
+                                Functions.SetBrowsable(array.Values[0], "Z", true);
+                                Functions.SetBrowsable(array.Values[0], "W", true);
                                 break;
                             }
                     }
@@ -296,8 +296,8 @@ namespace FXED.Classes.Helper
         {
             // New items take data type, mode and element count from the array selected in the main
             // grid, not from the editor context.
-            Objects.Array array_values = (Objects.Array)Variables.main_form.pgr_main.SelectedObject;
-            return new ArrayItem(array_values.DataType.ToString(), array_values.Mode, array_values.Elements);
+            Objects.Array array = (Objects.Array)Variables.main_form.pgr_main.SelectedObject;
+            return new ArrayItem(array.DataType.ToString(), array.Mode, array.Elements);
         }
     }
 
