@@ -40,7 +40,7 @@ namespace FXED.Forms
                     LibraryItem item = new LibraryItem(Path.GetFileNameWithoutExtension(fi.Name),
                         effect.Author, effect.Description, effect.ShaderModel);
                     items.Add(item);
-                    imglst_thumbs.Images.Add((Image)effect.Thumbnail);
+                    imglst_thumbs.Images.Add(effect.Thumbnail);
                     ListViewItem list_item = new ListViewItem();
                     list_item.Text = item.Name;
                     list_item.Tag = fi.FullName;

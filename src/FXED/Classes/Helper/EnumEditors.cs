@@ -54,7 +54,7 @@ namespace FXED.Classes.Helper
             IWindowsFormsEditorService edSvc = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
             if (edSvc != null)
             {
-                Skill skill = ((Skill)context.Instance);
+                Skill skill = (Skill)context.Instance;
 
                 TrackBar trk_skills = new TrackBar();
                 trk_skills.Tag = skill;
@@ -76,7 +76,7 @@ namespace FXED.Classes.Helper
                 Functions.ProjectChanged();
 
                 // Converts the slider back to the skill scale, so step 75 returns 0.75.
-                float result = (float)trk_skills.Value / 100.0f;
+                float result = trk_skills.Value / 100.0f;
                 trk_skills.Dispose();
                 return result;
             }
@@ -88,7 +88,7 @@ namespace FXED.Classes.Helper
             TrackBar trk_skills = (TrackBar)sender;
 
             // Live preview only; the property value itself is set when EditValue returns.
-            Variables.preview.SetSkill(((Skill)trk_skills.Tag).SkillNumber, (float)trk_skills.Value/100.0f);
+            Variables.preview.SetSkill(((Skill)trk_skills.Tag).SkillNumber, trk_skills.Value/100.0f);
         }
     }
 
