@@ -3221,9 +3221,9 @@ namespace FXED.Forms
                 ResetObjects();
 
                 // load file
-                FileStream f = new FileStream(filename, FileMode.Open, FileAccess.Read);
-                DeserializeData(f);
-                f.Close();
+                FileStream stream = new FileStream(filename, FileMode.Open, FileAccess.Read);
+                DeserializeData(stream);
+                stream.Close();
 
                 // adjust ui
                 tstrip_components.Enabled = true;
@@ -3329,11 +3329,11 @@ namespace FXED.Forms
             }
             else
             {
-                FileStream f = new FileStream(Variables.current_file, FileMode.Create, FileAccess.Write);
+                FileStream stream = new FileStream(Variables.current_file, FileMode.Create, FileAccess.Write);
 
                 if (Variables.my_effect.UseFxFile)
                 {
-                    StreamWriter sw = new StreamWriter(f);
+                    StreamWriter sw = new StreamWriter(stream);
                     sw.Write(Variables.my_effect.FxCode);
                     sw.Close();
                 }
@@ -3342,10 +3342,10 @@ namespace FXED.Forms
                     frm_save_options options = new FXED.Forms.frm_save_options();
                     options.ShowDialog();
 
-                    SerializeData(f);
+                    SerializeData(stream);
                 }
 
-                f.Close();
+                stream.Close();
 
                 Functions.save_return = true;
                 Variables.project_changed = false;
@@ -3368,11 +3368,11 @@ namespace FXED.Forms
 
             if (dlg_save_effect.ShowDialog() != DialogResult.Cancel)
             {
-                FileStream f = new FileStream(dlg_save_effect.FileName, FileMode.Create, FileAccess.Write);
+                FileStream stream = new FileStream(dlg_save_effect.FileName, FileMode.Create, FileAccess.Write);
 
                 if (Variables.my_effect.UseFxFile)
                 {
-                    StreamWriter sw = new StreamWriter(f);
+                    StreamWriter sw = new StreamWriter(stream);
                     sw.Write(Variables.my_effect.FxCode);
                     sw.Close();
                 }
@@ -3381,10 +3381,10 @@ namespace FXED.Forms
                     frm_save_options options = new FXED.Forms.frm_save_options();
                     options.ShowDialog();
 
-                    SerializeData(f);
+                    SerializeData(stream);
                 }
 
-                f.Close();
+                stream.Close();
 
                 Variables.current_file = dlg_save_effect.FileName;
                 Variables.current_name = Path.GetFileName(dlg_save_effect.FileName);
@@ -3405,13 +3405,13 @@ namespace FXED.Forms
             if (dlg_export_fx.ShowDialog() == DialogResult.Cancel)
                 return;
 
-            FileStream f = new FileStream(dlg_export_fx.FileName, FileMode.Create, FileAccess.Write);
-            StreamWriter sw = new StreamWriter(f);
+            FileStream stream = new FileStream(dlg_export_fx.FileName, FileMode.Create, FileAccess.Write);
+            StreamWriter sw = new StreamWriter(stream);
 
             sw.Write(Variables.my_effect.GenerateEffect());
 
             sw.Close();
-            f.Close();
+            stream.Close();
         }
 
         #endregion
