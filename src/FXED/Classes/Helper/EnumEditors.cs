@@ -131,10 +131,9 @@ namespace FXED.Classes.Helper
                 propertyGrid.HelpVisible = true;
 
                 //find the toolstrip
-                Type ctltype = propertyGrid.GetType();
                 // Replacing the renderer keeps the original property grid alignment; when the
                 // non-public property is absent, the default renderer stays.
-                System.Reflection.PropertyInfo prop = ctltype.GetProperty("ToolStripRenderer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                System.Reflection.PropertyInfo prop = propertyGrid.GetType().GetProperty("ToolStripRenderer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 if (prop != null)
                 {
                     // Change the renderer directly
