@@ -74,7 +74,7 @@ namespace FXED.Classes.Objects
         public override string GenerateCode()
         {
             StringBuilder temp_code = new StringBuilder();
-            Pass temp_pass;
+            Pass linked_pass;
             temp_code.Append("pass " + this.Name + "\r\n{\r\n");
             temp_code.Append(this.states.GenerateCode());
 
@@ -93,8 +93,8 @@ namespace FXED.Classes.Objects
             {
                 // Renaming or deleting a pass updates the links that name it (UpdateReferences), so
                 // Find always returns the linked pass.
-                temp_pass = Variables.my_effect.Passes.Find(p => p.Name == this.vertex_link);
-                if (temp_pass.VertexShader == null || temp_pass.VertexShader.Code == string.Empty)
+                linked_pass = Variables.my_effect.Passes.Find(p => p.Name == this.vertex_link);
+                if (linked_pass.VertexShader == null || linked_pass.VertexShader.Code == string.Empty)
                 {
                     temp_code.Append("VertexShader = null;\r\n");
                 }
@@ -102,7 +102,7 @@ namespace FXED.Classes.Objects
                 {
                     // Uses vertex_link_model, not the linked pass's own model, so one shader body
                     // can be compiled at a different model per pass.
-                    temp_code.Append("VertexShader = compile " + Functions.GetShaderModel(temp_pass.VertexShader.Type, vertex_link_model) + " " + (temp_pass.Name) + "_VS(" + GenerateUniforms(temp_pass, "Vertex") + ");\r\n");
+                    temp_code.Append("VertexShader = compile " + Functions.GetShaderModel(linked_pass.VertexShader.Type, vertex_link_model) + " " + linked_pass.Name + "_VS(" + GenerateUniforms(linked_pass, "Vertex") + ");\r\n");
                 }
             }
 
@@ -121,14 +121,14 @@ namespace FXED.Classes.Objects
             }
             else
             {
-                temp_pass = Variables.my_effect.Passes.Find(p => p.Name == this.pixel_link);
-                if (temp_pass.PixelShader.Code == string.Empty)
+                linked_pass = Variables.my_effect.Passes.Find(p => p.Name == this.pixel_link);
+                if (linked_pass.PixelShader.Code == string.Empty)
                 {
                     temp_code.Append("PixelShader = null;\r\n");
                 }
                 else
                 {
-                    temp_code.Append("PixelShader = compile " + Functions.GetShaderModel(temp_pass.PixelShader.Type, this.pixel_link_model) + " " + temp_pass.Name + "_PS(" + GenerateUniforms(temp_pass, "Pixel") + ");\r\n");
+                    temp_code.Append("PixelShader = compile " + Functions.GetShaderModel(linked_pass.PixelShader.Type, this.pixel_link_model) + " " + linked_pass.Name + "_PS(" + GenerateUniforms(linked_pass, "Pixel") + ");\r\n");
                 }
             }
             
