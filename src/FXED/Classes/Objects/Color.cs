@@ -34,7 +34,7 @@ namespace FXED.Classes.Objects
         public override string GenerateCode()
         {
             string code = String.Empty;
-            double col_para = 0.0;
+            double luma = 0.0;
 
             switch (this.mode)
             {
@@ -56,16 +56,16 @@ namespace FXED.Classes.Objects
                 case "AYUV":
                     // Y is the luminance weighted 0.299/0.587/0.114, and the other two components
                     // are B-Y and R-Y without scaling. Pure white therefore gives Y=1, U=0, V=0.
-                    col_para = 0.299*(this.value.R/255f) + 0.587*(this.value.G/255f) + 0.114*(this.value.B/255f);
+                    luma = 0.299*(this.value.R/255f) + 0.587*(this.value.G/255f) + 0.114*(this.value.B/255f);
                     code = "float4 " + this.Name + " = {" + (this.value.A/255f).ToString(CultureInfo.InvariantCulture)
-                            + "," + ((float)(col_para)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.B/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.R/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "};";
+                            + "," + ((float)(luma)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.B/255f - luma)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.R/255f - luma)).ToString(CultureInfo.InvariantCulture) + "};";
                     break;
 
                 case "YUV":
-                    col_para = 0.299*(this.value.R/255f) + 0.587*(this.value.G/255f) + 0.114*(this.value.B/255f);
+                    luma = 0.299*(this.value.R/255f) + 0.587*(this.value.G/255f) + 0.114*(this.value.B/255f);
                     // YUV has no alpha, so like RGB it declares a float3.
-                    code = "float3 " + this.Name + " = {" + ((float)(col_para)).ToString(CultureInfo.InvariantCulture)
-                            + "," + ((float)(this.value.B/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.R/255f - col_para)).ToString(CultureInfo.InvariantCulture) + "};";
+                    code = "float3 " + this.Name + " = {" + ((float)(luma)).ToString(CultureInfo.InvariantCulture)
+                            + "," + ((float)(this.value.B/255f - luma)).ToString(CultureInfo.InvariantCulture) + "," + ((float)(this.value.R/255f - luma)).ToString(CultureInfo.InvariantCulture) + "};";
                     break;
             }
 
