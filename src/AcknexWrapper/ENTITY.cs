@@ -3,8 +3,6 @@ using System.Runtime.InteropServices;
 
 using AcknexWrapper.Native;
 
-using i32 = System.Int32;
-
 namespace AcknexWrapper
 {
     /// <summary>
@@ -77,7 +75,7 @@ namespace AcknexWrapper
         /// <summary>
         /// vmask is passed straight through to the native field without any masking.
         /// </summary>
-        public unsafe i32 vmask { get { return (*ENTITYPointer).vmask; } set { (*ENTITYPointer).vmask = value; } }
+        public unsafe int vmask { get { return (*ENTITYPointer).vmask; } set { (*ENTITYPointer).vmask = value; } }
         
         IntPtr type_ = IntPtr.Zero;
         public unsafe String type {
@@ -213,7 +211,7 @@ namespace AcknexWrapper
         /// smask is the raw network send mask. The NOSEND_* properties below each toggle a single
         /// bit of it and leave the other bits as they were.
         /// </summary>
-        public unsafe i32 smask 			{ get {return (*ENTITYPointer).smask;}						set {(*ENTITYPointer).smask = value;}		 }
+        public unsafe int smask 			{ get {return (*ENTITYPointer).smask;}						set {(*ENTITYPointer).smask = value;}		 }
         public unsafe bool NOSEND 			    { get { if ((((*ENTITYPointer).smask) & ((int)NOSENDFLAGS.NOSEND)) == 0)        return false; else return true; }  set { if (value) (*ENTITYPointer).smask |= ((int)NOSENDFLAGS.NOSEND);  else (*ENTITYPointer).smask &= ~((int)NOSENDFLAGS.NOSEND); }  }		
         public unsafe bool NOSEND_SCALE 			    { get { if ((((*ENTITYPointer).smask) & ((int)NOSENDFLAGS.NOSEND_SCALE)) == 0)        return false; else return true; }  set { if (value) (*ENTITYPointer).smask |= ((int)NOSENDFLAGS.NOSEND_SCALE);  else (*ENTITYPointer).smask &= ~((int)NOSENDFLAGS.NOSEND_SCALE); }  }		
         public unsafe bool NOSEND_ORIGIN 			    { get { if ((((*ENTITYPointer).smask) & ((int)NOSENDFLAGS.NOSEND_ORIGIN)) == 0)        return false; else return true; }  set { if (value) (*ENTITYPointer).smask |= ((int)NOSENDFLAGS.NOSEND_ORIGIN);  else (*ENTITYPointer).smask &= ~((int)NOSENDFLAGS.NOSEND_ORIGIN); }  }		
@@ -278,9 +276,9 @@ namespace AcknexWrapper
         /// Writing flags, eflags or flags2 directly replaces the whole word, including every bit
         /// that the bool properties manage.
         /// </summary>
-        public unsafe   i32 flags      { get { return (*ENTITYPointer).flags; }      set { (*ENTITYPointer).flags = value; }       }
-        public unsafe   i32 eflags     { get { return (*ENTITYPointer).eflags; }     set { (*ENTITYPointer).eflags = value; }      }
-        public unsafe   i32 flags2     { get { return (*ENTITYPointer).flags2; }     set { (*ENTITYPointer).flags2 = value; }      }
+        public unsafe   int flags      { get { return (*ENTITYPointer).flags; }      set { (*ENTITYPointer).flags = value; }       }
+        public unsafe   int eflags     { get { return (*ENTITYPointer).eflags; }     set { (*ENTITYPointer).eflags = value; }      }
+        public unsafe   int flags2     { get { return (*ENTITYPointer).flags2; }     set { (*ENTITYPointer).flags2 = value; }      }
 		/// <summary>
 		/// These bits live in flags2. SHOW through CYLINDER and UNTOUCHABLE are read and written
 		/// there, not in flags.
@@ -336,7 +334,7 @@ namespace AcknexWrapper
         public unsafe   bool CLIPPED                { get { if ((((*ENTITYPointer).eflags) & ((int)eFLAG.CLIPPED)) == 0)        return false; else return true; }  set { }  }		
         public unsafe   bool ANIMATE                { get { if ((((*ENTITYPointer).eflags) & ((int)eFLAG.ANIMATE)) == 0)        return false; else return true; }  set { if (value) (*ENTITYPointer).eflags |= ((int)eFLAG.ANIMATE);  else (*ENTITYPointer).eflags &= ~((int)eFLAG.ANIMATE); }  }		
 
-        public unsafe   i32 emask      { get { return (*ENTITYPointer).emask; }      set { (*ENTITYPointer).emask = value; }       }
+        public unsafe   int emask      { get { return (*ENTITYPointer).emask; }      set { (*ENTITYPointer).emask = value; }       }
         public enum eMask {
             DYNAMIC			= 1<<0, 
             ENABLE_BLOCK	= 1<<1, 

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using AcknexWrapper.Native;
-using EVENT = AcknexWrapper.Native.NativeEVENT;
 namespace AcknexWrapper {
   public static partial class EngFun {
 		#region Types		
@@ -767,7 +766,7 @@ namespace AcknexWrapper {
 			NativeVector* param1_native;
 			NativeVector param1_value = (NativeVector)param1;
 			param1_native = &param1_value;
-			EVENT param2_native;
+			NativeEVENT param2_native;
 			Scheduler.EventIntPtrReference param2_ref = null;
 			if(function == null) param2_native.mPtr = null;
 			else
@@ -799,7 +798,7 @@ namespace AcknexWrapper {
 			NativeVector* param1_native;
 			NativeVector param1_value = (NativeVector)param1;
 			param1_native = &param1_value;
-			EVENT param2_native;
+			NativeEVENT param2_native;
 			Scheduler.EventIntPtrReference param2_ref = null;
 			if(function == null) param2_native.mPtr = null;
 			else
@@ -848,7 +847,7 @@ namespace AcknexWrapper {
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar param2_native = (NativeVar)param2;
-			EVENT param3_native;
+			NativeEVENT param3_native;
 			Scheduler.EventVoidReference param3_ref = null;
 			if(function == null) param3_native.mPtr = null;
 			else
@@ -941,7 +940,7 @@ namespace AcknexWrapper {
 			} else {
 				param8_native = (NativeBMAP*)(void*)(IntPtr)param8;
 			}
-			EVENT param9_native;
+			NativeEVENT param9_native;
 			Scheduler.EventVoidReference param9_ref = null;
 			if(param9 == null) param9_native.mPtr = null;
 			else
@@ -951,7 +950,7 @@ namespace AcknexWrapper {
 				param9_ref = new Scheduler.EventVoidReference(param9, (IntPtr)param0);
 				param9_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param9_ref.NativeEventVoidFunc);
 			}
-			EVENT param10_native;
+			NativeEVENT param10_native;
 			Scheduler.EventVoidReference param10_ref = null;
 			if(param10 == null) param10_native.mPtr = null;
 			else
@@ -959,7 +958,7 @@ namespace AcknexWrapper {
 				param10_ref = new Scheduler.EventVoidReference(param10, (IntPtr)param0);
 				param10_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param10_ref.NativeEventVoidFunc);
 			}
-			EVENT param11_native;
+			NativeEVENT param11_native;
 			Scheduler.EventVoidReference param11_ref = null;
 			if(param11 == null) param11_native.mPtr = null;
 			else
