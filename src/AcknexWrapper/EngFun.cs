@@ -21,11 +21,11 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.ang(parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.ang(nativeParam0);
             // Copy-back happens after the result is taken, so the returned Var and the refreshed
             // argument both reflect the state after the native call.
-            param0.getValueFrom((Var)parameter);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var sign(Var param0)
@@ -36,9 +36,9 @@ namespace AcknexWrapper
             }
             // Conversion to native form produces the value handed to the native routine. The
             // caller's Var is updated only by the copy-back below.
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.sign(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.sign(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var fraction(Var param0)
@@ -47,9 +47,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fraction(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fraction(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var integer(Var param0)
@@ -58,9 +58,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.integer(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.integer(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var random(Var param0)
@@ -69,9 +69,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.random(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.random(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         /// <summary>
@@ -93,9 +93,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.random_seed(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.random_seed(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var absv(Var param0)
@@ -104,9 +104,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.absv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.absv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var sinv(Var param0)
@@ -115,9 +115,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.sinv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.sinv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var cosv(Var param0)
@@ -126,9 +126,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.cosv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.cosv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var tanv(Var param0)
@@ -137,9 +137,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.tanv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.tanv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var asinv(Var param0)
@@ -148,9 +148,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.asinv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.asinv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var acosv(Var param0)
@@ -159,9 +159,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.acosv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.acosv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var atanv(Var param0)
@@ -170,9 +170,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.atanv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.atanv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         /// <summary>
@@ -186,15 +186,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.atan2v(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.atan2v(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var expv(Var param0)
@@ -203,10 +203,10 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             // Same single-Var round trip as ang: check, convert, call, refresh.
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.expv(parameter);
-            param0.getValueFrom((Var)parameter);
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.expv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var logv(Var param0)
@@ -215,9 +215,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.logv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.logv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var log10v(Var param0)
@@ -226,9 +226,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.log10v(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.log10v(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         public static Var sqrtv(Var param0)
@@ -237,9 +237,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.sqrtv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.sqrtv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         /// <summary>
@@ -252,15 +252,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.powv(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.powv(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var maxv(Var param0, Var param1)
@@ -269,15 +269,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.maxv(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.maxv(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var minv(Var param0, Var param1)
@@ -286,15 +286,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.minv(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.minv(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         /// <summary>
@@ -307,15 +307,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fsin(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fsin(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var fcos(Var param0, Var param1)
@@ -324,15 +324,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fcos(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fcos(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var ftan(Var param0, Var param1)
@@ -341,15 +341,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.ftan(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.ftan(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var fasin(Var param0, Var param1)
@@ -358,15 +358,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fasin(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fasin(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var facos(Var param0, Var param1)
@@ -375,15 +375,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.facos(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.facos(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var fatan(Var param0, Var param1)
@@ -392,15 +392,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fatan(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.fatan(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static unsafe Var accelerate(Var param0, Var param1, Var param2)
@@ -412,20 +412,20 @@ namespace AcknexWrapper
             // The first argument is not converted into a separate NativeVar. A pointer obtained
             // from the Var itself is passed, so no copy-back step follows for param0. Only param1
             // and param2 are refreshed after the call.
-            AcknexWrapper.Native.NativeVar* parameter = (AcknexWrapper.Native.NativeVar*)(void*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeVar* nativeParam0 = (AcknexWrapper.Native.NativeVar*)(void*)(System.IntPtr)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_3 = (AcknexWrapper.Native.NativeVar)param2;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.accelerate(parameter, parameter_2, parameter_3);
-            param1.getValueFrom((Var)parameter_2);
-            param2.getValueFrom((Var)parameter_3);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.accelerate(nativeParam0, nativeParam1, nativeParam2);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         /// <summary>
@@ -438,21 +438,21 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_3 = (AcknexWrapper.Native.NativeVar)param2;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.clamp(parameter, parameter_2, parameter_3);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
-            param2.getValueFrom((Var)parameter_3);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.clamp(nativeParam0, nativeParam1, nativeParam2);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         /// <summary>
@@ -464,21 +464,21 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_3 = (AcknexWrapper.Native.NativeVar)param2;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.cycle(parameter, parameter_2, parameter_3);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
-            param2.getValueFrom((Var)parameter_3);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.cycle(nativeParam0, nativeParam1, nativeParam2);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         public static unsafe Var smooth(Var param0, Var param1)
@@ -490,14 +490,14 @@ namespace AcknexWrapper
             // As in accelerate, the first argument goes to the native routine as a pointer
             // obtained from the Var itself, not as a converted copy. Only param1 is copied back
             // afterwards.
-            AcknexWrapper.Native.NativeVar* parameter = (AcknexWrapper.Native.NativeVar*)(void*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeVar* nativeParam0 = (AcknexWrapper.Native.NativeVar*)(void*)(System.IntPtr)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.smooth(parameter, parameter_2);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.smooth(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         /// <summary>
@@ -509,9 +509,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.floatv(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.floatv(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         /// <summary>
@@ -523,15 +523,15 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.floatd(parameter, parameter_2);
-            param0.getValueFrom((Var)parameter);
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.floatd(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         public static Var floatr(Var param0)
@@ -540,9 +540,9 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter = (AcknexWrapper.Native.NativeVar)param0;
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.floatr(parameter);
-            param0.getValueFrom((Var)parameter);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.floatr(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         /// <summary>
@@ -555,32 +555,26 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)(Vector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)(Vector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)(Vector)param1;parameter_2 = &temp_4;}
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)(Vector)param1;nativeParam1 = &param1Copy;}
             // The native routine returns a pointer to a vector. It is dereferenced and converted
             // at once, before the arguments are copied back.
-            Vector temp_6 = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_add(parameter, parameter_2));
+            Vector resultVector = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_add(nativeParam0, nativeParam1));
             // The result Angle starts at zero in all three components and is then filled from the
             // converted native result, so the caller receives a new Angle rather than a reference
             // to native memory.
             var ret = new Angle((Var)0, (Var)0, (Var)0);
-            ret.getValueFrom(temp_6);
-            {
-                // Each angle argument is read back from its native copy after the call, in
-                // argument order.
-                Vector temp_7 = (Vector)(*parameter);
-                param0.getValueFrom(temp_7);
-            }
-            {
-                Vector temp_8 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_8);
-            }
+            ret.getValueFrom(resultVector);
+            // Each angle argument is read back from its native copy after the call, in
+            // argument order.
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
             return ret;
         }
         /// <summary>
@@ -593,25 +587,19 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)(Vector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)(Vector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)(Vector)param1;parameter_2 = &temp_4;}
-            Vector temp_6 = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_rotate(parameter, parameter_2));
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)(Vector)param1;nativeParam1 = &param1Copy;}
+            Vector resultVector = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_rotate(nativeParam0, nativeParam1));
             var ret = new Angle((Var)0, (Var)0, (Var)0);
-            ret.getValueFrom(temp_6);
-            {
-                Vector temp_7 = (Vector)(*parameter);
-                param0.getValueFrom(temp_7);
-            }
-            {
-                Vector temp_8 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_8);
-            }
+            ret.getValueFrom(resultVector);
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
             return ret;
         }
         /// <summary>
@@ -624,35 +612,26 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)(Vector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)(Vector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)(Vector)param1;parameter_2 = &temp_4;}
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)(Vector)param1;nativeParam1 = &param1Copy;}
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_3;
-            {AcknexWrapper.Native.NativeVector temp_6 = (AcknexWrapper.Native.NativeVector)(Vector)param2;parameter_3 = &temp_6;}
-            Vector temp_8 = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_diff(parameter, parameter_2, parameter_3));
+            AcknexWrapper.Native.NativeVector* nativeParam2;
+            {AcknexWrapper.Native.NativeVector param2Copy = (AcknexWrapper.Native.NativeVector)(Vector)param2;nativeParam2 = &param2Copy;}
+            Vector resultVector = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_diff(nativeParam0, nativeParam1, nativeParam2));
             var ret = new Angle((Var)0, (Var)0, (Var)0);
-            ret.getValueFrom(temp_8);
-            {
-                Vector temp_9 = (Vector)(*parameter);
-                param0.getValueFrom(temp_9);
-            }
-            {
-                Vector temp_10 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_10);
-            }
-            {
-                Vector temp_11 = (Vector)(*parameter_3);
-                param2.getValueFrom(temp_11);
-            }
+            ret.getValueFrom(resultVector);
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Vector)(*nativeParam2));
             return ret;
         }
         /// <summary>
@@ -665,33 +644,27 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)(Vector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)(Vector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
             // param1 is already a Vector, so it converts directly without the Vector step used for
             // the Angle arguments.
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_3 = (AcknexWrapper.Native.NativeVar)param2;
-            Vector temp_6 = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_for_axis(parameter, parameter_2, parameter_3));
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            Vector resultVector = (Vector)(*AcknexWrapper.Native.NativeEngFun.ang_for_axis(nativeParam0, nativeParam1, nativeParam2));
             var ret = new Angle((Var)0, (Var)0, (Var)0);
-            ret.getValueFrom(temp_6);
-            {
-                Vector temp_7 = (Vector)(*parameter);
-                param0.getValueFrom(temp_7);
-            }
-            {
-                Vector temp_8 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_8);
-            }
-            param2.getValueFrom((Var)parameter_3);
+            ret.getValueFrom(resultVector);
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         /// <summary>
@@ -704,13 +677,10 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_length(parameter);
-            {
-                Vector temp_4 = (Vector)(*parameter);
-                param0.getValueFrom(temp_4);
-            }
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_length(nativeParam0);
+            param0.getValueFrom((Vector)(*nativeParam0));
             return ret;
         }
         /// <summary>
@@ -723,23 +693,17 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_dist(parameter, parameter_2);
-            {
-                Vector temp_6 = (Vector)(*parameter);
-                param0.getValueFrom(temp_6);
-            }
-            {
-                Vector temp_7 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_7);
-            }
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_dist(nativeParam0, nativeParam1);
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
             return ret;
         }
         /// <summary>
@@ -752,33 +716,24 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_3;
-            {AcknexWrapper.Native.NativeVector temp_6 = (AcknexWrapper.Native.NativeVector)param2;parameter_3 = &temp_6;}
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_cross(parameter, parameter_2, parameter_3);
-            {
-                Vector temp_8 = (Vector)(*parameter);
-                param0.getValueFrom(temp_8);
-            }
-            {
-                Vector temp_9 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_9);
-            }
-            {
-                Vector temp_10 = (Vector)(*parameter_3);
-                param2.getValueFrom(temp_10);
-            }
+            AcknexWrapper.Native.NativeVector* nativeParam2;
+            {AcknexWrapper.Native.NativeVector param2Copy = (AcknexWrapper.Native.NativeVector)param2;nativeParam2 = &param2Copy;}
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_cross(nativeParam0, nativeParam1, nativeParam2);
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Vector)(*nativeParam2));
             return ret;
         }
         /// <summary>
@@ -790,23 +745,17 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
-            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_dot(parameter, parameter_2);
-            {
-                Vector temp_6 = (Vector)(*parameter);
-                param0.getValueFrom(temp_6);
-            }
-            {
-                Vector temp_7 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_7);
-            }
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
+            var ret = (Var)AcknexWrapper.Native.NativeEngFun.vec_dot(nativeParam0, nativeParam1);
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
             return ret;
         }
         /// <summary>
@@ -819,25 +768,19 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
             // This conversion runs immediately after the native call, so the returned Vector holds
             // the values present at that moment.
-            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_mul(parameter, parameter_2));
-            {
-                Vector temp_6 = (Vector)(*parameter);
-                param0.getValueFrom(temp_6);
-            }
-            {
-                Vector temp_7 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_7);
-            }
+            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_mul(nativeParam0, nativeParam1));
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
             return ret;
         }
         /// <summary>
@@ -850,19 +793,16 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_2 = (AcknexWrapper.Native.NativeVar)param1;
-            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_normalize(parameter, parameter_2));
-            {
-                Vector temp_4 = (Vector)(*parameter);
-                param0.getValueFrom(temp_4);
-            }
-            param1.getValueFrom((Var)parameter_2);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_normalize(nativeParam0, nativeParam1));
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         /// <summary>
@@ -875,39 +815,30 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_3;
-            {AcknexWrapper.Native.NativeVector temp_6 = (AcknexWrapper.Native.NativeVector)param2;parameter_3 = &temp_6;}
+            AcknexWrapper.Native.NativeVector* nativeParam2;
+            {AcknexWrapper.Native.NativeVector param2Copy = (AcknexWrapper.Native.NativeVector)param2;nativeParam2 = &param2Copy;}
             if (((object)param3) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar parameter_4 = (AcknexWrapper.Native.NativeVar)param3;
-            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_accelerate(parameter, parameter_2, parameter_3, parameter_4));
-            {
-                Vector temp_8 = (Vector)(*parameter);
-                param0.getValueFrom(temp_8);
-            }
-            {
-                Vector temp_9 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_9);
-            }
-            {
-                Vector temp_10 = (Vector)(*parameter_3);
-                param2.getValueFrom(temp_10);
-            }
-            param3.getValueFrom((Var)parameter_4);
+            AcknexWrapper.Native.NativeVar nativeParam3 = (AcknexWrapper.Native.NativeVar)param3;
+            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_accelerate(nativeParam0, nativeParam1, nativeParam2, nativeParam3));
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Vector)(*nativeParam2));
+            param3.getValueFrom((Var)nativeParam3);
             return ret;
         }
         /// <summary>
@@ -919,23 +850,17 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
-            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_bounce(parameter, parameter_2));
-            {
-                Vector temp_6 = (Vector)(*parameter);
-                param0.getValueFrom(temp_6);
-            }
-            {
-                Vector temp_7 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_7);
-            }
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
+            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_bounce(nativeParam0, nativeParam1));
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
             return ret;
         }
         /// <summary>
@@ -948,23 +873,17 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_4 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_4;}
-            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_add(parameter, parameter_2));
-            {
-                Vector temp_6 = (Vector)(*parameter);
-                param0.getValueFrom(temp_6);
-            }
-            {
-                Vector temp_7 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_7);
-            }
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
+            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_add(nativeParam0, nativeParam1));
+            param0.getValueFrom((Vector)(*nativeParam0));
+            param1.getValueFrom((Vector)(*nativeParam1));
             return ret;
         }
         /// <summary>
@@ -973,44 +892,37 @@ namespace AcknexWrapper
         /// </summary>
         public static unsafe Vector vec_diff(Vector param0, Vector param1, Vector param2)
         {
-            AcknexWrapper.Native.NativeVector* parameter;
+            AcknexWrapper.Native.NativeVector* nativeParam0;
             // This is the only argument in the class that may be null. A null first vector is
             // passed to the native routine as a zero pointer instead of throwing, and its
             // copy-back below is skipped under the same test.
             if (((object)param0) != null)
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
             else
-            {parameter = (AcknexWrapper.Native.NativeVector*)(void*)System.IntPtr.Zero;}
+            {nativeParam0 = (AcknexWrapper.Native.NativeVector*)(void*)System.IntPtr.Zero;}
             if (((object)param1) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_2;
-            {AcknexWrapper.Native.NativeVector temp_5 = (AcknexWrapper.Native.NativeVector)param1;parameter_2 = &temp_5;}
+            AcknexWrapper.Native.NativeVector* nativeParam1;
+            {AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;nativeParam1 = &param1Copy;}
             if (((object)param2) == null)
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter_3;
-            {AcknexWrapper.Native.NativeVector temp_7 = (AcknexWrapper.Native.NativeVector)param2;parameter_3 = &temp_7;}
+            AcknexWrapper.Native.NativeVector* nativeParam2;
+            {AcknexWrapper.Native.NativeVector param2Copy = (AcknexWrapper.Native.NativeVector)param2;nativeParam2 = &param2Copy;}
             // The result is kept as a raw pointer, not dereferenced at once like the other vector
             // routines, so that a zero result can be detected before any conversion.
-            var ret = (System.IntPtr)(void*)AcknexWrapper.Native.NativeEngFun.vec_diff(parameter, parameter_2, parameter_3);
+            var ret = (System.IntPtr)(void*)AcknexWrapper.Native.NativeEngFun.vec_diff(nativeParam0, nativeParam1, nativeParam2);
             // This repeats the null test above: when param0 was null there is no native copy to
             // read back, and dereferencing the zero pointer would fault.
             if (((object)param0) != null)
             {
-                Vector temp_9 = (Vector)(*parameter);
-                param0.getValueFrom(temp_9);
+                param0.getValueFrom((Vector)(*nativeParam0));
             }
-            {
-                Vector temp_10 = (Vector)(*parameter_2);
-                param1.getValueFrom(temp_10);
-            }
-            {
-                Vector temp_11 = (Vector)(*parameter_3);
-                param2.getValueFrom(temp_11);
-            }
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Vector)(*nativeParam2));
             // A zero pointer from the native routine comes back to the caller as null. Any other
             // result is converted into a managed Vector.
             if (ret == System.IntPtr.Zero)
@@ -1029,13 +941,10 @@ namespace AcknexWrapper
             {
                 throw new ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector* parameter;
-            {AcknexWrapper.Native.NativeVector temp_2 = (AcknexWrapper.Native.NativeVector)param0;parameter = &temp_2;}
-            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_inverse(parameter));
-            {
-                Vector temp_4 = (Vector)(*parameter);
-                param0.getValueFrom(temp_4);
-            }
+            AcknexWrapper.Native.NativeVector* nativeParam0;
+            {AcknexWrapper.Native.NativeVector param0Copy = (AcknexWrapper.Native.NativeVector)param0;nativeParam0 = &param0Copy;}
+            var ret = (Vector)(*AcknexWrapper.Native.NativeEngFun.vec_inverse(nativeParam0));
+            param0.getValueFrom((Vector)(*nativeParam0));
             return ret;
         }
     }
