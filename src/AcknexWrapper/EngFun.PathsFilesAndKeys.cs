@@ -15,30 +15,30 @@ namespace AcknexWrapper {
             }
             // ENTITY supplies an explicit conversion to IntPtr, and the result is reinterpreted as
             // a pointer to the native entity struct.
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            char* Argvalue1;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            char* nativeParam1;
             // A null bone name is allowed here and reaches the native side as a zero pointer; a
             // non-null name is copied to unmanaged memory as ANSI text.
             if (param1 == null) {
-                Argvalue1 = (char*)System.IntPtr.Zero;
+                nativeParam1 = (char*)System.IntPtr.Zero;
             } else {
-                Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+                nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             }
             if (param2 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
                 throw new System.ArgumentNullException("parameter");
             }
             // NativeVar is passed by value, so the native function works on a copy made at this
             // point.
-            AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
-            int ret = AcknexWrapper.Native.NativeEngFun.ent_bonehandle(Argvalue0, Argvalue1, Argvalue2);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            int ret = AcknexWrapper.Native.NativeEngFun.ent_bonehandle(nativeParam0, nativeParam1, nativeParam2);
             // Assigning to a string parameter changes only the local copy; it has no effect on the
             // caller's string.
-            param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+            param1 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
             // Copies the value held in the native copy back into the caller's Var, which keeps Var
             // arguments in step with the native form.
-            param2.getValueFrom((Var)Argvalue2);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         
@@ -49,22 +49,22 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            char* Argvalue1;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            char* nativeParam1;
             if (param1 == null) {
-                Argvalue1 = (char*)System.IntPtr.Zero;
+                nativeParam1 = (char*)System.IntPtr.Zero;
             } else {
-                Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+                nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             }
             if (param2 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
-            int ret = AcknexWrapper.Native.NativeEngFun.ent_boneparent(Argvalue0, Argvalue1, Argvalue2);
-            param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
-            param2.getValueFrom((Var)Argvalue2);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            int ret = AcknexWrapper.Native.NativeEngFun.ent_boneparent(nativeParam0, nativeParam1, nativeParam2);
+            param1 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         
@@ -75,13 +75,13 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_fixnormals(Argvalue0, Argvalue1);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_fixnormals(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         
@@ -90,13 +90,13 @@ namespace AcknexWrapper {
         /// side as a zero pointer rather than rejected.
         /// </summary>
         public static unsafe Var ent_type(ENTITY param0) {
-            AcknexWrapper.Native.NativeENTITY* Argvalue0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0;
             if (param0 == null) {
-                Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)System.IntPtr.Zero;
+                nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)System.IntPtr.Zero;
             } else {
-                Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+                nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             }
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_type(Argvalue0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_type(nativeParam0);
             return ret;
         }
         
@@ -104,13 +104,13 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_status(Argvalue0, Argvalue1);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_status(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         
@@ -121,8 +121,8 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_frames(Argvalue0);
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_frames(nativeParam0);
             return ret;
         }
         
@@ -130,8 +130,8 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_skins(Argvalue0);
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_skins(nativeParam0);
             return ret;
         }
         
@@ -139,8 +139,8 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_bones(Argvalue0);
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_bones(nativeParam0);
             return ret;
         }
         
@@ -148,8 +148,8 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_vertices(Argvalue0);
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.ent_vertices(nativeParam0);
             return ret;
         }
         
@@ -160,15 +160,15 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            char* Argvalue1;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            char* nativeParam1;
             if (param1 == null) {
-                Argvalue1 = (char*)System.IntPtr.Zero;
+                nativeParam1 = (char*)System.IntPtr.Zero;
             } else {
-                Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+                nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             }
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_set(Argvalue0, Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_set(nativeParam0, nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
             return ret;
         }
         
@@ -176,8 +176,8 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_next(Argvalue0);
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_next(nativeParam0);
             return ret;
         }
         
@@ -188,18 +188,18 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
             if (param2 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_nextnode(Argvalue0, Argvalue1, Argvalue2);
-            param1.getValueFrom((Var)Argvalue1);
-            param2.getValueFrom((Var)Argvalue2);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_nextnode(nativeParam0, nativeParam1, nativeParam2);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         
@@ -212,33 +212,33 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector Argvalue1_step = (AcknexWrapper.Native.NativeVector)param1;
-            AcknexWrapper.Native.NativeVector* Argvalue1 = &Argvalue1_step;
+            AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;
+            AcknexWrapper.Native.NativeVector* nativeParam1 = &param1Copy;
             if (param2 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
             // An Angle has no direct native conversion here, so it is cast to Vector first and
             // then carried in the same NativeVector layout as the other two arguments.
-            AcknexWrapper.Native.NativeVector Argvalue2_step = (AcknexWrapper.Native.NativeVector)(Vector)param2;
+            AcknexWrapper.Native.NativeVector param2Copy = (AcknexWrapper.Native.NativeVector)(Vector)param2;
             // This pointer addresses a local in this frame, so it is valid only while the native
             // call runs and must never be kept by the callee.
-            AcknexWrapper.Native.NativeVector* Argvalue2 = &Argvalue2_step;
+            AcknexWrapper.Native.NativeVector* nativeParam2 = &param2Copy;
             if (param3 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector Argvalue3_step = (AcknexWrapper.Native.NativeVector)param3;
-            AcknexWrapper.Native.NativeVector* Argvalue3 = &Argvalue3_step;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_scan(Argvalue0, Argvalue1, Argvalue2, Argvalue3);
+            AcknexWrapper.Native.NativeVector param3Copy = (AcknexWrapper.Native.NativeVector)param3;
+            AcknexWrapper.Native.NativeVector* nativeParam3 = &param3Copy;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_scan(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
             // Each vector is read back through its pointer after the call, so whatever the native
             // side wrote into the stack copies reaches the caller's objects; the Angle is
             // refreshed through its Vector form.
-            param1.getValueFrom((Vector)(*Argvalue1));
-            param2.getValueFrom((Vector)(*Argvalue2));
-            param3.getValueFrom((Vector)(*Argvalue3));
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Vector)(*nativeParam2));
+            param3.getValueFrom((Vector)(*nativeParam3));
             return ret;
         }
         
@@ -250,27 +250,27 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector Argvalue1_step = (AcknexWrapper.Native.NativeVector)param1;
-            AcknexWrapper.Native.NativeVector* Argvalue1 = &Argvalue1_step;
+            AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;
+            AcknexWrapper.Native.NativeVector* nativeParam1 = &param1Copy;
             if (param2 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
             // The Angle goes through Vector to reach the NativeVector layout, as in path_scan.
-            AcknexWrapper.Native.NativeVector Argvalue2_step = (AcknexWrapper.Native.NativeVector)(Vector)param2;
-            AcknexWrapper.Native.NativeVector* Argvalue2 = &Argvalue2_step;
+            AcknexWrapper.Native.NativeVector param2Copy = (AcknexWrapper.Native.NativeVector)(Vector)param2;
+            AcknexWrapper.Native.NativeVector* nativeParam2 = &param2Copy;
             if (param3 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector Argvalue3_step = (AcknexWrapper.Native.NativeVector)param3;
-            AcknexWrapper.Native.NativeVector* Argvalue3 = &Argvalue3_step;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_scanpath(Argvalue0, Argvalue1, Argvalue2, Argvalue3);
-            param1.getValueFrom((Vector)(*Argvalue1));
-            param2.getValueFrom((Vector)(*Argvalue2));
-            param3.getValueFrom((Vector)(*Argvalue3));
+            AcknexWrapper.Native.NativeVector param3Copy = (AcknexWrapper.Native.NativeVector)param3;
+            AcknexWrapper.Native.NativeVector* nativeParam3 = &param3Copy;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_scanpath(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Vector)(*nativeParam2));
+            param3.getValueFrom((Vector)(*nativeParam3));
             return ret;
         }
         
@@ -281,13 +281,13 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_scannode(Argvalue0, Argvalue1);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_scannode(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         
@@ -295,8 +295,8 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_length(Argvalue0);
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_length(nativeParam0);
             return ret;
         }
         
@@ -308,19 +308,19 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeENTITY* Argvalue0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeENTITY* nativeParam0 = (AcknexWrapper.Native.NativeENTITY*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVector Argvalue1_step = (AcknexWrapper.Native.NativeVector)param1;
-            AcknexWrapper.Native.NativeVector* Argvalue1 = &Argvalue1_step;
+            AcknexWrapper.Native.NativeVector param1Copy = (AcknexWrapper.Native.NativeVector)param1;
+            AcknexWrapper.Native.NativeVector* nativeParam1 = &param1Copy;
             if (param2 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_spline(Argvalue0, Argvalue1, Argvalue2);
-            param1.getValueFrom((Vector)(*Argvalue1));
-            param2.getValueFrom((Var)Argvalue2);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.path_spline(nativeParam0, nativeParam1, nativeParam2);
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         
@@ -332,19 +332,19 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+            char* nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             // If the native result is a zero pointer, PtrToStringAnsi gives null, so callers
             // should expect a null return.
-            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_cpy(Argvalue0, Argvalue1));
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
-            param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_cpy(nativeParam0, nativeParam1));
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
+            param1 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
             return ret;
         }
         
@@ -352,17 +352,17 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
-            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_rename(Argvalue0, Argvalue1));
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
-            param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+            char* nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_rename(nativeParam0, nativeParam1));
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
+            param1 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
             return ret;
         }
         
@@ -374,16 +374,16 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_for_screen(Argvalue0, Argvalue1));
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_for_screen(nativeParam0, nativeParam1));
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         
@@ -395,10 +395,10 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            int ret = (int)(Var)AcknexWrapper.Native.NativeEngFun.file_date(Argvalue0);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            int ret = (int)(Var)AcknexWrapper.Native.NativeEngFun.file_date(nativeParam0);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -406,10 +406,10 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_delete(Argvalue0));
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            string ret = Marshal.PtrToStringAnsi((System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_delete(nativeParam0));
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -421,18 +421,18 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == System.IntPtr.Zero) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
                 throw new System.ArgumentNullException("parameter");
             }
-            void* Argvalue1 = (void*)param1;
-            int Argvalue2 = (int)param2;
+            void* nativeParam1 = (void*)param1;
+            int nativeParam2 = (int)param2;
             // The native result pointer is returned as is, without being converted to a managed
             // value.
-            System.IntPtr ret = (System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_save(Argvalue0, Argvalue1, Argvalue2);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            System.IntPtr ret = (System.IntPtr)AcknexWrapper.Native.NativeEngFun.file_save(nativeParam0, nativeParam1, nativeParam2);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -440,10 +440,10 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_append(Argvalue0);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_append(nativeParam0);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -451,10 +451,10 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_game(Argvalue0);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_game(nativeParam0);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -462,10 +462,10 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_read(Argvalue0);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_read(nativeParam0);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -473,10 +473,10 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_write(Argvalue0);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_open_write(nativeParam0);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -488,9 +488,9 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_close(Argvalue0);
-            param0.getValueFrom((Var)Argvalue0);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_close(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         
@@ -498,9 +498,9 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_length(Argvalue0);
-            param0.getValueFrom((Var)Argvalue0);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_length(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         
@@ -508,15 +508,15 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_find(Argvalue0, Argvalue1);
-            param0.getValueFrom((Var)Argvalue0);
-            param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+            char* nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_find(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
             return ret;
         }
         
@@ -527,19 +527,19 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
             if (param2 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_seek(Argvalue0, Argvalue1, Argvalue2);
-            param0.getValueFrom((Var)Argvalue0);
-            param1.getValueFrom((Var)Argvalue1);
-            param2.getValueFrom((Var)Argvalue2);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_seek(nativeParam0, nativeParam1, nativeParam2);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         
@@ -547,9 +547,9 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_asc_read(Argvalue0);
-            param0.getValueFrom((Var)Argvalue0);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_asc_read(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         
@@ -557,14 +557,14 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_asc_write(Argvalue0, Argvalue1);
-            param0.getValueFrom((Var)Argvalue0);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_asc_write(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         
@@ -575,15 +575,15 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
             // STRING converts explicitly to IntPtr and is passed by reference, so any change the
             // native side makes appears in the same STRING object and needs no copy-back.
-            AcknexWrapper.Native.NativeSTRING* Argvalue1 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param1;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_chr_read(Argvalue0, Argvalue1);
-            param0.getValueFrom((Var)Argvalue0);
+            AcknexWrapper.Native.NativeSTRING* nativeParam1 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param1;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_chr_read(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         
@@ -594,15 +594,15 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            AcknexWrapper.Native.NativeSTRING* Argvalue1;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeSTRING* nativeParam1;
             if (param1 == null) {
-                Argvalue1 = (AcknexWrapper.Native.NativeSTRING*)System.IntPtr.Zero;
+                nativeParam1 = (AcknexWrapper.Native.NativeSTRING*)System.IntPtr.Zero;
             } else {
-                Argvalue1 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param1;
+                nativeParam1 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param1;
             }
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_read(Argvalue0, Argvalue1);
-            param0.getValueFrom((Var)Argvalue0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_read(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         
@@ -614,28 +614,28 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            AcknexWrapper.Native.NativeSTRING* Argvalue1;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeSTRING* nativeParam1;
             if (param1 == null) {
-                Argvalue1 = (AcknexWrapper.Native.NativeSTRING*)System.IntPtr.Zero;
+                nativeParam1 = (AcknexWrapper.Native.NativeSTRING*)System.IntPtr.Zero;
             } else {
-                Argvalue1 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param1;
+                nativeParam1 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param1;
             }
-            char* Argvalue2;
+            char* nativeParam2;
             if (param2 == null) {
-                Argvalue2 = (char*)System.IntPtr.Zero;
+                nativeParam2 = (char*)System.IntPtr.Zero;
             } else {
-                Argvalue2 = (char*)Marshal.StringToHGlobalAnsi(param2);
+                nativeParam2 = (char*)Marshal.StringToHGlobalAnsi(param2);
             }
             if (param3 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue2);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam2);
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue3 = (AcknexWrapper.Native.NativeVar)param3;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_readto(Argvalue0, Argvalue1, Argvalue2, Argvalue3);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue2);
-            param0.getValueFrom((Var)Argvalue0);
-            param3.getValueFrom((Var)Argvalue3);
+            AcknexWrapper.Native.NativeVar nativeParam3 = (AcknexWrapper.Native.NativeVar)param3;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_readto(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam2);
+            param0.getValueFrom((Var)nativeParam0);
+            param3.getValueFrom((Var)nativeParam3);
             return ret;
         }
         
@@ -643,15 +643,15 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_write(Argvalue0, Argvalue1);
-            param0.getValueFrom((Var)Argvalue0);
-            param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+            char* nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_write(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
             return ret;
         }
         
@@ -662,21 +662,21 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue1 = (char*)Marshal.StringToHGlobalAnsi(param1);
+            char* nativeParam1 = (char*)Marshal.StringToHGlobalAnsi(param1);
             if (param2 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue2 = (AcknexWrapper.Native.NativeVar)param2;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_writeto(Argvalue0, Argvalue1, Argvalue2);
-            param0.getValueFrom((Var)Argvalue0);
-            param1 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue1);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue1);
-            param2.getValueFrom((Var)Argvalue2);
+            AcknexWrapper.Native.NativeVar nativeParam2 = (AcknexWrapper.Native.NativeVar)param2;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_str_writeto(nativeParam0, nativeParam1, nativeParam2);
+            param0.getValueFrom((Var)nativeParam0);
+            param1 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam1);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
             return ret;
         }
         
@@ -684,9 +684,9 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_var_read(Argvalue0);
-            param0.getValueFrom((Var)Argvalue0);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_var_read(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         
@@ -694,14 +694,14 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_var_write(Argvalue0, Argvalue1);
-            param0.getValueFrom((Var)Argvalue0);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.file_var_write(nativeParam0, nativeParam1);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         
@@ -709,10 +709,10 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.key_for_str(Argvalue0);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.key_for_str(nativeParam0);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -724,13 +724,13 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeSTRING* Argvalue0 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param0;
+            AcknexWrapper.Native.NativeSTRING* nativeParam0 = (AcknexWrapper.Native.NativeSTRING*)(System.IntPtr)param0;
             if (param1 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            STRING ret = (STRING)(System.IntPtr)AcknexWrapper.Native.NativeEngFun.str_for_key(Argvalue0, Argvalue1);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            STRING ret = (STRING)(System.IntPtr)AcknexWrapper.Native.NativeEngFun.str_for_key(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
         
@@ -738,9 +738,9 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.key_pressed(Argvalue0);
-            param0.getValueFrom((Var)Argvalue0);
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.key_pressed(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
             return ret;
         }
         
@@ -753,22 +753,22 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue0 = (AcknexWrapper.Native.NativeVar)param0;
-            AcknexWrapper.Native.NativeEVENT Argvalue1_step;
-            Scheduler.EventVoidReference Argvalue1_ref = null;
+            AcknexWrapper.Native.NativeVar nativeParam0 = (AcknexWrapper.Native.NativeVar)param0;
+            AcknexWrapper.Native.NativeEVENT nativeParam1;
+            Scheduler.EventVoidReference param1Reference = null;
             if (param1 == null) {
-                Argvalue1_step.mPtr = null;
+                nativeParam1.mPtr = null;
             } else {
                 // The wrapper holds both the managed handler and the key value as an IntPtr, so
                 // the callback can be tied back to the key it was bound to.
-                Argvalue1_ref = new Scheduler.EventVoidReference(param1, (System.IntPtr)param0);
+                param1Reference = new Scheduler.EventVoidReference(param1, (System.IntPtr)param0);
                 // The native side gets only a raw function pointer made from the wrapper's
                 // delegate, not the managed handler itself.
-                Argvalue1_step.mPtr = (byte*)Marshal.GetFunctionPointerForDelegate((System.Delegate)Argvalue1_ref.NativeEventVoidFunc);
+                nativeParam1.mPtr = (byte*)Marshal.GetFunctionPointerForDelegate((System.Delegate)param1Reference.NativeEventVoidFunc);
             }
             // The event struct is passed by value, so only its mPtr field matters to the callee;
             // the key Var is not copied back here, unlike most other wrappers.
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.key_set(Argvalue0, Argvalue1_step);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.key_set(nativeParam0, nativeParam1);
             return ret;
         }
         
@@ -776,14 +776,14 @@ namespace AcknexWrapper {
         /// A null level name is accepted and passed as a zero pointer instead of being rejected.
         /// </summary>
         public static unsafe Var level_load(string param0) {
-            char* Argvalue0;
+            char* nativeParam0;
             if (param0 == null) {
-                Argvalue0 = (char*)System.IntPtr.Zero;
+                nativeParam0 = (char*)System.IntPtr.Zero;
             } else {
-                Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+                nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             }
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.level_load(Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.level_load(nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
             return ret;
         }
         
@@ -806,16 +806,16 @@ namespace AcknexWrapper {
             if (param0 == null) {
                 throw new System.ArgumentNullException("parameter");
             }
-            char* Argvalue0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            char* nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             if (param1 == null) {
-                Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
+                Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
                 throw new System.ArgumentNullException("parameter");
             }
-            AcknexWrapper.Native.NativeVar Argvalue1 = (AcknexWrapper.Native.NativeVar)param1;
-            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.update(Argvalue0, Argvalue1);
-            param0 = Marshal.PtrToStringAnsi((System.IntPtr)Argvalue0);
-            Marshal.FreeHGlobal((System.IntPtr)Argvalue0);
-            param1.getValueFrom((Var)Argvalue1);
+            AcknexWrapper.Native.NativeVar nativeParam1 = (AcknexWrapper.Native.NativeVar)param1;
+            Var ret = (Var)AcknexWrapper.Native.NativeEngFun.update(nativeParam0, nativeParam1);
+            param0 = Marshal.PtrToStringAnsi((System.IntPtr)nativeParam0);
+            Marshal.FreeHGlobal((System.IntPtr)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
             return ret;
         }
     }
