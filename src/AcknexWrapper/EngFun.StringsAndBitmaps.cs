@@ -17,28 +17,28 @@ namespace AcknexWrapper
                 throw new ArgumentNullException("parameter");
             // The explicit conversion yields the engine's own pointer for this STRING. The engine
             // works on that object in place, not on a copy.
-            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
             // StringToHGlobalAnsi adds a terminating zero, so the engine sees an ordinary C
             // string. An empty managed string becomes a buffer that holds only that terminator.
-            var s1 = Marshal.StringToHGlobalAnsi(param1);
-            var r = (Var)NativeEngFun.str_cmpni(s0, (char*)s1);
+            var nativeParam1 = Marshal.StringToHGlobalAnsi(param1);
+            var result = (Var)NativeEngFun.str_cmpni(nativeParam0, (char*)nativeParam1);
             // This reads the unmanaged buffer back into the local parameter only. The caller's
             // string is never changed, because C# strings are passed by value.
-            param1 = Marshal.PtrToStringAnsi(s1);
-            Marshal.FreeHGlobal(s1);
-            return r;
+            param1 = Marshal.PtrToStringAnsi(nativeParam1);
+            Marshal.FreeHGlobal(nativeParam1);
+            return result;
         }
         public static unsafe Var str_len(string param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            var s0 = Marshal.StringToHGlobalAnsi(param0);
-            var r = (Var)NativeEngFun.str_len((char*)s0);
-            param0 = Marshal.PtrToStringAnsi(s0);
-            Marshal.FreeHGlobal(s0);
-            return r;
+            var nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+            var result = (Var)NativeEngFun.str_len((char*)nativeParam0);
+            param0 = Marshal.PtrToStringAnsi(nativeParam0);
+            Marshal.FreeHGlobal(nativeParam0);
+            return result;
         }
         /// <summary>
         /// Each Var is turned into a NativeVar before the call and copied back into the same Var
@@ -48,74 +48,74 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
+            NativeVar nativeParam1 = (NativeVar)param1;
             if (param2 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v1 = (NativeVar)param2;
-            var r = (Var)NativeEngFun.str_chr(s0, v0, v1);
+            NativeVar nativeParam2 = (NativeVar)param2;
+            var result = (Var)NativeEngFun.str_chr(nativeParam0, nativeParam1, nativeParam2);
             // The copy-back order follows the argument order. This only matters if the two Vars
             // are the same object, in which case the last write wins.
-            param1.getValueFrom((Var)v0);
-            param2.getValueFrom((Var)v1);
-            return r;
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
+            return result;
         }
         public static unsafe Var str_stri(STRING param0, string param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            var s1 = Marshal.StringToHGlobalAnsi(param1);
-            var r = (Var)NativeEngFun.str_stri(s0, (char*)s1);
-            param1 = Marshal.PtrToStringAnsi(s1);
-            Marshal.FreeHGlobal(s1);
-            return r;
+            var nativeParam1 = Marshal.StringToHGlobalAnsi(param1);
+            var result = (Var)NativeEngFun.str_stri(nativeParam0, (char*)nativeParam1);
+            param1 = Marshal.PtrToStringAnsi(nativeParam1);
+            Marshal.FreeHGlobal(nativeParam1);
+            return result;
         }
         public static unsafe STRING str_for_asc(STRING param0, Var param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (STRING)(IntPtr)NativeEngFun.str_for_asc(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_asc(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         public static unsafe Var str_to_asc(string param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            var s0 = Marshal.StringToHGlobalAnsi(param0);
-            var r = (Var)NativeEngFun.str_to_asc((char*)s0);
-            param0 = Marshal.PtrToStringAnsi(s0);
-            Marshal.FreeHGlobal(s0);
-            return r;
+            var nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+            var result = (Var)NativeEngFun.str_to_asc((char*)nativeParam0);
+            param0 = Marshal.PtrToStringAnsi(nativeParam0);
+            Marshal.FreeHGlobal(nativeParam0);
+            return result;
         }
         public static unsafe STRING str_for_float(STRING param0, double param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
+            NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             // The cast is an identity conversion. Unlike a Var, the double is passed by value and
             // never copied back.
-            double s1 = (double)param1;
-            var r = (STRING)(IntPtr)NativeEngFun.str_for_float(s0, s1);
-            return r;
+            double nativeParam1 = (double)param1;
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_float(nativeParam0, nativeParam1);
+            return result;
         }
         public static unsafe STRING str_for_int(STRING param0, int param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
-            int s1 = (int)param1;
-            var r = (STRING)(IntPtr)NativeEngFun.str_for_int(s0, s1);
-            return r;
+            NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
+            int nativeParam1 = (int)param1;
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_int(nativeParam0, nativeParam1);
+            return result;
         }
         /// <summary>
         /// A null STRING is passed on as a zero pointer rather than rejected, so the engine decides
@@ -124,17 +124,17 @@ namespace AcknexWrapper
         /// </summary>
         public static unsafe STRING str_for_num(STRING param0, Var param1)
         {
-            NativeSTRING* s0;
+            NativeSTRING* nativeParam0;
             if (param0 == null)
-                s0 = (NativeSTRING*)IntPtr.Zero;
+                nativeParam0 = (NativeSTRING*)IntPtr.Zero;
             else
-                s0 = (NativeSTRING*)(IntPtr)param0;
+                nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (STRING)(IntPtr)NativeEngFun.str_for_num(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_num(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         /// <summary>
         /// Unlike str_len and str_to_num, a null string here is not rejected. It reaches the engine
@@ -142,45 +142,45 @@ namespace AcknexWrapper
         /// </summary>
         public static unsafe double str_to_float(string param0)
         {
-            char* s0;
+            char* nativeParam0;
             if (param0 == null)
-                s0 = (char*)IntPtr.Zero;
+                nativeParam0 = (char*)IntPtr.Zero;
             else
-                s0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+                nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
             // The double comes straight back from the engine with no Var wrapping. This differs
             // from str_to_num, which returns a Var.
-            var r = NativeEngFun.str_to_float(s0);
-            Marshal.FreeHGlobal((IntPtr)s0);
-            return r;
+            var result = NativeEngFun.str_to_float(nativeParam0);
+            Marshal.FreeHGlobal((IntPtr)nativeParam0);
+            return result;
         }
         public static unsafe int str_to_int(string param0)
         {
-            char* s0;
+            char* nativeParam0;
             if (param0 == null)
-                s0 = (char*)IntPtr.Zero;
+                nativeParam0 = (char*)IntPtr.Zero;
             else
-                s0 = (char*)Marshal.StringToHGlobalAnsi(param0);
-            var r = NativeEngFun.str_to_int(s0);
-            Marshal.FreeHGlobal((IntPtr)s0);
-            return r;
+                nativeParam0 = (char*)Marshal.StringToHGlobalAnsi(param0);
+            var result = NativeEngFun.str_to_int(nativeParam0);
+            Marshal.FreeHGlobal((IntPtr)nativeParam0);
+            return result;
         }
         public static unsafe Var str_to_num(string param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            var s0 = Marshal.StringToHGlobalAnsi(param0);
-            var r = (Var)NativeEngFun.str_to_num((char*)s0);
-            param0 = Marshal.PtrToStringAnsi(s0);
-            Marshal.FreeHGlobal(s0);
-            return r;
+            var nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+            var result = (Var)NativeEngFun.str_to_num((char*)nativeParam0);
+            param0 = Marshal.PtrToStringAnsi(nativeParam0);
+            Marshal.FreeHGlobal(nativeParam0);
+            return result;
         }
         public static unsafe Var str_cursor(STRING param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeSTRING* s0 = (NativeSTRING*)(IntPtr)param0;
-            var r = (Var)NativeEngFun.str_cursor(s0);
-            return r;
+            NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
+            var result = (Var)NativeEngFun.str_cursor(nativeParam0);
+            return result;
         }
         /// <summary>
         /// A null FONT becomes a zero pointer, while the text itself must be non-null. The width is
@@ -191,16 +191,16 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            var s0 = Marshal.StringToHGlobalAnsi(param0);
-            NativeFONT* s1;
+            var nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+            NativeFONT* nativeParam1;
             if (param1 == null)
-                s1 = (NativeFONT*)IntPtr.Zero;
+                nativeParam1 = (NativeFONT*)IntPtr.Zero;
             else
-                s1 = (NativeFONT*)(IntPtr)param1;
-            var r = (Var)NativeEngFun.str_width((char*)s0, s1);
-            param0 = Marshal.PtrToStringAnsi(s0);
-            Marshal.FreeHGlobal(s0);
-            return r;
+                nativeParam1 = (NativeFONT*)(IntPtr)param1;
+            var result = (Var)NativeEngFun.str_width((char*)nativeParam0, nativeParam1);
+            param0 = Marshal.PtrToStringAnsi(nativeParam0);
+            Marshal.FreeHGlobal(nativeParam0);
+            return result;
         }
         /// <summary>
         /// The target STRING may be null, but the ENTITY may not, since the engine needs an entity
@@ -208,43 +208,43 @@ namespace AcknexWrapper
         /// </summary>
         public static unsafe STRING str_for_entname(STRING param0, ENTITY param1)
         {
-            NativeSTRING* s0;
+            NativeSTRING* nativeParam0;
             if (param0 == null)
-                s0 = (NativeSTRING*)IntPtr.Zero;
+                nativeParam0 = (NativeSTRING*)IntPtr.Zero;
             else
-                s0 = (NativeSTRING*)(IntPtr)param0;
+                nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeENTITY* s1 = (NativeENTITY*)(IntPtr)param1;
-            var r = (STRING)(IntPtr)NativeEngFun.str_for_entname(s0, s1);
-            return r;
+            NativeENTITY* nativeParam1 = (NativeENTITY*)(IntPtr)param1;
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_entname(nativeParam0, nativeParam1);
+            return result;
         }
         public static unsafe STRING str_for_entfile(STRING param0, ENTITY param1)
         {
-            NativeSTRING* s0;
+            NativeSTRING* nativeParam0;
             if (param0 == null)
-                s0 = (NativeSTRING*)IntPtr.Zero;
+                nativeParam0 = (NativeSTRING*)IntPtr.Zero;
             else
-                s0 = (NativeSTRING*)(IntPtr)param0;
+                nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeENTITY* s1 = (NativeENTITY*)(IntPtr)param1;
-            var r = (STRING)(IntPtr)NativeEngFun.str_for_entfile(s0, s1);
-            return r;
+            NativeENTITY* nativeParam1 = (NativeENTITY*)(IntPtr)param1;
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_entfile(nativeParam0, nativeParam1);
+            return result;
         }
         public static unsafe STRING str_for_id(STRING param0, Var param1)
         {
-            NativeSTRING* s0;
+            NativeSTRING* nativeParam0;
             if (param0 == null)
-                s0 = (NativeSTRING*)IntPtr.Zero;
+                nativeParam0 = (NativeSTRING*)IntPtr.Zero;
             else
-                s0 = (NativeSTRING*)(IntPtr)param0;
+                nativeParam0 = (NativeSTRING*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (STRING)(IntPtr)NativeEngFun.str_for_id(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_id(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         /// <summary>
         /// This is the only bitmap wrapper that checks the returned pointer. A zero pointer yields
@@ -254,33 +254,33 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            var s0 = Marshal.StringToHGlobalAnsi(param0);
-            var r = (IntPtr)NativeEngFun.bmap_create((char*)s0);
-            param0 = Marshal.PtrToStringAnsi(s0);
-            Marshal.FreeHGlobal(s0);
-            if (r == IntPtr.Zero)
+            var nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+            var result = (IntPtr)NativeEngFun.bmap_create((char*)nativeParam0);
+            param0 = Marshal.PtrToStringAnsi(nativeParam0);
+            Marshal.FreeHGlobal(nativeParam0);
+            if (result == IntPtr.Zero)
                 return null;
             else
-                return (BMAP)r;
+                return (BMAP)result;
         }
         public static unsafe BMAP bmap_createblack(Var param0, Var param1, Var param2)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param0;
+            NativeVar nativeParam0 = (NativeVar)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v1 = (NativeVar)param1;
+            NativeVar nativeParam1 = (NativeVar)param1;
             if (param2 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v2 = (NativeVar)param2;
+            NativeVar nativeParam2 = (NativeVar)param2;
             // The returned pointer is cast to BMAP without a zero check. A failed creation
             // therefore surfaces as whatever BMAP the conversion produces from a zero pointer.
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_createblack(v0, v1, v2);
-            param0.getValueFrom((Var)v0);
-            param1.getValueFrom((Var)v1);
-            param2.getValueFrom((Var)v2);
-            return r;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_createblack(nativeParam0, nativeParam1, nativeParam2);
+            param0.getValueFrom((Var)nativeParam0);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
+            return result;
         }
         /// <summary>
         /// The engine frees the bitmap first. Only then is the pointer dropped from the Scheduler's
@@ -291,8 +291,8 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            NativeEngFun.bmap_remove(s0);
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            NativeEngFun.bmap_remove(nativeParam0);
             // This uses the same IntPtr that was handed to the engine. The list entry is matched
             // by address, so after this call the pointer must not be reused through this BMAP.
             Scheduler.RemoveFromKeepReferenceList((IntPtr)param0);
@@ -301,48 +301,48 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeENTITY* s0 = (NativeENTITY*)(IntPtr)param0;
+            NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_entity(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_for_entity(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         public static unsafe BMAP bmap_for_screen(BMAP param0, Var param1, Var param2)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
+            NativeVar nativeParam1 = (NativeVar)param1;
             if (param2 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v1 = (NativeVar)param2;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_screen(s0, v0, v1);
-            param1.getValueFrom((Var)v0);
-            param2.getValueFrom((Var)v1);
-            return r;
+            NativeVar nativeParam2 = (NativeVar)param2;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_for_screen(nativeParam0, nativeParam1, nativeParam2);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
+            return result;
         }
         public static unsafe BMAP bmap_for_buffer(Var param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param0;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_buffer(v0);
-            param0.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam0 = (NativeVar)param0;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_for_buffer(nativeParam0);
+            param0.getValueFrom((Var)nativeParam0);
+            return result;
         }
         public static unsafe BMAP bmap_for_texture(string param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            var s0 = Marshal.StringToHGlobalAnsi(param0);
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_for_texture((char*)s0);
-            param0 = Marshal.PtrToStringAnsi(s0);
-            Marshal.FreeHGlobal(s0);
-            return r;
+            var nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_for_texture((char*)nativeParam0);
+            param0 = Marshal.PtrToStringAnsi(nativeParam0);
+            Marshal.FreeHGlobal(nativeParam0);
+            return result;
         }
         /// <summary>
         /// The engine result is returned as a raw IntPtr with no wrapping, and its meaning is left
@@ -352,17 +352,17 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (IntPtr)NativeEngFun.bmap_preload(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (IntPtr)NativeEngFun.bmap_preload(nativeParam0);
+            return result;
         }
         public static unsafe IntPtr bmap_purge(BMAP param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (IntPtr)NativeEngFun.bmap_purge(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (IntPtr)NativeEngFun.bmap_purge(nativeParam0);
+            return result;
         }
         /// <summary>
         /// The argument conversions run in parameter order, and each one only after its own null
@@ -373,119 +373,119 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            var s1 = Marshal.StringToHGlobalAnsi(param1);
+            var nativeParam1 = Marshal.StringToHGlobalAnsi(param1);
             if (param2 == null)
             {
-                Marshal.FreeHGlobal(s1);
+                Marshal.FreeHGlobal(nativeParam1);
                 throw new ArgumentNullException("parameter");
             }
-            NativeVar v0 = (NativeVar)param2;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_load(s0, (char*)s1, v0);
+            NativeVar nativeParam2 = (NativeVar)param2;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_load(nativeParam0, (char*)nativeParam1, nativeParam2);
             // The filename is read back before the Var. Neither step affects the other.
-            param1 = Marshal.PtrToStringAnsi(s1);
-            Marshal.FreeHGlobal(s1);
-            param2.getValueFrom((Var)v0);
-            return r;
+            param1 = Marshal.PtrToStringAnsi(nativeParam1);
+            Marshal.FreeHGlobal(nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
+            return result;
         }
         public static unsafe BMAP bmap_save(BMAP param0, string param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            var s1 = Marshal.StringToHGlobalAnsi(param1);
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_save(s0, (char*)s1);
-            param1 = Marshal.PtrToStringAnsi(s1);
-            Marshal.FreeHGlobal(s1);
-            return r;
+            var nativeParam1 = Marshal.StringToHGlobalAnsi(param1);
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_save(nativeParam0, (char*)nativeParam1);
+            param1 = Marshal.PtrToStringAnsi(nativeParam1);
+            Marshal.FreeHGlobal(nativeParam1);
+            return result;
         }
         public static unsafe BMAP bmap_to_alpha(BMAP param0, Var param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_alpha(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_to_alpha(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         public static unsafe BMAP bmap_to_cubemap(BMAP param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_cubemap(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_to_cubemap(nativeParam0);
+            return result;
         }
         public static unsafe BMAP bmap_to_mipmap(BMAP param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_mipmap(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_to_mipmap(nativeParam0);
+            return result;
         }
         public static unsafe BMAP bmap_to_normals(BMAP param0, Var param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_normals(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_to_normals(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         public static unsafe BMAP bmap_to_uv(BMAP param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_uv(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_to_uv(nativeParam0);
+            return result;
         }
         public static unsafe BMAP bmap_to_format(BMAP param0, Var param1)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_to_format(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_to_format(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         public static unsafe Var bmap_height(BMAP param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (Var)NativeEngFun.bmap_height(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (Var)NativeEngFun.bmap_height(nativeParam0);
+            return result;
         }
         public static unsafe Var bmap_width(BMAP param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (Var)NativeEngFun.bmap_width(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (Var)NativeEngFun.bmap_width(nativeParam0);
+            return result;
         }
         public static unsafe Var bmap_format(BMAP param0)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (Var)NativeEngFun.bmap_format(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (Var)NativeEngFun.bmap_format(nativeParam0);
+            return result;
         }
         /// <summary>
         /// The Var is copied back after locking. The engine's result and any value it wrote into
@@ -495,13 +495,13 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
-            var r = (Var)NativeEngFun.bmap_lock(s0, v0);
-            param1.getValueFrom((Var)v0);
-            return r;
+            NativeVar nativeParam1 = (NativeVar)param1;
+            var result = (Var)NativeEngFun.bmap_lock(nativeParam0, nativeParam1);
+            param1.getValueFrom((Var)nativeParam1);
+            return result;
         }
         /// <summary>
         /// This takes only the bitmap. Any pairing with an earlier bmap_lock on the same BMAP is
@@ -511,9 +511,9 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (Var)NativeEngFun.bmap_unlock(s0);
-            return r;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (Var)NativeEngFun.bmap_unlock(nativeParam0);
+            return result;
         }
         /// <summary>
         /// Both vectors are optional. Null becomes a zero pointer, and a non-null vector is copied
@@ -523,35 +523,35 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s1 = (NativeBMAP*)(IntPtr)param1;
-            NativeVector* s2;
+            NativeBMAP* nativeParam1 = (NativeBMAP*)(IntPtr)param1;
+            NativeVector* nativeParam2;
             // The struct is declared outside the else so that its address stays valid until the
             // native call returns. Because it lives on the stack, the engine must not keep this
             // pointer after the call.
-            NativeVector s2_;
+            NativeVector param2Copy;
             if (param2 == null)
-                s2 = (NativeVector*)IntPtr.Zero;
+                nativeParam2 = (NativeVector*)IntPtr.Zero;
             else
             {
-                s2_ = (NativeVector)param2;
-                s2 = &s2_;
+                param2Copy = (NativeVector)param2;
+                nativeParam2 = &param2Copy;
             }
-            NativeVector* s3;
-            NativeVector s3_;
+            NativeVector* nativeParam3;
+            NativeVector param3Copy;
             if (param3 == null)
-                s3 = (NativeVector*)IntPtr.Zero;
+                nativeParam3 = (NativeVector*)IntPtr.Zero;
             else
             {
-                s3_ = (NativeVector)param3;
-                s3 = &s3_;
+                param3Copy = (NativeVector)param3;
+                nativeParam3 = &param3Copy;
             }
             // The vector copies are not read back here. Any change the engine makes to them is
             // discarded, unlike bmap_fill.
-            var r = (Var)NativeEngFun.bmap_blit(s0, s1, s2, s3);
-            return r;
+            var result = (Var)NativeEngFun.bmap_blit(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+            return result;
         }
         /// <summary>
         /// This uses the same optional-vector pattern as bmap_blit, with four independent vectors.
@@ -561,48 +561,48 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s1 = (NativeBMAP*)(IntPtr)param1;
-            NativeVector* s2;
-            NativeVector s2_;
+            NativeBMAP* nativeParam1 = (NativeBMAP*)(IntPtr)param1;
+            NativeVector* nativeParam2;
+            NativeVector param2Copy;
             if (param2 == null)
-                s2 = (NativeVector*)IntPtr.Zero;
+                nativeParam2 = (NativeVector*)IntPtr.Zero;
             else
             {
-                s2_ = (NativeVector)param2;
-                s2 = &s2_;
+                param2Copy = (NativeVector)param2;
+                nativeParam2 = &param2Copy;
             }
-            NativeVector* s3;
-            NativeVector s3_;
+            NativeVector* nativeParam3;
+            NativeVector param3Copy;
             if (param3 == null)
-                s3 = (NativeVector*)IntPtr.Zero;
+                nativeParam3 = (NativeVector*)IntPtr.Zero;
             else
             {
-                s3_ = (NativeVector)param3;
-                s3 = &s3_;
+                param3Copy = (NativeVector)param3;
+                nativeParam3 = &param3Copy;
             }
-            NativeVector* s4;
-            NativeVector s4_;
+            NativeVector* nativeParam4;
+            NativeVector param4Copy;
             if (param4 == null)
-                s4 = (NativeVector*)IntPtr.Zero;
+                nativeParam4 = (NativeVector*)IntPtr.Zero;
             else
             {
-                s4_ = (NativeVector)param4;
-                s4 = &s4_;
+                param4Copy = (NativeVector)param4;
+                nativeParam4 = &param4Copy;
             }
-            NativeVector* s5;
-            NativeVector s5_;
+            NativeVector* nativeParam5;
+            NativeVector param5Copy;
             if (param5 == null)
-                s5 = (NativeVector*)IntPtr.Zero;
+                nativeParam5 = (NativeVector*)IntPtr.Zero;
             else
             {
-                s5_ = (NativeVector)param5;
-                s5 = &s5_;
+                param5Copy = (NativeVector)param5;
+                nativeParam5 = &param5Copy;
             }
-            var r = (Var)NativeEngFun.bmap_blitpart(s0, s1, s2, s3, s4, s5);
-            return r;
+            var result = (Var)NativeEngFun.bmap_blitpart(nativeParam0, nativeParam1, nativeParam2, nativeParam3, nativeParam4, nativeParam5);
+            return result;
         }
         /// <summary>
         /// The colour is required. It is converted through Vector because the engine takes colours
@@ -612,37 +612,37 @@ namespace AcknexWrapper
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVector* s1;
-            // The colour goes through the stack copy s1_, so the engine sees a temporary vector
-            // rather than the Color object itself.
-            NativeVector s1_ = (NativeVector)(Vector)param1;
-            s1 = &s1_;
+            NativeVector* nativeParam1;
+            // The colour goes through the stack copy param1Copy, so the engine sees a temporary
+            // vector rather than the Color object itself.
+            NativeVector param1Copy = (NativeVector)(Vector)param1;
+            nativeParam1 = &param1Copy;
             if (param2 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param2;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_fill(s0, s1, v0);
+            NativeVar nativeParam2 = (NativeVar)param2;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_fill(nativeParam0, nativeParam1, nativeParam2);
             // The engine's value is read back from the same stack copy into the Color. Any change
             // the engine made to the colour therefore becomes visible to the caller.
-            param1.getValueFrom((Vector)(*s1));
-            param2.getValueFrom((Var)v0);
-            return r;
+            param1.getValueFrom((Vector)(*nativeParam1));
+            param2.getValueFrom((Var)nativeParam2);
+            return result;
         }
         public static unsafe BMAP bmap_process(BMAP param0, BMAP param1, MATERIAL param2)
         {
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s0 = (NativeBMAP*)(IntPtr)param0;
+            NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeBMAP* s1 = (NativeBMAP*)(IntPtr)param1;
+            NativeBMAP* nativeParam1 = (NativeBMAP*)(IntPtr)param1;
             if (param2 == null)
                 throw new ArgumentNullException("parameter");
-            NativeMATERIAL* s2 = (NativeMATERIAL*)(IntPtr)param2;
-            var r = (BMAP)(IntPtr)NativeEngFun.bmap_process(s0, s1, s2);
-            return r;
+            NativeMATERIAL* nativeParam2 = (NativeMATERIAL*)(IntPtr)param2;
+            var result = (BMAP)(IntPtr)NativeEngFun.bmap_process(nativeParam0, nativeParam1, nativeParam2);
+            return result;
         }
         /// <summary>
         /// A null BMAP is allowed and becomes a zero pointer. The two Vars are still required and
@@ -650,21 +650,21 @@ namespace AcknexWrapper
         /// </summary>
         public static unsafe Var bmap_rendertarget(BMAP param0, Var param1, Var param2)
         {
-            NativeBMAP* s0;
+            NativeBMAP* nativeParam0;
             if (param0 == null)
-                s0 = (NativeBMAP*)IntPtr.Zero;
+                nativeParam0 = (NativeBMAP*)IntPtr.Zero;
             else
-                s0 = (NativeBMAP*)(IntPtr)param0;
+                nativeParam0 = (NativeBMAP*)(IntPtr)param0;
             if (param1 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v0 = (NativeVar)param1;
+            NativeVar nativeParam1 = (NativeVar)param1;
             if (param2 == null)
                 throw new ArgumentNullException("parameter");
-            NativeVar v1 = (NativeVar)param2;
-            var r = (Var)NativeEngFun.bmap_rendertarget(s0, v0, v1);
-            param1.getValueFrom((Var)v0);
-            param2.getValueFrom((Var)v1);
-            return r;
+            NativeVar nativeParam2 = (NativeVar)param2;
+            var result = (Var)NativeEngFun.bmap_rendertarget(nativeParam0, nativeParam1, nativeParam2);
+            param1.getValueFrom((Var)nativeParam1);
+            param2.getValueFrom((Var)nativeParam2);
+            return result;
         }
         /// <summary>
         /// Null is passed through as a zero pointer rather than rejected, so the engine decides
@@ -672,13 +672,13 @@ namespace AcknexWrapper
         /// </summary>
         public static unsafe Var bmap_zbuffer(BMAP param0)
         {
-            NativeBMAP* s0;
+            NativeBMAP* nativeParam0;
             if (param0 == null)
-                s0 = (NativeBMAP*)IntPtr.Zero;
+                nativeParam0 = (NativeBMAP*)IntPtr.Zero;
             else
-                s0 = (NativeBMAP*)(IntPtr)param0;
-            var r = (Var)NativeEngFun.bmap_zbuffer(s0);
-            return r;
+                nativeParam0 = (NativeBMAP*)(IntPtr)param0;
+            var result = (Var)NativeEngFun.bmap_zbuffer(nativeParam0);
+            return result;
         }
     }
 }
