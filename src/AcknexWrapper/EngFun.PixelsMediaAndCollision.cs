@@ -22,26 +22,26 @@ namespace AcknexWrapper
 				throw new ArgumentNullException("parameter");
 			}
 			// The BMAP is handed over by its native pointer, and the engine reads it in place.
-			Native.NativeBMAP * p0 = (Native.NativeBMAP *)(IntPtr)param0;
+			Native.NativeBMAP * nativeParam0 = (Native.NativeBMAP *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
 			// Vars are converted to NativeVar by value. The local copy is what the engine
 			// receives.
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
 			// The native result is wrapped as a Var before the caller's arguments are updated, and
 			// that wrapped value is what the method returns.
-			Var res = (Var)Native.NativeEngFun.pixel_for_bmap(p0, p1, p2);
+			Var res = (Var)Native.NativeEngFun.pixel_for_bmap(nativeParam0, nativeParam1, nativeParam2);
 			// The local NativeVars are converted back and stored into the caller's Var objects, so
 			// every Var argument is updated after the call.
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -59,26 +59,26 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeBMAP * p0 = (Native.NativeBMAP *)(IntPtr)param0;
+			Native.NativeBMAP * nativeParam0 = (Native.NativeBMAP *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
 			if (param3 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
-			Var res = (Var)Native.NativeEngFun.pixel_to_bmap(p0, p1, p2, p3);
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
-			param3.getValueFrom((Var)p3);
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
+			Var res = (Var)Native.NativeEngFun.pixel_to_bmap(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
+			param3.getValueFrom((Var)nativeParam3);
 			return res;
 		}
 
@@ -95,29 +95,29 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
+			Native.NativeVector * nativeParam0;
 			// The Color is converted through Vector into a NativeVector held in a stack local, and
 			// the engine receives that local's address. The local does not move during the call,
 			// so no pinning is needed, but the pointer is valid only inside this method.
-			Native.NativeVector p3 = (Native.NativeVector)(Vector)param0;
-			p0 = &p3;
+			Native.NativeVector param0Copy = (Native.NativeVector)(Vector)param0;
+			nativeParam0 = &param0Copy;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.pixel_for_vec(p0, p1, p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.pixel_for_vec(nativeParam0, nativeParam1, nativeParam2);
 			// The engine may have written into the stack copy, so its contents go back into the
 			// caller's Color through a Vector. Without this line, changes made by the engine would
 			// stay in the local and be lost.
-			param0.getValueFrom((Vector)(*p0));
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
+			param0.getValueFrom((Vector)(*nativeParam0));
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -135,39 +135,39 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
+			Native.NativeVector * nativeParam0;
 			// Same stack-copy scheme as in pixel_for_vec: the engine writes the 3D position into
 			// this local, and it is copied back into param0 after the call.
-			Native.NativeVector p4 = (Native.NativeVector)(Vector)param0;
-			p0 = &p4;
-			Native.NativeVar * p1;
+			Native.NativeVector param0Copy = (Native.NativeVector)(Vector)param0;
+			nativeParam0 = &param0Copy;
+			Native.NativeVar * nativeParam1;
 			// The distance argument is optional. Null becomes a null pointer for the engine.
 			// Otherwise the object's own native pointer is passed, so the engine writes into it
 			// directly and no copy-back follows.
 			if (param1 == null)
 			{
-				p1 = (Native.NativeVar *)IntPtr.Zero;
+				nativeParam1 = (Native.NativeVar *)IntPtr.Zero;
 			}
 			else
 			{
-				p1 = (Native.NativeVar *)(IntPtr)param1;
+				nativeParam1 = (Native.NativeVar *)(IntPtr)param1;
 			}
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
 			if (param3 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
 			// Only the by-value Vars and the vector copy are copied back below. param1, when
 			// given, was handed over by pointer.
-			Var res = (Var)Native.NativeEngFun.pixel_to_vec(p0, p1, p2, p3);
-			param0.getValueFrom((Vector)(*p0));
-			param2.getValueFrom((Var)p2);
-			param3.getValueFrom((Var)p3);
+			Var res = (Var)Native.NativeEngFun.pixel_to_vec(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+			param0.getValueFrom((Vector)(*nativeParam0));
+			param2.getValueFrom((Var)nativeParam2);
+			param3.getValueFrom((Var)nativeParam3);
 			return res;
 		}
 
@@ -184,15 +184,15 @@ namespace AcknexWrapper
 			}
 			// Both Vars are passed by value and, as in the other wrappers, written back into the
 			// caller's objects afterwards.
-			Native.NativeVar p0 = (Native.NativeVar)param0;
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
-			Var res = (Var)Native.NativeEngFun.cd_play(p0, p1);
-			param0.getValueFrom((Var)p0);
-			param1.getValueFrom((Var)p1);
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
+			Var res = (Var)Native.NativeEngFun.cd_play(nativeParam0, nativeParam1);
+			param0.getValueFrom((Var)nativeParam0);
+			param1.getValueFrom((Var)nativeParam1);
 			return res;
 		}
 
@@ -241,32 +241,32 @@ namespace AcknexWrapper
 			}
 			// The name is copied into unmanaged ANSI memory because the engine expects a char
 			// pointer. Characters with no ANSI equivalent are replaced during the conversion.
-			IntPtr p0 = Marshal.StringToHGlobalAnsi(param0);
-			Native.NativeBMAP * p1;
+			IntPtr nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+			Native.NativeBMAP * nativeParam1;
 			// The bitmap is optional. Null is passed on as a null pointer, and any other value
 			// passes the bitmap's own native pointer.
 			if (param1 == null)
 			{
-				p1 = (Native.NativeBMAP *)IntPtr.Zero;
+				nativeParam1 = (Native.NativeBMAP *)IntPtr.Zero;
 			}
 			else
 			{
-				p1 = (Native.NativeBMAP *)(IntPtr)param1;
+				nativeParam1 = (Native.NativeBMAP *)(IntPtr)param1;
 			}
 			if (param2 == null)
 			{
-				Marshal.FreeHGlobal(p0);
+				Marshal.FreeHGlobal(nativeParam0);
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			// The unmanaged name buffer is cast to char pointer for the native signature. p1 may
-			// be a null pointer when no bitmap was given.
-			Var res = (Var)Native.NativeEngFun.media_play((char *)p0, p1, p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			// The unmanaged name buffer is cast to char pointer for the native signature.
+			// nativeParam1 may be a null pointer when no bitmap was given.
+			Var res = (Var)Native.NativeEngFun.media_play((char *)nativeParam0, nativeParam1, nativeParam2);
 			// The string is read back from the unmanaged buffer into the local param0. Because
 			// param0 is a by-value parameter, the caller's string is not changed.
-			param0 = Marshal.PtrToStringAnsi((IntPtr)p0);
-			Marshal.FreeHGlobal(p0);
-			param2.getValueFrom((Var)p2);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+			Marshal.FreeHGlobal(nativeParam0);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -284,27 +284,27 @@ namespace AcknexWrapper
 				throw new ArgumentNullException("parameter");
 			}
 			// Same ANSI marshalling of the file name as in media_play.
-			IntPtr p0 = Marshal.StringToHGlobalAnsi(param0);
-			Native.NativeBMAP * p1;
+			IntPtr nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+			Native.NativeBMAP * nativeParam1;
 			// Optional bitmap; null becomes a null native pointer, as in media_play.
 			if (param1 == null)
 			{
-				p1 = (Native.NativeBMAP *)IntPtr.Zero;
+				nativeParam1 = (Native.NativeBMAP *)IntPtr.Zero;
 			}
 			else
 			{
-				p1 = (Native.NativeBMAP *)(IntPtr)param1;
+				nativeParam1 = (Native.NativeBMAP *)(IntPtr)param1;
 			}
 			if (param2 == null)
 			{
-				Marshal.FreeHGlobal(p0);
+				Marshal.FreeHGlobal(nativeParam0);
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.media_loop((char *)p0, p1, p2);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)p0);
-			Marshal.FreeHGlobal(p0);
-			param2.getValueFrom((Var)p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.media_loop((char *)nativeParam0, nativeParam1, nativeParam2);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+			Marshal.FreeHGlobal(nativeParam0);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -319,9 +319,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.media_pause(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.media_pause(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -336,9 +336,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.media_playing(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.media_playing(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -353,9 +353,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.media_start(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.media_start(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -370,9 +370,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.media_stop(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.media_stop(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -391,27 +391,27 @@ namespace AcknexWrapper
 			}
 			// All four Vars are converted by value, and each is copied back in argument order
 			// after the call.
-			Native.NativeVar p0 = (Native.NativeVar)param0;
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
 			if (param3 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
-			Var res = (Var)Native.NativeEngFun.media_tune(p0, p1, p2, p3);
-			param0.getValueFrom((Var)p0);
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
-			param3.getValueFrom((Var)p3);
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
+			Var res = (Var)Native.NativeEngFun.media_tune(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+			param0.getValueFrom((Var)nativeParam0);
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
+			param3.getValueFrom((Var)nativeParam3);
 			return res;
 		}
 
@@ -427,10 +427,10 @@ namespace AcknexWrapper
 				throw new ArgumentNullException("parameter");
 			}
 			// The file name is marshalled to unmanaged ANSI memory for the native call.
-			IntPtr p0 = Marshal.StringToHGlobalAnsi(param0);
-			IntPtr res = (IntPtr)Native.NativeEngFun.snd_create((char *)p0);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)p0);
-			Marshal.FreeHGlobal(p0);
+			IntPtr nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
+			IntPtr res = (IntPtr)Native.NativeEngFun.snd_create((char *)nativeParam0);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+			Marshal.FreeHGlobal(nativeParam0);
 			// A zero handle from the engine becomes null, so callers get no wrapper around an
 			// invalid pointer. They must test for null before using the result.
 			if (res == IntPtr.Zero) return null; else return (SOUND)res;
@@ -449,8 +449,8 @@ namespace AcknexWrapper
 			}
 			// The engine is given the wrapper's native pointer, so the wrapper must still be valid
 			// at this point.
-			Native.NativeSOUND * p0 = (Native.NativeSOUND *)(IntPtr)param0;
-			Var res = (Var)Native.NativeEngFun.snd_remove(p0);
+			Native.NativeSOUND * nativeParam0 = (Native.NativeSOUND *)(IntPtr)param0;
+			Var res = (Var)Native.NativeEngFun.snd_remove(nativeParam0);
 			// The handle is dropped from the scheduler's keep-reference list only after the native
 			// removal has run. The list and the engine therefore never disagree about a sound that
 			// is still loaded. Once this line has run, the SOUND object must not be passed to the
@@ -470,7 +470,7 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeSOUND * p0 = (Native.NativeSOUND *)(IntPtr)param0;
+			Native.NativeSOUND * nativeParam0 = (Native.NativeSOUND *)(IntPtr)param0;
 			// The two pointer arguments are raw addresses with no wrapper. IntPtr.Zero is the only
 			// check made on them, and the engine receives them as they are, without copy-back.
 			if (param1 == IntPtr.Zero)
@@ -479,13 +479,13 @@ namespace AcknexWrapper
 			}
 			// param1 is reinterpreted as a pointer to a pointer, and param2 as a pointer one level
 			// deeper. The caller has to supply addresses with exactly these levels of indirection.
-			void * * p1 = (void * *)param1;
+			void * * nativeParam1 = (void * *)param1;
 			if (param2 == IntPtr.Zero)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			void * * * p2 = (void * * *)param2;
-			Var res = (Var)Native.NativeEngFun.snd_buffer(p0, p1, p2);
+			void * * * nativeParam2 = (void * * *)param2;
+			Var res = (Var)Native.NativeEngFun.snd_buffer(nativeParam0, nativeParam1, nativeParam2);
 			return res;
 		}
 
@@ -502,22 +502,22 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeSOUND * p0 = (Native.NativeSOUND *)(IntPtr)param0;
+			Native.NativeSOUND * nativeParam0 = (Native.NativeSOUND *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
 			// Volume and pan are passed by value and copied back into the caller's Vars after the
 			// call.
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.snd_play(p0, p1, p2);
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.snd_play(nativeParam0, nativeParam1, nativeParam2);
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -534,22 +534,22 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeSOUND * p0 = (Native.NativeSOUND *)(IntPtr)param0;
+			Native.NativeSOUND * nativeParam0 = (Native.NativeSOUND *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
 			// Same by-value passing and copy-back as snd_play. Per the summary, this call must
 			// repeat every cycle.
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.snd_loop(p0, p1, p2);
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.snd_loop(nativeParam0, nativeParam1, nativeParam2);
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -564,9 +564,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.snd_playing(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.snd_playing(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -581,9 +581,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.snd_pause(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.snd_pause(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -598,9 +598,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.snd_start(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.snd_start(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -615,9 +615,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.snd_stop(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.snd_stop(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -634,12 +634,12 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			// The sample pointer goes to the engine unchanged as an IntPtr. Only zero is rejected,
 			// and any other address is accepted.
 			if (param2 == IntPtr.Zero)
@@ -650,10 +650,10 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
 			// Unlike most methods here, nothing is copied back into the caller's Vars after this
 			// call.
-			Var res = (Var)Native.NativeEngFun.snd_add(p0, p1, param2, p3);
+			Var res = (Var)Native.NativeEngFun.snd_add(nativeParam0, nativeParam1, param2, nativeParam3);
 			return res;
 		}
 
@@ -667,9 +667,9 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.snd_stopall(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.snd_stopall(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -686,27 +686,27 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p0 = (Native.NativeVar)param0;
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
 			if (param3 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
-			Var res = (Var)Native.NativeEngFun.snd_tune(p0, p1, p2, p3);
-			param0.getValueFrom((Var)p0);
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
-			param3.getValueFrom((Var)p3);
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
+			Var res = (Var)Native.NativeEngFun.snd_tune(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+			param0.getValueFrom((Var)nativeParam0);
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
+			param3.getValueFrom((Var)nativeParam3);
 			return res;
 		}
 
@@ -725,21 +725,21 @@ namespace AcknexWrapper
 			}
 			// The entity is passed by its native pointer, so the engine works on it in place. Only
 			// the by-value Var needs copying back.
-			Native.NativeENTITY * p0 = (Native.NativeENTITY *)(IntPtr)param0;
+			Native.NativeENTITY * nativeParam0 = (Native.NativeENTITY *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeSOUND * p1 = (Native.NativeSOUND *)(IntPtr)param1;
+			Native.NativeSOUND * nativeParam1 = (Native.NativeSOUND *)(IntPtr)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
 			// The slot Var is the only argument copied back. The entity and the sound are passed
 			// by native pointer.
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.ent_playloop(p0, p1, p2);
-			param2.getValueFrom((Var)p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.ent_playloop(nativeParam0, nativeParam1, nativeParam2);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -756,20 +756,20 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeENTITY * p0 = (Native.NativeENTITY *)(IntPtr)param0;
+			Native.NativeENTITY * nativeParam0 = (Native.NativeENTITY *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeSOUND * p1 = (Native.NativeSOUND *)(IntPtr)param1;
+			Native.NativeSOUND * nativeParam1 = (Native.NativeSOUND *)(IntPtr)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
 			// The pitch Var is passed by value and copied back after the call, as in ent_playloop.
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.ent_playsound(p0, p1, p2);
-			param2.getValueFrom((Var)p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.ent_playsound(nativeParam0, nativeParam1, nativeParam2);
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -786,19 +786,19 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
+			Native.NativeVector * nativeParam0;
 			// The position is copied into a stack NativeVector so that the engine can take its
 			// address. It is written back into param0 after the call.
-			Native.NativeVector p3 = (Native.NativeVector)param0;
-			p0 = &p3;
+			Native.NativeVector param0Copy = (Native.NativeVector)param0;
+			nativeParam0 = &param0Copy;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
-			Var res = (Var)Native.NativeEngFun.c_content(p0, p1);
-			param0.getValueFrom((Vector)(*p0));
-			param1.getValueFrom((Var)p1);
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
+			Var res = (Var)Native.NativeEngFun.c_content(nativeParam0, nativeParam1);
+			param0.getValueFrom((Vector)(*nativeParam0));
+			param1.getValueFrom((Var)nativeParam1);
 			return res;
 		}
 
@@ -817,37 +817,38 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
-			// Each vector argument gets its own stack local, p6 to p8, so the three addresses
-			// never alias. The Angle goes through Vector to reach the native vector layout.
-			Native.NativeVector p6 = (Native.NativeVector)param0;
-			p0 = &p6;
+			Native.NativeVector * nativeParam0;
+			// Each vector argument gets its own stack local, param0Copy to param2Copy, so the
+			// three addresses never alias. The Angle goes through Vector to reach the native
+			// vector layout.
+			Native.NativeVector param0Copy = (Native.NativeVector)param0;
+			nativeParam0 = &param0Copy;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p1;
-			Native.NativeVector p7 = (Native.NativeVector)(Vector)param1;
-			p1 = &p7;
+			Native.NativeVector * nativeParam1;
+			Native.NativeVector param1Copy = (Native.NativeVector)(Vector)param1;
+			nativeParam1 = &param1Copy;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p2;
-			Native.NativeVector p8 = (Native.NativeVector)param2;
-			p2 = &p8;
+			Native.NativeVector * nativeParam2;
+			Native.NativeVector param2Copy = (Native.NativeVector)param2;
+			nativeParam2 = &param2Copy;
 			if (param3 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
-			Var res = (Var)Native.NativeEngFun.c_scan(p0, p1, p2, p3);
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
+			Var res = (Var)Native.NativeEngFun.c_scan(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
 			// All three vectors are copied back, including the Angle, which returns through the
 			// Vector conversion.
-			param0.getValueFrom((Vector)(*p0));
-			param1.getValueFrom((Vector)(*p1));
-			param2.getValueFrom((Vector)(*p2));
-			param3.getValueFrom((Var)p3);
+			param0.getValueFrom((Vector)(*nativeParam0));
+			param1.getValueFrom((Vector)(*nativeParam1));
+			param2.getValueFrom((Vector)(*nativeParam2));
+			param3.getValueFrom((Var)nativeParam3);
 			return res;
 		}
 
@@ -865,27 +866,27 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
+			Native.NativeVector * nativeParam0;
 			// Start and end each get their own stack copy, and both are copied back after the
 			// call.
-			Native.NativeVector p3 = (Native.NativeVector)param0;
-			p0 = &p3;
+			Native.NativeVector param0Copy = (Native.NativeVector)param0;
+			nativeParam0 = &param0Copy;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p1;
-			Native.NativeVector p4 = (Native.NativeVector)param1;
-			p1 = &p4;
+			Native.NativeVector * nativeParam1;
+			Native.NativeVector param1Copy = (Native.NativeVector)param1;
+			nativeParam1 = &param1Copy;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.c_trace(p0, p1, p2);
-			param0.getValueFrom((Vector)(*p0));
-			param1.getValueFrom((Vector)(*p1));
-			param2.getValueFrom((Var)p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.c_trace(nativeParam0, nativeParam1, nativeParam2);
+			param0.getValueFrom((Vector)(*nativeParam0));
+			param1.getValueFrom((Vector)(*nativeParam1));
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -905,32 +906,32 @@ namespace AcknexWrapper
 			}
 			// The entity goes by native pointer and needs no copy-back. The two vectors are stack
 			// copies that the engine may change.
-			Native.NativeENTITY * p0 = (Native.NativeENTITY *)(IntPtr)param0;
+			Native.NativeENTITY * nativeParam0 = (Native.NativeENTITY *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p1;
-			Native.NativeVector p4 = (Native.NativeVector)param1;
-			p1 = &p4;
+			Native.NativeVector * nativeParam1;
+			Native.NativeVector param1Copy = (Native.NativeVector)param1;
+			nativeParam1 = &param1Copy;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p2;
-			Native.NativeVector p5 = (Native.NativeVector)param2;
-			p2 = &p5;
+			Native.NativeVector * nativeParam2;
+			Native.NativeVector param2Copy = (Native.NativeVector)param2;
+			nativeParam2 = &param2Copy;
 			if (param3 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
-			Var res = (Var)Native.NativeEngFun.c_move(p0, p1, p2, p3);
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
+			Var res = (Var)Native.NativeEngFun.c_move(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
 			// The bounding-box and distance vectors are written back, so any change the engine
 			// made, for example from gliding, reaches the caller.
-			param1.getValueFrom((Vector)(*p1));
-			param2.getValueFrom((Vector)(*p2));
-			param3.getValueFrom((Var)p3);
+			param1.getValueFrom((Vector)(*nativeParam1));
+			param2.getValueFrom((Vector)(*nativeParam2));
+			param3.getValueFrom((Var)nativeParam3);
 			return res;
 		}
 
@@ -947,24 +948,24 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeENTITY * p0 = (Native.NativeENTITY *)(IntPtr)param0;
+			Native.NativeENTITY * nativeParam0 = (Native.NativeENTITY *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p1;
+			Native.NativeVector * nativeParam1;
 			// The Angle is converted through Vector into a stack NativeVector, and its result
 			// returns through the same conversion.
-			Native.NativeVector p3 = (Native.NativeVector)(Vector)param1;
-			p1 = &p3;
+			Native.NativeVector param1Copy = (Native.NativeVector)(Vector)param1;
+			nativeParam1 = &param1Copy;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
-			Var res = (Var)Native.NativeEngFun.c_rotate(p0, p1, p2);
-			param1.getValueFrom((Vector)(*p1));
-			param2.getValueFrom((Var)p2);
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
+			Var res = (Var)Native.NativeEngFun.c_rotate(nativeParam0, nativeParam1, nativeParam2);
+			param1.getValueFrom((Vector)(*nativeParam1));
+			param2.getValueFrom((Var)nativeParam2);
 			return res;
 		}
 
@@ -981,8 +982,8 @@ namespace AcknexWrapper
 			}
 			// Only a native pointer is passed, and the method returns the engine result without
 			// copy-back.
-			Native.NativeENTITY * p0 = (Native.NativeENTITY *)(IntPtr)param0;
-			Var res = (Var)Native.NativeEngFun.c_setminmax(p0);
+			Native.NativeENTITY * nativeParam0 = (Native.NativeENTITY *)(IntPtr)param0;
+			Var res = (Var)Native.NativeEngFun.c_setminmax(nativeParam0);
 			return res;
 		}
 
@@ -998,16 +999,16 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeENTITY * p0 = (Native.NativeENTITY *)(IntPtr)param0;
+			Native.NativeENTITY * nativeParam0 = (Native.NativeENTITY *)(IntPtr)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
 			// The flag Var is copied back after the call, so the caller sees the value the engine
 			// set.
-			Native.NativeVar p1 = (Native.NativeVar)param1;
-			Var res = (Var)Native.NativeEngFun.c_updatehull(p0, p1);
-			param1.getValueFrom((Var)p1);
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
+			Var res = (Var)Native.NativeEngFun.c_updatehull(nativeParam0, nativeParam1);
+			param1.getValueFrom((Var)nativeParam1);
 			return res;
 		}
 
@@ -1022,13 +1023,13 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
+			Native.NativeVector * nativeParam0;
 			// The position is copied into a stack local whose address the engine receives, then
 			// copied back.
-			Native.NativeVector p1 = (Native.NativeVector)param0;
-			p0 = &p1;
-			Var res = (Var)Native.NativeEngFun.content(p0);
-			param0.getValueFrom((Vector)(*p0));
+			Native.NativeVector param0Copy = (Native.NativeVector)param0;
+			nativeParam0 = &param0Copy;
+			Var res = (Var)Native.NativeEngFun.content(nativeParam0);
+			param0.getValueFrom((Vector)(*nativeParam0));
 			return res;
 		}
 
@@ -1044,21 +1045,21 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
-			// Both vectors are stack copies with separate addresses. p1 and p3 are the storage,
-			// and p0 and p2 are the pointers to them.
-			Native.NativeVector p1 = (Native.NativeVector)param0;
-			p0 = &p1;
+			Native.NativeVector * nativeParam0;
+			// Both vectors are stack copies with separate addresses. param0Copy and param1Copy are
+			// the storage, and nativeParam0 and nativeParam1 are the pointers to them.
+			Native.NativeVector param0Copy = (Native.NativeVector)param0;
+			nativeParam0 = &param0Copy;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p2;
-			Native.NativeVector p3 = (Native.NativeVector)param1;
-			p2 = &p3;
-			Var res = (Var)Native.NativeEngFun.trace(p0, p2);
-			param0.getValueFrom((Vector)(*p0));
-			param1.getValueFrom((Vector)(*p2));
+			Native.NativeVector * nativeParam1;
+			Native.NativeVector param1Copy = (Native.NativeVector)param1;
+			nativeParam1 = &param1Copy;
+			Var res = (Var)Native.NativeEngFun.trace(nativeParam0, nativeParam1);
+			param0.getValueFrom((Vector)(*nativeParam0));
+			param1.getValueFrom((Vector)(*nativeParam1));
 			return res;
 		}
 
@@ -1074,21 +1075,21 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
+			Native.NativeVector * nativeParam0;
 			// Both vectors are passed through stack copies and written back afterwards, even the
 			// one the summary describes as unused.
-			Native.NativeVector p1 = (Native.NativeVector)param0;
-			p0 = &p1;
+			Native.NativeVector param0Copy = (Native.NativeVector)param0;
+			nativeParam0 = &param0Copy;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p2;
-			Native.NativeVector p3 = (Native.NativeVector)param1;
-			p2 = &p3;
-			Var res = (Var)Native.NativeEngFun.ent_move(p0, p2);
-			param0.getValueFrom((Vector)(*p0));
-			param1.getValueFrom((Vector)(*p2));
+			Native.NativeVector * nativeParam1;
+			Native.NativeVector param1Copy = (Native.NativeVector)param1;
+			nativeParam1 = &param1Copy;
+			Var res = (Var)Native.NativeEngFun.ent_move(nativeParam0, nativeParam1);
+			param0.getValueFrom((Vector)(*nativeParam0));
+			param1.getValueFrom((Vector)(*nativeParam1));
 			return res;
 		}
 
@@ -1105,9 +1106,9 @@ namespace AcknexWrapper
 			}
 			// The group index is passed by value and copied back, following the same pattern as
 			// the other single-Var wrappers.
-			Native.NativeVar p0 = (Native.NativeVar)param0;
-			Var res = (Var)Native.NativeEngFun.ph_selectgroup(p0);
-			param0.getValueFrom((Var)p0);
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
+			Var res = (Var)Native.NativeEngFun.ph_selectgroup(nativeParam0);
+			param0.getValueFrom((Var)nativeParam0);
 			return res;
 		}
 
@@ -1122,13 +1123,13 @@ namespace AcknexWrapper
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVector * p0;
+			Native.NativeVector * nativeParam0;
 			// The gravity vector travels through a stack copy and is written back, so the caller's
 			// object reflects whatever the engine leaves in it.
-			Native.NativeVector p1 = (Native.NativeVector)param0;
-			p0 = &p1;
-			Var res = (Var)Native.NativeEngFun.ph_setgravity(p0);
-			param0.getValueFrom((Vector)(*p0));
+			Native.NativeVector param0Copy = (Native.NativeVector)param0;
+			nativeParam0 = &param0Copy;
+			Var res = (Var)Native.NativeEngFun.ph_setgravity(nativeParam0);
+			param0.getValueFrom((Vector)(*nativeParam0));
 			return res;
 		}
 
@@ -1146,15 +1147,15 @@ namespace AcknexWrapper
 			}
 			// Mode and value are both passed by value and copied back afterwards, even though the
 			// summary marks value as n/a.
-			Native.NativeVar p0 = (Native.NativeVar)param0;
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
-			Var res = (Var)Native.NativeEngFun.ph_setcorrections(p0, p1);
-			param0.getValueFrom((Var)p0);
-			param1.getValueFrom((Var)p1);
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
+			Var res = (Var)Native.NativeEngFun.ph_setcorrections(nativeParam0, nativeParam1);
+			param0.getValueFrom((Var)nativeParam0);
+			param1.getValueFrom((Var)nativeParam1);
 			return res;
 		}
 
@@ -1172,15 +1173,15 @@ namespace AcknexWrapper
 			}
 			// Both Vars follow the same by-value and copy-back pattern, including the n/a second
 			// argument.
-			Native.NativeVar p0 = (Native.NativeVar)param0;
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
-			Var res = (Var)Native.NativeEngFun.ph_setcollisions(p0, p1);
-			param0.getValueFrom((Var)p0);
-			param1.getValueFrom((Var)p1);
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
+			Var res = (Var)Native.NativeEngFun.ph_setcollisions(nativeParam0, nativeParam1);
+			param0.getValueFrom((Var)nativeParam0);
+			param1.getValueFrom((Var)nativeParam1);
 			return res;
 		}
 
@@ -1200,27 +1201,27 @@ namespace AcknexWrapper
 			}
 			// All four Vars are passed by value and copied back, including the one the summary
 			// marks as unused.
-			Native.NativeVar p0 = (Native.NativeVar)param0;
+			Native.NativeVar nativeParam0 = (Native.NativeVar)param0;
 			if (param1 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p1 = (Native.NativeVar)param1;
+			Native.NativeVar nativeParam1 = (Native.NativeVar)param1;
 			if (param2 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p2 = (Native.NativeVar)param2;
+			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
 			if (param3 == null)
 			{
 				throw new ArgumentNullException("parameter");
 			}
-			Native.NativeVar p3 = (Native.NativeVar)param3;
-			Var res = (Var)Native.NativeEngFun.ph_setautodisable(p0, p1, p2, p3);
-			param0.getValueFrom((Var)p0);
-			param1.getValueFrom((Var)p1);
-			param2.getValueFrom((Var)p2);
-			param3.getValueFrom((Var)p3);
+			Native.NativeVar nativeParam3 = (Native.NativeVar)param3;
+			Var res = (Var)Native.NativeEngFun.ph_setautodisable(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+			param0.getValueFrom((Var)nativeParam0);
+			param1.getValueFrom((Var)nativeParam1);
+			param2.getValueFrom((Var)nativeParam2);
+			param3.getValueFrom((Var)nativeParam3);
 			return res;
 		}
 	}
