@@ -23,14 +23,12 @@ namespace AcknexWrapper
            }
            // The vector is copied into a stack-local native struct and passed by address. The
            // native side therefore writes into this copy, never into the managed object.
-           NativeVector param1_;
-           param1_ = (NativeVector)param1;
+           NativeVector param1_ = (NativeVector)param1;
            NativeVector* _param1 = &param1_;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_;
-           param2_ = (NativeVector)param2;
+           NativeVector param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
            ENTITY result = (ENTITY)(IntPtr) NativeEngFun.ent_createterrain(_param0, _param1, _param2);
            // Copies the native struct back into the caller's objects, so changes made by the
@@ -74,8 +72,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            IntPtr result = (IntPtr) NativeEngFun.ent_nextlight(_param0, param1_);
            // The by-value copy is written back into the caller's Var after the call. This keeps
            // the copy-in and copy-out shape the same for every Var parameter.
@@ -99,8 +96,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param1_;
-           param1_ = (NativeVector)param1;
+           NativeVector param1_ = (NativeVector)param1;
            NativeVector* _param1 = &param1_;
            Var result = (Var) NativeEngFun.ent_nextvertex(_param0, _param1);
            param1.getValueFrom((Vector)(*_param1));
@@ -115,13 +111,11 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param0_;
-           param0_ = (NativeVar)param0;
+           NativeVar param0_ = (NativeVar)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            IntPtr result = (IntPtr) NativeEngFun.ent_pvs(param0_, param1_);
            param0.getValueFrom((Var)param0_);
            param1.getValueFrom((Var)param1_);
@@ -141,9 +135,7 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param0_;
-           param0_ = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
-           sbyte* _param0 = param0_;
+           sbyte* _param0 = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
            IntPtr result = (IntPtr) NativeEngFun.ent_for_name((char*)_param0);
            // The string is read back from the same unmanaged buffer after the call. The value is
            // stored only in the local parameter, so the caller never sees it.
@@ -164,9 +156,7 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param0_;
-           param0_ = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
-           sbyte* _param0 = param0_;
+           sbyte* _param0 = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
            IntPtr result = (IntPtr) NativeEngFun.ent_for_file((char*)_param0);
            param0 = Marshal.PtrToStringAnsi((IntPtr)_param0);
            Marshal.FreeHGlobal((IntPtr)_param0);
@@ -189,8 +179,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            IntPtr result = (IntPtr) NativeEngFun.ent_mesh(_param0, param1_);
            param1.getValueFrom((Var)param1_);
            return result;
@@ -211,13 +200,11 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            IntPtr result = (IntPtr) NativeEngFun.ent_getmesh(_param0, param1_, param2_);
            param1.getValueFrom((Var)param1_);
            param2.getValueFrom((Var)param2_);
@@ -245,13 +232,11 @@ namespace AcknexWrapper
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            if (param3 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_;
-           param3_ = (NativeVar)param3;
+           NativeVar param3_ = (NativeVar)param3;
            Var result = (Var) NativeEngFun.ent_setmesh(_param0, _param1, param2_, param3_);
            param2.getValueFrom((Var)param2_);
            param3.getValueFrom((Var)param3_);
@@ -274,13 +259,11 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            void** _param3;
            if (param3 == IntPtr.Zero) { 
             _param3 = (void**)IntPtr.Zero; 
@@ -323,8 +306,7 @@ namespace AcknexWrapper
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            IntPtr result = (IntPtr) NativeEngFun.ent_getvertex(_param0, _param1, param2_);
            param2.getValueFrom((Var)param2_);
            if (result == IntPtr.Zero) {
@@ -349,8 +331,7 @@ namespace AcknexWrapper
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            IntPtr result = (IntPtr) NativeEngFun.ent_setvertex(_param0, _param1, param2_);
            param2.getValueFrom((Var)param2_);
            if (result == IntPtr.Zero) {
@@ -374,13 +355,11 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            return (PARTICLE)(IntPtr)NativeEngFun.ent_getdecal(_param0, param1_, param2_);
         }
         
@@ -420,9 +399,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            Var result = (Var) NativeEngFun.ent_morph(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            Marshal.FreeHGlobal((IntPtr)_param1);
@@ -438,9 +415,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            Var result = (Var) NativeEngFun.ent_morphskin(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            Marshal.FreeHGlobal((IntPtr)_param1);
@@ -463,8 +438,7 @@ namespace AcknexWrapper
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            IntPtr result = (IntPtr) NativeEngFun.ent_mtlset(_param0, _param1, param2_);
            param2.getValueFrom((Var)param2_);
            if (result == IntPtr.Zero) {
@@ -486,8 +460,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            BMAP result = (BMAP)(IntPtr) NativeEngFun.ent_getskin(_param0, param1_);
            param1.getValueFrom((Var)param1_);
            return result;
@@ -509,8 +482,7 @@ namespace AcknexWrapper
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            BMAP result = (BMAP)(IntPtr) NativeEngFun.ent_setskin(_param0, _param1, param2_);
            param2.getValueFrom((Var)param2_);
            return result;
@@ -578,28 +550,24 @@ namespace AcknexWrapper
             throw new ArgumentNullException("parameter");
            }
            NativeENTITY* _param1 = (NativeENTITY*)(IntPtr)param1;
-           sbyte* param2_;
            sbyte* _param2;
            // Unmanaged memory is allocated only when a name is given, so a null name allocates
            // nothing.
            if (param2 == null) { 
             _param2 = (sbyte*)IntPtr.Zero; 
            } else {
-            param2_ = (sbyte*)Marshal.StringToHGlobalAnsi(param2);
-            _param2 = param2_;
+            _param2 = (sbyte*)Marshal.StringToHGlobalAnsi(param2);
            }
            if (param3 == null) {
             Marshal.FreeHGlobal((IntPtr)_param2);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_;
-           param3_ = (NativeVar)param3;
+           NativeVar param3_ = (NativeVar)param3;
            if (param4 == null) {
             Marshal.FreeHGlobal((IntPtr)_param2);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param4_;
-           param4_ = (NativeVar)param4;
+           NativeVar param4_ = (NativeVar)param4;
            Var result = (Var) NativeEngFun.ent_animatefrom(_param0, _param1, (char*)_param2, param3_, param4_);
            Marshal.FreeHGlobal((IntPtr)_param2);
            param3.getValueFrom((Var)param3_);
@@ -617,26 +585,22 @@ namespace AcknexWrapper
             throw new ArgumentNullException("parameter");
            }
            NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           sbyte* param1_;
            sbyte* _param1;
            if (param1 == null) { 
             _param1 = (sbyte*)IntPtr.Zero; 
            } else {
-            param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-            _param1 = param1_;
+            _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            }
            if (param2 == null) {
             Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            if (param3 == null) {
             Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_;
-           param3_ = (NativeVar)param3;
+           NativeVar param3_ = (NativeVar)param3;
            Var result = (Var) NativeEngFun.ent_animate(_param0, (char*)_param1, param2_, param3_);
            Marshal.FreeHGlobal((IntPtr)_param1);
            param2.getValueFrom((Var)param2_);
@@ -657,13 +621,11 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            Var result = (Var) NativeEngFun.ent_blend(_param0, param1_, param2_);
            param1.getValueFrom((Var)param1_);
            param2.getValueFrom((Var)param2_);
@@ -683,18 +645,15 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_;
-           param1_ = (NativeVar)param1;
+           NativeVar param1_ = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            if (param3 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_;
-           param3_ = (NativeVar)param3;
+           NativeVar param3_ = (NativeVar)param3;
            Var result = (Var) NativeEngFun.ent_blendpose(_param0, param1_, param2_, param3_);
            param1.getValueFrom((Var)param1_);
            param2.getValueFrom((Var)param2_);
@@ -720,8 +679,7 @@ namespace AcknexWrapper
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_;
-           param2_ = (NativeVar)param2;
+           NativeVar param2_ = (NativeVar)param2;
            STRING result = (STRING)(IntPtr) NativeEngFun.ent_bonename(_param0, _param1, param2_);
            param2.getValueFrom((Var)param2_);
            return result;
@@ -749,9 +707,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            Var result = (Var) NativeEngFun.ent_bonereset(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            Marshal.FreeHGlobal((IntPtr)_param1);
@@ -767,9 +723,7 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            Var result = (Var) NativeEngFun.ent_bonereset_branch(_param0, (char*)_param1);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
            Marshal.FreeHGlobal((IntPtr)_param1);
@@ -789,15 +743,12 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
             Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_;
-           param2_ = (NativeVector)param2;
+           NativeVector param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonerotate(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
@@ -819,15 +770,12 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
             Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_;
-           param2_ = (NativeVector)param2;
+           NativeVector param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonerotate_parent(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
@@ -849,15 +797,12 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
             Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_;
-           param2_ = (NativeVector)param2;
+           NativeVector param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonemove(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
@@ -879,15 +824,12 @@ namespace AcknexWrapper
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* param1_;
-           param1_ = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           sbyte* _param1 = param1_;
+           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
             Marshal.FreeHGlobal((IntPtr)_param1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_;
-           param2_ = (NativeVector)param2;
+           NativeVector param2_ = (NativeVector)param2;
            NativeVector* _param2 = &param2_;
            Var result = (Var) NativeEngFun.ent_bonescale(_param0, (char*)_param1, _param2);
            param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
