@@ -17,24 +17,24 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeBMAP* _param0 = (NativeBMAP*)(IntPtr)param0;
+           NativeBMAP* nativeParam0 = (NativeBMAP*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
            // The vector is copied into a stack-local native struct and passed by address. The
            // native side therefore writes into this copy, never into the managed object.
-           NativeVector param1_ = (NativeVector)param1;
-           NativeVector* _param1 = &param1_;
+           NativeVector param1Copy = (NativeVector)param1;
+           NativeVector* nativeParam1 = &param1Copy;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_ = (NativeVector)param2;
-           NativeVector* _param2 = &param2_;
-           ENTITY result = (ENTITY)(IntPtr) NativeEngFun.ent_createterrain(_param0, _param1, _param2);
+           NativeVector param2Copy = (NativeVector)param2;
+           NativeVector* nativeParam2 = &param2Copy;
+           ENTITY result = (ENTITY)(IntPtr) NativeEngFun.ent_createterrain(nativeParam0, nativeParam1, nativeParam2);
            // Copies the native struct back into the caller's objects, so changes made by the
            // engine show up in param1 and param2 after the call.
-           param1.getValueFrom((Vector)(*_param1));
-           param2.getValueFrom((Vector)(*_param2));
+           param1.getValueFrom((Vector)(*nativeParam1));
+           param2.getValueFrom((Vector)(*nativeParam2));
            return result;
         }
         
@@ -44,15 +44,15 @@ namespace AcknexWrapper
         /// </summary>
         public unsafe static ENTITY ent_next(ENTITY param0) 
         {
-           NativeENTITY* _param0;
+           NativeENTITY* nativeParam0;
            if (param0 == null) { 
-            _param0 = (NativeENTITY*)IntPtr.Zero; 
+            nativeParam0 = (NativeENTITY*)IntPtr.Zero; 
            } else { 
-            _param0 = (NativeENTITY*)(IntPtr)param0; 
+            nativeParam0 = (NativeENTITY*)(IntPtr)param0; 
            }
            // The raw pointer is checked before the cast, so a zero pointer is returned as null and
            // is never wrapped.
-           IntPtr result = (IntPtr) NativeEngFun.ent_next(_param0);
+           IntPtr result = (IntPtr) NativeEngFun.ent_next(nativeParam0);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -68,15 +68,15 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
-           IntPtr result = (IntPtr) NativeEngFun.ent_nextlight(_param0, param1_);
+           NativeVar nativeParam1 = (NativeVar)param1;
+           IntPtr result = (IntPtr) NativeEngFun.ent_nextlight(nativeParam0, nativeParam1);
            // The by-value copy is written back into the caller's Var after the call. This keeps
            // the copy-in and copy-out shape the same for every Var parameter.
-           param1.getValueFrom((Var)param1_);
+           param1.getValueFrom((Var)nativeParam1);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -92,14 +92,14 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param1_ = (NativeVector)param1;
-           NativeVector* _param1 = &param1_;
-           Var result = (Var) NativeEngFun.ent_nextvertex(_param0, _param1);
-           param1.getValueFrom((Vector)(*_param1));
+           NativeVector param1Copy = (NativeVector)param1;
+           NativeVector* nativeParam1 = &param1Copy;
+           Var result = (Var) NativeEngFun.ent_nextvertex(nativeParam0, nativeParam1);
+           param1.getValueFrom((Vector)(*nativeParam1));
            return result;
         }
         
@@ -111,14 +111,14 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param0_ = (NativeVar)param0;
+           NativeVar nativeParam0 = (NativeVar)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
-           IntPtr result = (IntPtr) NativeEngFun.ent_pvs(param0_, param1_);
-           param0.getValueFrom((Var)param0_);
-           param1.getValueFrom((Var)param1_);
+           NativeVar nativeParam1 = (NativeVar)param1;
+           IntPtr result = (IntPtr) NativeEngFun.ent_pvs(nativeParam0, nativeParam1);
+           param0.getValueFrom((Var)nativeParam0);
+           param1.getValueFrom((Var)nativeParam1);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -135,12 +135,12 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param0 = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
-           IntPtr result = (IntPtr) NativeEngFun.ent_for_name((char*)_param0);
+           sbyte* nativeParam0 = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
+           IntPtr result = (IntPtr) NativeEngFun.ent_for_name((char*)nativeParam0);
            // The string is read back from the same unmanaged buffer after the call. The value is
            // stored only in the local parameter, so the caller never sees it.
-           param0 = Marshal.PtrToStringAnsi((IntPtr)_param0);
-           Marshal.FreeHGlobal((IntPtr)_param0);
+           param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+           Marshal.FreeHGlobal((IntPtr)nativeParam0);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -156,10 +156,10 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param0 = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
-           IntPtr result = (IntPtr) NativeEngFun.ent_for_file((char*)_param0);
-           param0 = Marshal.PtrToStringAnsi((IntPtr)_param0);
-           Marshal.FreeHGlobal((IntPtr)_param0);
+           sbyte* nativeParam0 = (sbyte*)Marshal.StringToHGlobalAnsi(param0);
+           IntPtr result = (IntPtr) NativeEngFun.ent_for_file((char*)nativeParam0);
+           param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+           Marshal.FreeHGlobal((IntPtr)nativeParam0);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -175,13 +175,13 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
-           IntPtr result = (IntPtr) NativeEngFun.ent_mesh(_param0, param1_);
-           param1.getValueFrom((Var)param1_);
+           NativeVar nativeParam1 = (NativeVar)param1;
+           IntPtr result = (IntPtr) NativeEngFun.ent_mesh(nativeParam0, nativeParam1);
+           param1.getValueFrom((Var)nativeParam1);
            return result;
         }
         
@@ -191,23 +191,23 @@ namespace AcknexWrapper
         /// </summary>
         public unsafe static IntPtr ent_getmesh(ENTITY param0, Var param1, Var param2) 
         {
-           NativeENTITY* _param0;
+           NativeENTITY* nativeParam0;
            if (param0 == null) { 
-            _param0 = (NativeENTITY*)IntPtr.Zero; 
+            nativeParam0 = (NativeENTITY*)IntPtr.Zero; 
            } else { 
-            _param0 = (NativeENTITY*)(IntPtr)param0; 
+            nativeParam0 = (NativeENTITY*)(IntPtr)param0; 
            }
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
+           NativeVar nativeParam1 = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           IntPtr result = (IntPtr) NativeEngFun.ent_getmesh(_param0, param1_, param2_);
-           param1.getValueFrom((Var)param1_);
-           param2.getValueFrom((Var)param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           IntPtr result = (IntPtr) NativeEngFun.ent_getmesh(nativeParam0, nativeParam1, nativeParam2);
+           param1.getValueFrom((Var)nativeParam1);
+           param2.getValueFrom((Var)nativeParam2);
            return result;
         }
         
@@ -217,29 +217,29 @@ namespace AcknexWrapper
         /// </summary>
         public unsafe static Var ent_setmesh(ENTITY param0, IntPtr param1, Var param2, Var param3) 
         {
-           NativeENTITY* _param0;
+           NativeENTITY* nativeParam0;
            if (param0 == null) { 
-            _param0 = (NativeENTITY*)IntPtr.Zero; 
+            nativeParam0 = (NativeENTITY*)IntPtr.Zero; 
            } else { 
-            _param0 = (NativeENTITY*)(IntPtr)param0; 
+            nativeParam0 = (NativeENTITY*)(IntPtr)param0; 
            }
-           void* _param1;
+           void* nativeParam1;
            if (param1 == IntPtr.Zero) { 
-            _param1 = (void*)IntPtr.Zero; 
+            nativeParam1 = (void*)IntPtr.Zero; 
            } else { 
-            _param1 = (void*)param1; 
+            nativeParam1 = (void*)param1; 
            }
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
+           NativeVar nativeParam2 = (NativeVar)param2;
            if (param3 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_ = (NativeVar)param3;
-           Var result = (Var) NativeEngFun.ent_setmesh(_param0, _param1, param2_, param3_);
-           param2.getValueFrom((Var)param2_);
-           param3.getValueFrom((Var)param3_);
+           NativeVar nativeParam3 = (NativeVar)param3;
+           Var result = (Var) NativeEngFun.ent_setmesh(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+           param2.getValueFrom((Var)nativeParam2);
+           param3.getValueFrom((Var)nativeParam3);
            return result;
         }
         
@@ -250,40 +250,40 @@ namespace AcknexWrapper
         /// </summary>
         public unsafe static Var ent_buffers(ENTITY param0, Var param1, Var param2, IntPtr param3, IntPtr param4, IntPtr param5) 
         {
-           NativeENTITY* _param0;
+           NativeENTITY* nativeParam0;
            if (param0 == null) { 
-            _param0 = (NativeENTITY*)IntPtr.Zero; 
+            nativeParam0 = (NativeENTITY*)IntPtr.Zero; 
            } else { 
-            _param0 = (NativeENTITY*)(IntPtr)param0; 
+            nativeParam0 = (NativeENTITY*)(IntPtr)param0; 
            }
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
+           NativeVar nativeParam1 = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           void** _param3;
+           NativeVar nativeParam2 = (NativeVar)param2;
+           void** nativeParam3;
            if (param3 == IntPtr.Zero) { 
-            _param3 = (void**)IntPtr.Zero; 
+            nativeParam3 = (void**)IntPtr.Zero; 
            } else { 
-            _param3 = (void**)param3; 
+            nativeParam3 = (void**)param3; 
            }
-           void** _param4;
+           void** nativeParam4;
            if (param4 == IntPtr.Zero) { 
-            _param4 = (void**)IntPtr.Zero; 
+            nativeParam4 = (void**)IntPtr.Zero; 
            } else { 
-            _param4 = (void**)param4; 
+            nativeParam4 = (void**)param4; 
            }
-           void** _param5;
+           void** nativeParam5;
            if (param5 == IntPtr.Zero) { 
-            _param5 = (void**)IntPtr.Zero; 
+            nativeParam5 = (void**)IntPtr.Zero; 
            } else { 
-            _param5 = (void**)param5; 
+            nativeParam5 = (void**)param5; 
            }
            // The Vars are not copied back here, unlike most other wrappers in this class.
-           Var result = (Var) NativeEngFun.ent_buffers(_param0, param1_, param2_, _param3, _param4, _param5);
+           Var result = (Var) NativeEngFun.ent_buffers(nativeParam0, nativeParam1, nativeParam2, nativeParam3, nativeParam4, nativeParam5);
            return result;
         }
         
@@ -296,19 +296,19 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           NativeCONTACT* _param1;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           NativeCONTACT* nativeParam1;
            if (param1 == null) { 
-            _param1 = (NativeCONTACT*)IntPtr.Zero; 
+            nativeParam1 = (NativeCONTACT*)IntPtr.Zero; 
            } else { 
-            _param1 = (NativeCONTACT*)(IntPtr)param1; 
+            nativeParam1 = (NativeCONTACT*)(IntPtr)param1; 
            }
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           IntPtr result = (IntPtr) NativeEngFun.ent_getvertex(_param0, _param1, param2_);
-           param2.getValueFrom((Var)param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           IntPtr result = (IntPtr) NativeEngFun.ent_getvertex(nativeParam0, nativeParam1, nativeParam2);
+           param2.getValueFrom((Var)nativeParam2);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -323,17 +323,17 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeCONTACT* _param1 = (NativeCONTACT*)(IntPtr)param1;
+           NativeCONTACT* nativeParam1 = (NativeCONTACT*)(IntPtr)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           IntPtr result = (IntPtr) NativeEngFun.ent_setvertex(_param0, _param1, param2_);
-           param2.getValueFrom((Var)param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           IntPtr result = (IntPtr) NativeEngFun.ent_setvertex(nativeParam0, nativeParam1, nativeParam2);
+           param2.getValueFrom((Var)nativeParam2);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -346,21 +346,21 @@ namespace AcknexWrapper
         /// </summary>
         public unsafe static PARTICLE ent_getdecal(ENTITY param0, Var param1, Var param2) 
         {
-           NativeENTITY* _param0;
+           NativeENTITY* nativeParam0;
            if (param0 == null) { 
-            _param0 = (NativeENTITY*)IntPtr.Zero; 
+            nativeParam0 = (NativeENTITY*)IntPtr.Zero; 
            } else { 
-            _param0 = (NativeENTITY*)(IntPtr)param0; 
+            nativeParam0 = (NativeENTITY*)(IntPtr)param0; 
            }
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
+           NativeVar nativeParam1 = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           return (PARTICLE)(IntPtr)NativeEngFun.ent_getdecal(_param0, param1_, param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           return (PARTICLE)(IntPtr)NativeEngFun.ent_getdecal(nativeParam0, nativeParam1, nativeParam2);
         }
         
         /// <summary>
@@ -371,8 +371,8 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           Var result = (Var) NativeEngFun.ent_clone(_param0);
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           Var result = (Var) NativeEngFun.ent_clone(nativeParam0);
            return result;
         }
         
@@ -381,8 +381,8 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           Var result = (Var) NativeEngFun.ent_cloneskin(_param0);
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           Var result = (Var) NativeEngFun.ent_cloneskin(nativeParam0);
            return result;
         }
         
@@ -395,14 +395,14 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           Var result = (Var) NativeEngFun.ent_morph(_param0, (char*)_param1);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           Var result = (Var) NativeEngFun.ent_morph(nativeParam0, (char*)nativeParam1);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
            return result;
         }
         
@@ -411,14 +411,14 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           Var result = (Var) NativeEngFun.ent_morphskin(_param0, (char*)_param1);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           Var result = (Var) NativeEngFun.ent_morphskin(nativeParam0, (char*)nativeParam1);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
            return result;
         }
         
@@ -430,17 +430,17 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeMATERIAL* _param1 = (NativeMATERIAL*)(IntPtr)param1;
+           NativeMATERIAL* nativeParam1 = (NativeMATERIAL*)(IntPtr)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           IntPtr result = (IntPtr) NativeEngFun.ent_mtlset(_param0, _param1, param2_);
-           param2.getValueFrom((Var)param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           IntPtr result = (IntPtr) NativeEngFun.ent_mtlset(nativeParam0, nativeParam1, nativeParam2);
+           param2.getValueFrom((Var)nativeParam2);
            if (result == IntPtr.Zero) {
             return null;
            }
@@ -456,13 +456,13 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
-           BMAP result = (BMAP)(IntPtr) NativeEngFun.ent_getskin(_param0, param1_);
-           param1.getValueFrom((Var)param1_);
+           NativeVar nativeParam1 = (NativeVar)param1;
+           BMAP result = (BMAP)(IntPtr) NativeEngFun.ent_getskin(nativeParam0, nativeParam1);
+           param1.getValueFrom((Var)nativeParam1);
            return result;
         }
         
@@ -474,17 +474,17 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeBMAP* _param1 = (NativeBMAP*)(IntPtr)param1;
+           NativeBMAP* nativeParam1 = (NativeBMAP*)(IntPtr)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           BMAP result = (BMAP)(IntPtr) NativeEngFun.ent_setskin(_param0, _param1, param2_);
-           param2.getValueFrom((Var)param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           BMAP result = (BMAP)(IntPtr) NativeEngFun.ent_setskin(nativeParam0, nativeParam1, nativeParam2);
+           param2.getValueFrom((Var)nativeParam2);
            return result;
         }
         
@@ -493,8 +493,8 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           Var result = (Var) NativeEngFun.ent_preload(_param0);
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           Var result = (Var) NativeEngFun.ent_preload(nativeParam0);
            return result;
         }
         
@@ -503,8 +503,8 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           Var result = (Var) NativeEngFun.ent_purge(_param0);
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           Var result = (Var) NativeEngFun.ent_purge(nativeParam0);
            return result;
         }
         
@@ -513,8 +513,8 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           Var result = (Var) NativeEngFun.ent_reload(_param0);
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           Var result = (Var) NativeEngFun.ent_reload(nativeParam0);
            return result;
         }
         
@@ -527,8 +527,8 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           Var result = (Var) NativeEngFun.ent_remove(_param0);
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           Var result = (Var) NativeEngFun.ent_remove(nativeParam0);
            // The entity leaves the scheduler's keep-reference list only after the native call
            // returns, so it stays listed while the engine is still removing it. The key is the
            // entity's pointer value, the same value that was passed to the native call.
@@ -545,33 +545,33 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param1 = (NativeENTITY*)(IntPtr)param1;
-           sbyte* _param2;
+           NativeENTITY* nativeParam1 = (NativeENTITY*)(IntPtr)param1;
+           sbyte* nativeParam2;
            // Unmanaged memory is allocated only when a name is given, so a null name allocates
            // nothing.
            if (param2 == null) { 
-            _param2 = (sbyte*)IntPtr.Zero; 
+            nativeParam2 = (sbyte*)IntPtr.Zero; 
            } else {
-            _param2 = (sbyte*)Marshal.StringToHGlobalAnsi(param2);
+            nativeParam2 = (sbyte*)Marshal.StringToHGlobalAnsi(param2);
            }
            if (param3 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param2);
+            Marshal.FreeHGlobal((IntPtr)nativeParam2);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_ = (NativeVar)param3;
+           NativeVar nativeParam3 = (NativeVar)param3;
            if (param4 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param2);
+            Marshal.FreeHGlobal((IntPtr)nativeParam2);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param4_ = (NativeVar)param4;
-           Var result = (Var) NativeEngFun.ent_animatefrom(_param0, _param1, (char*)_param2, param3_, param4_);
-           Marshal.FreeHGlobal((IntPtr)_param2);
-           param3.getValueFrom((Var)param3_);
-           param4.getValueFrom((Var)param4_);
+           NativeVar nativeParam4 = (NativeVar)param4;
+           Var result = (Var) NativeEngFun.ent_animatefrom(nativeParam0, nativeParam1, (char*)nativeParam2, nativeParam3, nativeParam4);
+           Marshal.FreeHGlobal((IntPtr)nativeParam2);
+           param3.getValueFrom((Var)nativeParam3);
+           param4.getValueFrom((Var)nativeParam4);
            return result;
         }
         
@@ -584,27 +584,27 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           sbyte* _param1;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           sbyte* nativeParam1;
            if (param1 == null) { 
-            _param1 = (sbyte*)IntPtr.Zero; 
+            nativeParam1 = (sbyte*)IntPtr.Zero; 
            } else {
-            _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+            nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            }
            if (param2 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param1);
+            Marshal.FreeHGlobal((IntPtr)nativeParam1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
+           NativeVar nativeParam2 = (NativeVar)param2;
            if (param3 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param1);
+            Marshal.FreeHGlobal((IntPtr)nativeParam1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_ = (NativeVar)param3;
-           Var result = (Var) NativeEngFun.ent_animate(_param0, (char*)_param1, param2_, param3_);
-           Marshal.FreeHGlobal((IntPtr)_param1);
-           param2.getValueFrom((Var)param2_);
-           param3.getValueFrom((Var)param3_);
+           NativeVar nativeParam3 = (NativeVar)param3;
+           Var result = (Var) NativeEngFun.ent_animate(nativeParam0, (char*)nativeParam1, nativeParam2, nativeParam3);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
+           param2.getValueFrom((Var)nativeParam2);
+           param3.getValueFrom((Var)nativeParam3);
            return result;
         }
         
@@ -617,18 +617,18 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeSTRING* _param0 = (NativeSTRING*)(IntPtr)param0;
+           NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
+           NativeVar nativeParam1 = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           Var result = (Var) NativeEngFun.ent_blend(_param0, param1_, param2_);
-           param1.getValueFrom((Var)param1_);
-           param2.getValueFrom((Var)param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           Var result = (Var) NativeEngFun.ent_blend(nativeParam0, nativeParam1, nativeParam2);
+           param1.getValueFrom((Var)nativeParam1);
+           param2.getValueFrom((Var)nativeParam2);
            return result;
         }
         
@@ -641,23 +641,23 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param1_ = (NativeVar)param1;
+           NativeVar nativeParam1 = (NativeVar)param1;
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
+           NativeVar nativeParam2 = (NativeVar)param2;
            if (param3 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param3_ = (NativeVar)param3;
-           Var result = (Var) NativeEngFun.ent_blendpose(_param0, param1_, param2_, param3_);
-           param1.getValueFrom((Var)param1_);
-           param2.getValueFrom((Var)param2_);
-           param3.getValueFrom((Var)param3_);
+           NativeVar nativeParam3 = (NativeVar)param3;
+           Var result = (Var) NativeEngFun.ent_blendpose(nativeParam0, nativeParam1, nativeParam2, nativeParam3);
+           param1.getValueFrom((Var)nativeParam1);
+           param2.getValueFrom((Var)nativeParam2);
+           param3.getValueFrom((Var)nativeParam3);
            return result;
         }
         
@@ -669,19 +669,19 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           NativeSTRING* _param1;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           NativeSTRING* nativeParam1;
            if (param1 == null) { 
-            _param1 = (NativeSTRING*)IntPtr.Zero; 
+            nativeParam1 = (NativeSTRING*)IntPtr.Zero; 
            } else { 
-            _param1 = (NativeSTRING*)(IntPtr)param1; 
+            nativeParam1 = (NativeSTRING*)(IntPtr)param1; 
            }
            if (param2 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeVar param2_ = (NativeVar)param2;
-           STRING result = (STRING)(IntPtr) NativeEngFun.ent_bonename(_param0, _param1, param2_);
-           param2.getValueFrom((Var)param2_);
+           NativeVar nativeParam2 = (NativeVar)param2;
+           STRING result = (STRING)(IntPtr) NativeEngFun.ent_bonename(nativeParam0, nativeParam1, nativeParam2);
+           param2.getValueFrom((Var)nativeParam2);
            return result;
         }
         
@@ -690,8 +690,8 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
-           Var result = (Var) NativeEngFun.ent_bonereset_all(_param0);
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
+           Var result = (Var) NativeEngFun.ent_bonereset_all(nativeParam0);
            return result;
         }
         
@@ -703,14 +703,14 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           Var result = (Var) NativeEngFun.ent_bonereset(_param0, (char*)_param1);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           Var result = (Var) NativeEngFun.ent_bonereset(nativeParam0, (char*)nativeParam1);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
            return result;
         }
         
@@ -719,14 +719,14 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
-           Var result = (Var) NativeEngFun.ent_bonereset_branch(_param0, (char*)_param1);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           Var result = (Var) NativeEngFun.ent_bonereset_branch(nativeParam0, (char*)nativeParam1);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
            return result;
         }
         
@@ -739,21 +739,21 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param1);
+            Marshal.FreeHGlobal((IntPtr)nativeParam1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_ = (NativeVector)param2;
-           NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonerotate(_param0, (char*)_param1, _param2);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
-           param2.getValueFrom((Vector)(*_param2));
+           NativeVector param2Copy = (NativeVector)param2;
+           NativeVector* nativeParam2 = &param2Copy;
+           Var result = (Var) NativeEngFun.ent_bonerotate(nativeParam0, (char*)nativeParam1, nativeParam2);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
+           param2.getValueFrom((Vector)(*nativeParam2));
            return result;
         }
         
@@ -766,21 +766,21 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param1);
+            Marshal.FreeHGlobal((IntPtr)nativeParam1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_ = (NativeVector)param2;
-           NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonerotate_parent(_param0, (char*)_param1, _param2);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
-           param2.getValueFrom((Vector)(*_param2));
+           NativeVector param2Copy = (NativeVector)param2;
+           NativeVector* nativeParam2 = &param2Copy;
+           Var result = (Var) NativeEngFun.ent_bonerotate_parent(nativeParam0, (char*)nativeParam1, nativeParam2);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
+           param2.getValueFrom((Vector)(*nativeParam2));
            return result;
         }
         
@@ -793,21 +793,21 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param1);
+            Marshal.FreeHGlobal((IntPtr)nativeParam1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_ = (NativeVector)param2;
-           NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonemove(_param0, (char*)_param1, _param2);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
-           param2.getValueFrom((Vector)(*_param2));
+           NativeVector param2Copy = (NativeVector)param2;
+           NativeVector* nativeParam2 = &param2Copy;
+           Var result = (Var) NativeEngFun.ent_bonemove(nativeParam0, (char*)nativeParam1, nativeParam2);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
+           param2.getValueFrom((Vector)(*nativeParam2));
            return result;
         }
         
@@ -820,21 +820,21 @@ namespace AcknexWrapper
            if (param0 == null) {
             throw new ArgumentNullException("parameter");
            }
-           NativeENTITY* _param0 = (NativeENTITY*)(IntPtr)param0;
+           NativeENTITY* nativeParam0 = (NativeENTITY*)(IntPtr)param0;
            if (param1 == null) {
             throw new ArgumentNullException("parameter");
            }
-           sbyte* _param1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
+           sbyte* nativeParam1 = (sbyte*)Marshal.StringToHGlobalAnsi(param1);
            if (param2 == null) {
-            Marshal.FreeHGlobal((IntPtr)_param1);
+            Marshal.FreeHGlobal((IntPtr)nativeParam1);
             throw new ArgumentNullException("parameter");
            }
-           NativeVector param2_ = (NativeVector)param2;
-           NativeVector* _param2 = &param2_;
-           Var result = (Var) NativeEngFun.ent_bonescale(_param0, (char*)_param1, _param2);
-           param1 = Marshal.PtrToStringAnsi((IntPtr)_param1);
-           Marshal.FreeHGlobal((IntPtr)_param1);
-           param2.getValueFrom((Vector)(*_param2));
+           NativeVector param2Copy = (NativeVector)param2;
+           NativeVector* nativeParam2 = &param2Copy;
+           Var result = (Var) NativeEngFun.ent_bonescale(nativeParam0, (char*)nativeParam1, nativeParam2);
+           param1 = Marshal.PtrToStringAnsi((IntPtr)nativeParam1);
+           Marshal.FreeHGlobal((IntPtr)nativeParam1);
+           param2.getValueFrom((Vector)(*nativeParam2));
            return result;
         }
     }
