@@ -17,24 +17,24 @@ namespace AcknexWrapper
 			}
 			// StringToHGlobalAnsi converts to the system ANSI code page, so characters outside
 			// that code page do not reach the engine unchanged.
-			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+			char* nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			if(parameter1 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter);
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter);
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
-			Var retval = NativeEngFun.game_save(pparameter, pparameter1, pparameter2);
-			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
-			Marshal.FreeHGlobal((IntPtr) pparameter);
+			NativeVar nativeParameter2 = parameter2;
+			Var retval = NativeEngFun.game_save(nativeParameter, nativeParameter1, nativeParameter2);
+			parameter = Marshal.PtrToStringAnsi((IntPtr) nativeParameter);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter);
 			// The engine may have changed the value copies. Copying them back here is the only way
 			// the caller's Var objects see those changes.
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
 			return retval;
 		}
 
@@ -43,17 +43,17 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+			char* nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			if(parameter1 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter);
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
-			Var retval = NativeEngFun.game_load(pparameter, pparameter1);
-			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
-			Marshal.FreeHGlobal((IntPtr) pparameter);
+			NativeVar nativeParameter1 = parameter1;
+			Var retval = NativeEngFun.game_load(nativeParameter, nativeParameter1);
+			parameter = Marshal.PtrToStringAnsi((IntPtr) nativeParameter);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter);
 			// The caller's Var is only updated after the native call has returned.
-			parameter1.getValueFrom(pparameter1);
+			parameter1.getValueFrom(nativeParameter1);
 			return retval;
 		}
 
@@ -63,15 +63,15 @@ namespace AcknexWrapper
 		/// </summary>
 		public unsafe static IntPtr sys_active(string parameter)
 		{
-			char* pparameter;
+			char* nativeParameter;
 			if(parameter == null){
 				// This pointer is used as the null value handed to the engine.
-				pparameter = (char*) IntPtr.Zero;
+				nativeParameter = (char*) IntPtr.Zero;
 			}	else	{
-				pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+				nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			}
-			IntPtr retval = NativeEngFun.sys_active(pparameter);
-			Marshal.FreeHGlobal((IntPtr) pparameter);
+			IntPtr retval = NativeEngFun.sys_active(nativeParameter);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter);
 			return retval;
 		}
 
@@ -80,18 +80,18 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+			char* nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			if(parameter1 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter);
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
-			Var retval = NativeEngFun.sys_record(pparameter, pparameter1);
-			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
-			Marshal.FreeHGlobal((IntPtr) pparameter);
+			NativeVar nativeParameter1 = parameter1;
+			Var retval = NativeEngFun.sys_record(nativeParameter, nativeParameter1);
+			parameter = Marshal.PtrToStringAnsi((IntPtr) nativeParameter);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter);
 			// Like game_save, the engine works on a copy, and the result is written back into the
 			// caller's Var.
-			parameter1.getValueFrom(pparameter1);
+			parameter1.getValueFrom(nativeParameter1);
 			return retval;
 		}
 
@@ -100,10 +100,10 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
-			Var retval = NativeEngFun.sys_replay(pparameter);
-			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
-			Marshal.FreeHGlobal((IntPtr) pparameter);
+			char* nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+			Var retval = NativeEngFun.sys_replay(nativeParameter);
+			parameter = Marshal.PtrToStringAnsi((IntPtr) nativeParameter);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter);
 			return retval;
 		}
 
@@ -112,9 +112,9 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
-			Var retval = NativeEngFun.sys_exit(pparameter);
-			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
+			char* nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+			Var retval = NativeEngFun.sys_exit(nativeParameter);
+			parameter = Marshal.PtrToStringAnsi((IntPtr) nativeParameter);
 			return retval;
 		}
 
@@ -123,10 +123,10 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
-			Var retval = NativeEngFun.sys_message(pparameter);
-			parameter = Marshal.PtrToStringAnsi((IntPtr) pparameter);
-			Marshal.FreeHGlobal((IntPtr) pparameter);
+			char* nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+			Var retval = NativeEngFun.sys_message(nativeParameter);
+			parameter = Marshal.PtrToStringAnsi((IntPtr) nativeParameter);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter);
 			return retval;
 		}
 
@@ -138,10 +138,10 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter = parameter;
-			Var retval = NativeEngFun.sys_metrics(pparameter);
+			NativeVar nativeParameter = parameter;
+			Var retval = NativeEngFun.sys_metrics(nativeParameter);
 			// This write-back is needed because the engine may fill the copy with a result.
-			parameter.getValueFrom(pparameter);
+			parameter.getValueFrom(nativeParameter);
 			return retval;
 		}
 
@@ -179,24 +179,24 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter = parameter;
+			NativeVar nativeParameter = parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
+			NativeVar nativeParameter2 = parameter2;
 			if(parameter3 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter3 = parameter3;
-			Var retval = NativeEngFun.video_set(pparameter, pparameter1, pparameter2, pparameter3);
-			parameter.getValueFrom(pparameter);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
-			parameter3.getValueFrom(pparameter3);
+			NativeVar nativeParameter3 = parameter3;
+			Var retval = NativeEngFun.video_set(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3);
+			parameter.getValueFrom(nativeParameter);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
+			parameter3.getValueFrom(nativeParameter3);
 			return retval;
 		}
 
@@ -205,19 +205,19 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter = parameter;
+			NativeVar nativeParameter = parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
-			Var retval = NativeEngFun.video_switch(pparameter, pparameter1, pparameter2);
-			parameter.getValueFrom(pparameter);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
+			NativeVar nativeParameter2 = parameter2;
+			Var retval = NativeEngFun.video_switch(nativeParameter, nativeParameter1, nativeParameter2);
+			parameter.getValueFrom(nativeParameter);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
 			return retval;
 		}
 
@@ -227,40 +227,40 @@ namespace AcknexWrapper
 		/// </summary>
 		public unsafe static Var video_window(Vector parameter, Vector parameter1, Var parameter2, string parameter3)
 		{
-			NativeVector* pparameter;
-			NativeVector cparameter;
+			NativeVector* nativeParameter;
+			NativeVector parameterCopy;
 			if(parameter == null){
-				pparameter = (NativeVector*) IntPtr.Zero;
+				nativeParameter = (NativeVector*) IntPtr.Zero;
 			}	else	{
 				// The vector is copied into a local struct, and the engine gets the address of
 				// that copy. The local lives on this method's stack, so the pointer is only good
 				// during the call.
-				cparameter = parameter;
-				pparameter = &cparameter;
+				parameterCopy = parameter;
+				nativeParameter = &parameterCopy;
 			}
-			NativeVector* pparameter1;
-			NativeVector cparameter1;
+			NativeVector* nativeParameter1;
+			NativeVector parameter1Copy;
 			if(parameter1 == null){
-				pparameter1 = (NativeVector*) IntPtr.Zero;
+				nativeParameter1 = (NativeVector*) IntPtr.Zero;
 			}	else	{
-				cparameter1 = parameter1;
-				pparameter1 = &cparameter1;
+				parameter1Copy = parameter1;
+				nativeParameter1 = &parameter1Copy;
 			}
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
-			char* pparameter3;
+			NativeVar nativeParameter2 = parameter2;
+			char* nativeParameter3;
 			if(parameter3 == null){
-				pparameter3 = (char*) IntPtr.Zero;
+				nativeParameter3 = (char*) IntPtr.Zero;
 			}	else	{
-				pparameter3 = (char*) Marshal.StringToHGlobalAnsi(parameter3);
+				nativeParameter3 = (char*) Marshal.StringToHGlobalAnsi(parameter3);
 			}
-			Var retval = NativeEngFun.video_window(pparameter, pparameter1, pparameter2, pparameter3);
-			Marshal.FreeHGlobal((IntPtr) pparameter3);
+			Var retval = NativeEngFun.video_window(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter3);
 			// Only the Var is copied back. Any change the engine makes to the vector copies does
 			// not reach the caller's Vector objects.
-			parameter2.getValueFrom(pparameter2);
+			parameter2.getValueFrom(nativeParameter2);
 			return retval;
 		}
 
@@ -269,19 +269,19 @@ namespace AcknexWrapper
 		/// </summary>
 		public unsafe static PANEL pan_create(string parameter, Var parameter1)
 		{
-			char* pparameter;
+			char* nativeParameter;
 			if(parameter == null){
-				pparameter = (char*) IntPtr.Zero;
+				nativeParameter = (char*) IntPtr.Zero;
 			}	else	{
-				pparameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
+				nativeParameter = (char*) Marshal.StringToHGlobalAnsi(parameter);
 			}
 			if(parameter1 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter);
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
-			IntPtr retval = (IntPtr) NativeEngFun.pan_create(pparameter, pparameter1);
-			parameter1.getValueFrom(pparameter1);
+			NativeVar nativeParameter1 = parameter1;
+			IntPtr retval = (IntPtr) NativeEngFun.pan_create(nativeParameter, nativeParameter1);
+			parameter1.getValueFrom(nativeParameter1);
 			// A zero handle from the engine becomes null, so callers must check for null rather
 			// than for an invalid PANEL.
 			if(retval == IntPtr.Zero){
@@ -301,8 +301,8 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
-			Var retval = NativeEngFun.pan_remove(pparameter);
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
+			Var retval = NativeEngFun.pan_remove(nativeParameter);
 			// The handle is taken from the PANEL again here, so it is the same key the panel was
 			// registered under.
 			Scheduler.RemoveFromKeepReferenceList((IntPtr)parameter);
@@ -318,24 +318,24 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
-			NativeBMAP* pparameter3;
+			NativeVar nativeParameter2 = parameter2;
+			NativeBMAP* nativeParameter3;
 			if(parameter3 == null){
-				pparameter3 = (NativeBMAP*) IntPtr.Zero;
+				nativeParameter3 = (NativeBMAP*) IntPtr.Zero;
 			}	else	{
-				pparameter3 = (NativeBMAP*) (IntPtr) parameter3;
+				nativeParameter3 = (NativeBMAP*) (IntPtr) parameter3;
 			}
-			Var retval = NativeEngFun.pan_setbmap(pparameter, pparameter1, pparameter2, pparameter3);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
+			Var retval = NativeEngFun.pan_setbmap(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
 			return retval;
 		}
 
@@ -344,28 +344,28 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
+			NativeVar nativeParameter2 = parameter2;
 			if(parameter3 == null) {
 				throw new ArgumentNullException("parameter");
 			}
 			// The vector is copied to a stack local and passed by address. After the call, the
 			// values behind that address are copied back into the caller's Vector.
-			NativeVector cparameter3 = parameter3;
-			NativeVector* pparameter3 = &cparameter3;
-			Var retval = NativeEngFun.pan_setpos(pparameter, pparameter1, pparameter2, pparameter3);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
+			NativeVector parameter3Copy = parameter3;
+			NativeVector* nativeParameter3 = &parameter3Copy;
+			Var retval = NativeEngFun.pan_setpos(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
 			// This reads through the pointer, so it picks up whatever the engine wrote into the
 			// local copy.
-			parameter3.getValueFrom(*pparameter3);
+			parameter3.getValueFrom(*nativeParameter3);
 			return retval;
 		}
 
@@ -378,24 +378,24 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
+			NativeVar nativeParameter2 = parameter2;
 			if(parameter3 == null) {
 				throw new ArgumentNullException("parameter");
 			}
 			// This argument is the address of the caller's Var, so the engine gets that Var's
 			// address rather than a value.
-			NativeVar* pparameter3 = (NativeVar*) (IntPtr) parameter3;
-			Var retval = NativeEngFun.pan_setvar(pparameter, pparameter1, pparameter2, pparameter3);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
+			NativeVar* nativeParameter3 = (NativeVar*) (IntPtr) parameter3;
+			Var retval = NativeEngFun.pan_setvar(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
 			return retval;
 		}
 
@@ -409,45 +409,45 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
+			NativeVar nativeParameter2 = parameter2;
 			if(parameter3 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter3 = parameter3;
+			NativeVar nativeParameter3 = parameter3;
 			if(parameter4 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* pparameter4 = (char*) Marshal.StringToHGlobalAnsi(parameter4);
+			char* nativeParameter4 = (char*) Marshal.StringToHGlobalAnsi(parameter4);
 			if(parameter5 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter4);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter4);
 				throw new ArgumentNullException("parameter");
 			}
 			// The FONT handle is cast straight to a native pointer, and nothing is copied.
-			NativeFONT* pparameter5 = (NativeFONT*) (IntPtr) parameter5;
+			NativeFONT* nativeParameter5 = (NativeFONT*) (IntPtr) parameter5;
 			if(parameter6 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter4);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter4);
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter6 = parameter6;
+			NativeVar nativeParameter6 = parameter6;
 			if(parameter7 == null) {
-				Marshal.FreeHGlobal((IntPtr) pparameter4);
+				Marshal.FreeHGlobal((IntPtr) nativeParameter4);
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar* pparameter7 = (NativeVar*) (IntPtr) parameter7;
-			Var retval = NativeEngFun.pan_setdigits(pparameter, pparameter1, pparameter2, pparameter3, pparameter4, pparameter5, pparameter6, pparameter7);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
-			parameter3.getValueFrom(pparameter3);
-			parameter4 = Marshal.PtrToStringAnsi((IntPtr) pparameter4);
-			parameter6.getValueFrom(pparameter6);
+			NativeVar* nativeParameter7 = (NativeVar*) (IntPtr) parameter7;
+			Var retval = NativeEngFun.pan_setdigits(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3, nativeParameter4, nativeParameter5, nativeParameter6, nativeParameter7);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
+			parameter3.getValueFrom(nativeParameter3);
+			parameter4 = Marshal.PtrToStringAnsi((IntPtr) nativeParameter4);
+			parameter6.getValueFrom(nativeParameter6);
 			return retval;
 		}
 
@@ -460,58 +460,58 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
+			NativeVar nativeParameter2 = parameter2;
 			if(parameter3 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter3 = parameter3;
-			NativeBMAP* pparameter4;
+			NativeVar nativeParameter3 = parameter3;
+			NativeBMAP* nativeParameter4;
 			if(parameter4 == null){
-				pparameter4 = (NativeBMAP*) IntPtr.Zero;
+				nativeParameter4 = (NativeBMAP*) IntPtr.Zero;
 			}	else	{
-				pparameter4 = (NativeBMAP*) (IntPtr) parameter4;
+				nativeParameter4 = (NativeBMAP*) (IntPtr) parameter4;
 			}
 			if(parameter5 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter5 = parameter5;
+			NativeVar nativeParameter5 = parameter5;
 			if(parameter6 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter6 = parameter6;
+			NativeVar nativeParameter6 = parameter6;
 			if(parameter7 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter7 = parameter7;
+			NativeVar nativeParameter7 = parameter7;
 			if(parameter8 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter8 = parameter8;
+			NativeVar nativeParameter8 = parameter8;
 			if(parameter9 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter9 = parameter9;
+			NativeVar nativeParameter9 = parameter9;
 			if(parameter10 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar* pparameter10 = (NativeVar*) (IntPtr) parameter10;
-			Var retval = NativeEngFun.pan_setneedle(pparameter, pparameter1, pparameter2, pparameter3, pparameter4, pparameter5, pparameter6, pparameter7, pparameter8, pparameter9, pparameter10);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
-			parameter3.getValueFrom(pparameter3);
-			parameter5.getValueFrom(pparameter5);
-			parameter6.getValueFrom(pparameter6);
-			parameter7.getValueFrom(pparameter7);
-			parameter8.getValueFrom(pparameter8);
-			parameter9.getValueFrom(pparameter9);
+			NativeVar* nativeParameter10 = (NativeVar*) (IntPtr) parameter10;
+			Var retval = NativeEngFun.pan_setneedle(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3, nativeParameter4, nativeParameter5, nativeParameter6, nativeParameter7, nativeParameter8, nativeParameter9, nativeParameter10);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
+			parameter3.getValueFrom(nativeParameter3);
+			parameter5.getValueFrom(nativeParameter5);
+			parameter6.getValueFrom(nativeParameter6);
+			parameter7.getValueFrom(nativeParameter7);
+			parameter8.getValueFrom(nativeParameter8);
+			parameter9.getValueFrom(nativeParameter9);
 			return retval;
 		}
 
@@ -524,49 +524,49 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
+			NativeVar nativeParameter2 = parameter2;
 			if(parameter3 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter3 = parameter3;
-			NativeBMAP* pparameter4;
+			NativeVar nativeParameter3 = parameter3;
+			NativeBMAP* nativeParameter4;
 			if(parameter4 == null){
-				pparameter4 = (NativeBMAP*) IntPtr.Zero;
+				nativeParameter4 = (NativeBMAP*) IntPtr.Zero;
 			}	else	{
-				pparameter4 = (NativeBMAP*) (IntPtr) parameter4;
+				nativeParameter4 = (NativeBMAP*) (IntPtr) parameter4;
 			}
-			NativeBMAP* pparameter5;
+			NativeBMAP* nativeParameter5;
 			if(parameter5 == null){
-				pparameter5 = (NativeBMAP*) IntPtr.Zero;
+				nativeParameter5 = (NativeBMAP*) IntPtr.Zero;
 			}	else	{
-				pparameter5 = (NativeBMAP*) (IntPtr) parameter5;
+				nativeParameter5 = (NativeBMAP*) (IntPtr) parameter5;
 			}
 			if(parameter6 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter6 = parameter6;
+			NativeVar nativeParameter6 = parameter6;
 			if(parameter7 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter7 = parameter7;
+			NativeVar nativeParameter7 = parameter7;
 			if(parameter8 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar* pparameter8 = (NativeVar*) (IntPtr) parameter8;
-			Var retval = NativeEngFun.pan_setslider(pparameter, pparameter1, pparameter2, pparameter3, pparameter4, pparameter5, pparameter6, pparameter7, pparameter8);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
-			parameter3.getValueFrom(pparameter3);
-			parameter6.getValueFrom(pparameter6);
-			parameter7.getValueFrom(pparameter7);
+			NativeVar* nativeParameter8 = (NativeVar*) (IntPtr) parameter8;
+			Var retval = NativeEngFun.pan_setslider(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3, nativeParameter4, nativeParameter5, nativeParameter6, nativeParameter7, nativeParameter8);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
+			parameter3.getValueFrom(nativeParameter3);
+			parameter6.getValueFrom(nativeParameter6);
+			parameter7.getValueFrom(nativeParameter7);
 			return retval;
 		}
 
@@ -579,47 +579,47 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
+			NativeVar nativeParameter2 = parameter2;
 			if(parameter3 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter3 = parameter3;
+			NativeVar nativeParameter3 = parameter3;
 			if(parameter4 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter4 = parameter4;
+			NativeVar nativeParameter4 = parameter4;
 			if(parameter5 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter5 = parameter5;
-			NativeBMAP* pparameter6;
+			NativeVar nativeParameter5 = parameter5;
+			NativeBMAP* nativeParameter6;
 			if(parameter6 == null){
-				pparameter6 = (NativeBMAP*) IntPtr.Zero;
+				nativeParameter6 = (NativeBMAP*) IntPtr.Zero;
 			}	else	{
-				pparameter6 = (NativeBMAP*) (IntPtr) parameter6;
+				nativeParameter6 = (NativeBMAP*) (IntPtr) parameter6;
 			}
 			if(parameter7 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar* pparameter7 = (NativeVar*) (IntPtr) parameter7;
+			NativeVar* nativeParameter7 = (NativeVar*) (IntPtr) parameter7;
 			if(parameter8 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar* pparameter8 = (NativeVar*) (IntPtr) parameter8;
-			Var retval = NativeEngFun.pan_setwindow(pparameter, pparameter1, pparameter2, pparameter3, pparameter4, pparameter5, pparameter6, pparameter7, pparameter8);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
-			parameter3.getValueFrom(pparameter3);
-			parameter4.getValueFrom(pparameter4);
-			parameter5.getValueFrom(pparameter5);
+			NativeVar* nativeParameter8 = (NativeVar*) (IntPtr) parameter8;
+			Var retval = NativeEngFun.pan_setwindow(nativeParameter, nativeParameter1, nativeParameter2, nativeParameter3, nativeParameter4, nativeParameter5, nativeParameter6, nativeParameter7, nativeParameter8);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
+			parameter3.getValueFrom(nativeParameter3);
+			parameter4.getValueFrom(nativeParameter4);
+			parameter5.getValueFrom(nativeParameter5);
 			return retval;
 		}
 
@@ -632,17 +632,17 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar* pparameter2 = (NativeVar*) (IntPtr) parameter2;
-			Var retval = NativeEngFun.digits_set(pparameter, pparameter1, pparameter2);
-			parameter1.getValueFrom(pparameter1);
+			NativeVar* nativeParameter2 = (NativeVar*) (IntPtr) parameter2;
+			Var retval = NativeEngFun.digits_set(nativeParameter, nativeParameter1, nativeParameter2);
+			parameter1.getValueFrom(nativeParameter1);
 			return retval;
 		}
 
@@ -654,18 +654,18 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativePANEL* pparameter = (NativePANEL*) (IntPtr) parameter;
+			NativePANEL* nativeParameter = (NativePANEL*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
+			NativeVar nativeParameter1 = parameter1;
 			if(parameter2 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter2 = parameter2;
-			Var retval = NativeEngFun.button_state(pparameter, pparameter1, pparameter2);
-			parameter1.getValueFrom(pparameter1);
-			parameter2.getValueFrom(pparameter2);
+			NativeVar nativeParameter2 = parameter2;
+			Var retval = NativeEngFun.button_state(nativeParameter, nativeParameter1, nativeParameter2);
+			parameter1.getValueFrom(nativeParameter1);
+			parameter2.getValueFrom(nativeParameter2);
 			return retval;
 		}
 
@@ -678,13 +678,13 @@ namespace AcknexWrapper
 			if(parameter == IntPtr.Zero) {
 				throw new ArgumentNullException("parameter");
 			}
-			void* pparameter = (void*) parameter;
+			void* nativeParameter = (void*) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
-			Var retval = NativeEngFun.layer_sort(pparameter, pparameter1);
-			parameter1.getValueFrom(pparameter1);
+			NativeVar nativeParameter1 = parameter1;
+			Var retval = NativeEngFun.layer_sort(nativeParameter, nativeParameter1);
+			parameter1.getValueFrom(nativeParameter1);
 			return retval;
 		}
 
@@ -697,14 +697,14 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter = parameter;
+			NativeVar nativeParameter = parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
-			IntPtr retval = (IntPtr) NativeEngFun.txt_create(pparameter, pparameter1);
-			parameter.getValueFrom(pparameter);
-			parameter1.getValueFrom(pparameter1);
+			NativeVar nativeParameter1 = parameter1;
+			IntPtr retval = (IntPtr) NativeEngFun.txt_create(nativeParameter, nativeParameter1);
+			parameter.getValueFrom(nativeParameter);
+			parameter1.getValueFrom(nativeParameter1);
 			if(retval == IntPtr.Zero){
 				return null;
 			}	else	{
@@ -721,8 +721,8 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeTEXT* pparameter = (NativeTEXT*) (IntPtr) parameter;
-			NativeEngFun.txt_remove(pparameter);
+			NativeTEXT* nativeParameter = (NativeTEXT*) (IntPtr) parameter;
+			NativeEngFun.txt_remove(nativeParameter);
 			Scheduler.RemoveFromKeepReferenceList((IntPtr)parameter);
 		}
 
@@ -731,16 +731,16 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeTEXT* pparameter = (NativeTEXT*) (IntPtr) parameter;
+			NativeTEXT* nativeParameter = (NativeTEXT*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
 			// The path or name must not be null, because it is converted to an unmanaged ANSI copy
 			// before the call.
-			char* pparameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
-			Var retval = NativeEngFun.txt_for_dir(pparameter, pparameter1);
-			parameter1 = Marshal.PtrToStringAnsi((IntPtr) pparameter1);
-			Marshal.FreeHGlobal((IntPtr) pparameter1);
+			char* nativeParameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
+			Var retval = NativeEngFun.txt_for_dir(nativeParameter, nativeParameter1);
+			parameter1 = Marshal.PtrToStringAnsi((IntPtr) nativeParameter1);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter1);
 			return retval;
 		}
 
@@ -749,8 +749,8 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeTEXT* pparameter = (NativeTEXT*) (IntPtr) parameter;
-			Var retval = NativeEngFun.txt_sort(pparameter);
+			NativeTEXT* nativeParameter = (NativeTEXT*) (IntPtr) parameter;
+			Var retval = NativeEngFun.txt_sort(nativeParameter);
 			return retval;
 		}
 
@@ -759,14 +759,14 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeTEXT* pparameter = (NativeTEXT*) (IntPtr) parameter;
+			NativeTEXT* nativeParameter = (NativeTEXT*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* pparameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
-			Var retval = NativeEngFun.txt_load(pparameter, pparameter1);
-			parameter1 = Marshal.PtrToStringAnsi((IntPtr) pparameter1);
-			Marshal.FreeHGlobal((IntPtr) pparameter1);
+			char* nativeParameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
+			Var retval = NativeEngFun.txt_load(nativeParameter, nativeParameter1);
+			parameter1 = Marshal.PtrToStringAnsi((IntPtr) nativeParameter1);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter1);
 			return retval;
 		}
 
@@ -779,15 +779,15 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeTEXT* pparameter = (NativeTEXT*) (IntPtr) parameter;
-			char* pparameter1;
+			NativeTEXT* nativeParameter = (NativeTEXT*) (IntPtr) parameter;
+			char* nativeParameter1;
 			if(parameter1 == null){
-				pparameter1 = (char*) IntPtr.Zero;
+				nativeParameter1 = (char*) IntPtr.Zero;
 			}	else	{
-				pparameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
+				nativeParameter1 = (char*) Marshal.StringToHGlobalAnsi(parameter1);
 			}
-			Var retval = NativeEngFun.txt_addstring(pparameter, pparameter1);
-			Marshal.FreeHGlobal((IntPtr) pparameter1);
+			Var retval = NativeEngFun.txt_addstring(nativeParameter, nativeParameter1);
+			Marshal.FreeHGlobal((IntPtr) nativeParameter1);
 			return retval;
 		}
 
@@ -799,13 +799,13 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeTEXT* pparameter = (NativeTEXT*) (IntPtr) parameter;
+			NativeTEXT* nativeParameter = (NativeTEXT*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
-			Var retval = NativeEngFun.txt_setinvisible(pparameter, pparameter1);
-			parameter1.getValueFrom(pparameter1);
+			NativeVar nativeParameter1 = parameter1;
+			Var retval = NativeEngFun.txt_setinvisible(nativeParameter, nativeParameter1);
+			parameter1.getValueFrom(nativeParameter1);
 			return retval;
 		}
 
@@ -814,13 +814,13 @@ namespace AcknexWrapper
 			if(parameter == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeTEXT* pparameter = (NativeTEXT*) (IntPtr) parameter;
+			NativeTEXT* nativeParameter = (NativeTEXT*) (IntPtr) parameter;
 			if(parameter1 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			NativeVar pparameter1 = parameter1;
-			Var retval = NativeEngFun.txt_setvisible(pparameter, pparameter1);
-			parameter1.getValueFrom(pparameter1);
+			NativeVar nativeParameter1 = parameter1;
+			Var retval = NativeEngFun.txt_setvisible(nativeParameter, nativeParameter1);
+			parameter1.getValueFrom(nativeParameter1);
 			return retval;
 		}
 	}
