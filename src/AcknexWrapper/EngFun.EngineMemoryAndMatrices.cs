@@ -236,8 +236,8 @@ namespace AcknexWrapper {
 			}
 			// The IntPtr is passed through as an untyped pointer; the kind of object (entity,
 			// bitmap, string) is not checked here.
-			void* param0_void = (void*)param0;
-			Var result = (Var)NativeEngFun.handle(param0_void);
+			void* param0_native = (void*)param0;
+			Var result = (Var)NativeEngFun.handle(param0_native);
 			return result;
 		}
 		
@@ -295,10 +295,10 @@ namespace AcknexWrapper {
 			}
 			// The managed text is converted to an ANSI copy in unmanaged memory before the native
 			// call; characters outside the ANSI code page do not survive this conversion.
-			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
-			STRING result = (STRING)(IntPtr)NativeEngFun._str(param0_void);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);
-			Marshal.FreeHGlobal((IntPtr)param0_void);
+			char* param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+			STRING result = (STRING)(IntPtr)NativeEngFun._str(param0_native);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_native);
+			Marshal.FreeHGlobal((IntPtr)param0_native);
 			return result;
 		}
 		
@@ -323,18 +323,18 @@ namespace AcknexWrapper {
 			if(param0 == null) {
 				throw new ArgumentNullException("parameter"); 
 			}
-			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
-			void* param1_void;
+			char* param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+			void* param1_native;
 			// A zero buffer pointer is passed on as a null pointer rather than rejected; the name
 			// is the only required argument.
 			if(param1 == IntPtr.Zero) {
-				param1_void = (void*)IntPtr.Zero; 
+				param1_native = (void*)IntPtr.Zero; 
 			} else {
-				param1_void = (void*)param1; 
+				param1_native = (void*)param1; 
 			}
 			int param2_int = param2;
-			Var result = (Var)NativeEngFun.add_buffer(param0_void, param1_void, param2_int);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);
+			Var result = (Var)NativeEngFun.add_buffer(param0_native, param1_native, param2_int);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_native);
 			return result;
 		}
 		
@@ -346,9 +346,9 @@ namespace AcknexWrapper {
 			if(param0 == null) {
 				throw new ArgumentNullException("parameter"); 
 			}
-			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
-			Var result = (Var)NativeEngFun.add_folder(param0_void);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);
+			char* param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+			Var result = (Var)NativeEngFun.add_folder(param0_native);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_native);
 			return result;
 		}
 		
@@ -361,9 +361,9 @@ namespace AcknexWrapper {
 			if(param0 == null) {
 				throw new ArgumentNullException("parameter"); 
 			}
-			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
-			Var result = (Var)NativeEngFun.add_resource(param0_void);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);
+			char* param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+			Var result = (Var)NativeEngFun.add_resource(param0_native);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_native);
 			return result;
 		}
 		
@@ -386,9 +386,9 @@ namespace AcknexWrapper {
 			if(param0 == IntPtr.Zero) {
 				throw new ArgumentNullException("parameter");
 			}
-			void* param0_void = (void*)param0;
+			void* param0_native = (void*)param0;
 			int param1_int = param1;
-			Var result = (Var)NativeEngFun.add_struct(param0_void, param1_int);
+			Var result = (Var)NativeEngFun.add_struct(param0_native, param1_int);
 			return result;
 		}
 
@@ -403,10 +403,10 @@ namespace AcknexWrapper {
 			if(param0 == null) {
 				throw new ArgumentNullException("parameter"); 
 			}
-			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
-			int result = NativeEngFun.engine_getobj(param0_void);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);
-			Marshal.FreeHGlobal((IntPtr)param0_void);
+			char* param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+			int result = NativeEngFun.engine_getobj(param0_native);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_native);
+			Marshal.FreeHGlobal((IntPtr)param0_native);
 			return result;
 		}
 		
@@ -419,10 +419,10 @@ namespace AcknexWrapper {
 			if(param0 == null) {
 				throw new ArgumentNullException("parameter"); 
 			}
-			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
-			int result = NativeEngFun.engine_getfunc(param0_void);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_void);			
-			Marshal.FreeHGlobal((IntPtr)param0_void);
+			char* param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+			int result = NativeEngFun.engine_getfunc(param0_native);
+			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_native);			
+			Marshal.FreeHGlobal((IntPtr)param0_native);
 			return result;
 		}
 		
@@ -751,37 +751,37 @@ namespace AcknexWrapper {
 		/// <param name="position">to spawn entity.</param> <param name="param2">
 		/// <param name="function">for the entity to run</param>
 		public static unsafe ENTITY ent_create(string param0, Vector param1, EventIntPtr function) {
-			char* param0_void;
+			char* param0_native;
 			// A null name is allowed here and is passed as a null pointer; only the position is
 			// mandatory.
 			if(param0 == null) {
-				param0_void = (char*)(void*)IntPtr.Zero;
+				param0_native = (char*)(void*)IntPtr.Zero;
 			} else {
-				param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+				param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			}
 			if(param1 == null) {
-				Marshal.FreeHGlobal((IntPtr)param0_void);
+				Marshal.FreeHGlobal((IntPtr)param0_native);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVector* param1_native;
 			NativeVector param1_value = (NativeVector)param1;
 			param1_native = &param1_value;
-			NativeEVENT param2_native;
-			Scheduler.EventIntPtrReference param2_ref = null;
-			if(function == null) param2_native.mPtr = null;
+			NativeEVENT function_native;
+			Scheduler.EventIntPtrReference function_ref = null;
+			if(function == null) function_native.mPtr = null;
 			else
 			{
 				// The reference is built before the entity exists, so its object pointer starts as
 				// IntPtr.Zero and is filled in once the native call returns the new entity.
-				param2_ref = new Scheduler.EventIntPtrReference(function, IntPtr.Zero);
-				param2_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param2_ref.NativeEventIntPtrFunc);
+				function_ref = new Scheduler.EventIntPtrReference(function, IntPtr.Zero);
+				function_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(function_ref.NativeEventIntPtrFunc);
 			}
-			NativeENTITY* result = NativeEngFun.ent_create(param0_void, param1_native, param2_native);
-			Marshal.FreeHGlobal((IntPtr)param0_void);
+			NativeENTITY* result = NativeEngFun.ent_create(param0_native, param1_native, function_native);
+			Marshal.FreeHGlobal((IntPtr)param0_native);
 			// Only a non-null function has a reference to update; with no function the native
 			// event pointer is null and nothing is bound.
-			if(param2_ref != null) {
-				param2_ref.EngObjIntPtr = (IntPtr)result;
+			if(function_ref != null) {
+				function_ref.EngObjIntPtr = (IntPtr)result;
 			}
 			return (ENTITY)(IntPtr)result;
 		}
@@ -790,28 +790,28 @@ namespace AcknexWrapper {
 			if(param0 == null) {
 				throw new ArgumentNullException("parameter");
 			}
-			char* param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+			char* param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			if(param1 == null) {
-				Marshal.FreeHGlobal((IntPtr)param0_void);
+				Marshal.FreeHGlobal((IntPtr)param0_native);
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVector* param1_native;
 			NativeVector param1_value = (NativeVector)param1;
 			param1_native = &param1_value;
-			NativeEVENT param2_native;
-			Scheduler.EventIntPtrReference param2_ref = null;
-			if(function == null) param2_native.mPtr = null;
+			NativeEVENT function_native;
+			Scheduler.EventIntPtrReference function_ref = null;
+			if(function == null) function_native.mPtr = null;
 			else
 			{
 				// Same binding order as ent_create: the reference gets the entity pointer only
 				// after the native create has returned it.
-				param2_ref = new Scheduler.EventIntPtrReference(function, IntPtr.Zero);
-				param2_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param2_ref.NativeEventIntPtrFunc);
+				function_ref = new Scheduler.EventIntPtrReference(function, IntPtr.Zero);
+				function_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(function_ref.NativeEventIntPtrFunc);
 			}
-			NativeENTITY* result = NativeEngFun.ent_createlocal(param0_void, param1_native, param2_native);
-			Marshal.FreeHGlobal((IntPtr)param0_void);
-			if(param2_ref != null) {
-				param2_ref.EngObjIntPtr = (IntPtr)result;
+			NativeENTITY* result = NativeEngFun.ent_createlocal(param0_native, param1_native, function_native);
+			Marshal.FreeHGlobal((IntPtr)param0_native);
+			if(function_ref != null) {
+				function_ref.EngObjIntPtr = (IntPtr)result;
 			}
 			return (IntPtr)result;
 		}
@@ -821,10 +821,10 @@ namespace AcknexWrapper {
 		/// </summary>
 		/// <param name="commandline">parameters</param>
 		public static unsafe void engine_open(string commandline) {
-			char* commandline_void = (char*)(void*)Marshal.StringToHGlobalAnsi(commandline);
+			char* commandline_native = (char*)(void*)Marshal.StringToHGlobalAnsi(commandline);
 			// The pointer returned by the native open is kept as the base for engine variable
 			// access; EngineClosed is cleared only after that pointer is stored.
-			EngVar.EngineVarPtr = NativeEngFun.engine_open(commandline_void, 0);
+			EngVar.EngineVarPtr = NativeEngFun.engine_open(commandline_native, 0);
       Scheduler.EngineClosed = false;
 		}
 		
@@ -847,17 +847,17 @@ namespace AcknexWrapper {
 				throw new ArgumentNullException("parameter");
 			}
 			NativeVar param2_native = (NativeVar)param2;
-			NativeEVENT param3_native;
-			Scheduler.EventVoidReference param3_ref = null;
-			if(function == null) param3_native.mPtr = null;
+			NativeEVENT function_native;
+			Scheduler.EventVoidReference function_ref = null;
+			if(function == null) function_native.mPtr = null;
 			else
 			{
 				// Each panel event reference is bound to the panel pointer at creation, since the
 				// panel already exists, unlike the entity case.
-				param3_ref = new Scheduler.EventVoidReference(function, (IntPtr)param0);
-				param3_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param3_ref.NativeEventVoidFunc);
+				function_ref = new Scheduler.EventVoidReference(function, (IntPtr)param0);
+				function_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(function_ref.NativeEventVoidFunc);
 			}			
-			return (Var)NativeEngFun.pan_setevent(param0_native, param1_native, param2_native, param3_native);
+			return (Var)NativeEngFun.pan_setevent(param0_native, param1_native, param2_native, function_native);
 		}
 		
 		/// <summary>
@@ -981,15 +981,15 @@ namespace AcknexWrapper {
 	/// Runs a c-script function with particles.
 	/// </summary>
 	public static unsafe Var effect(EventPARTICLE function, Var param0, Vector param1, Vector param2) {
-		NativeEVENT param0_native;
-		Scheduler.EventParticleReference param0_ref = null;
+		NativeEVENT function_native;
+		Scheduler.EventParticleReference function_ref = null;
 		// The function is handled before the argument checks, so a null function becomes a null
 		// event pointer while null numeric or vector arguments still throw.
-		if(function == null) param0_native.mPtr = null;
+		if(function == null) function_native.mPtr = null;
 		else
 		{
-			param0_ref = new Scheduler.EventParticleReference(function);
-			param0_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param0_ref.NativeEventParticleFunc);
+			function_ref = new Scheduler.EventParticleReference(function);
+			function_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(function_ref.NativeEventParticleFunc);
 		}
 		if(param0 == null) {
 			throw new ArgumentNullException("parameter");
@@ -1009,21 +1009,21 @@ namespace AcknexWrapper {
 		NativeVector* param2_native;
 		NativeVector param2_value = (NativeVector)param2;
 		param2_native = &param2_value;
-		return (Var)NativeEngFun.effect(param0_native, param0_var, param1_native, param2_native);
+		return (Var)NativeEngFun.effect(function_native, param0_var, param1_native, param2_native);
 	}
 	
 	/// <summary>
 	/// Runs a c-script function with particles.
 	/// </summary>
 	public static unsafe Var effect_local(EventPARTICLE function, Var param0, Vector param1, Vector param2) {
-		NativeEVENT param0_native;
-		Scheduler.EventParticleReference param0_ref = null;
+		NativeEVENT function_native;
+		Scheduler.EventParticleReference function_ref = null;
 		// Same order as effect: a null function is allowed, the other three arguments are not.
-		if(function == null) param0_native.mPtr = null;
+		if(function == null) function_native.mPtr = null;
 		else
 		{
-			param0_ref = new Scheduler.EventParticleReference(function);
-			param0_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(param0_ref.NativeEventParticleFunc);
+			function_ref = new Scheduler.EventParticleReference(function);
+			function_native.mPtr = (byte*)(void*)Marshal.GetFunctionPointerForDelegate(function_ref.NativeEventParticleFunc);
 		}
 		if(param0 == null) {
 			throw new ArgumentNullException("parameter");
@@ -1041,7 +1041,7 @@ namespace AcknexWrapper {
 		NativeVector* param2_native;
 		NativeVector param2_value = (NativeVector)param2;
 		param2_native = &param2_value;
-		return (Var)NativeEngFun.effect_local(param0_native, param0_var, param1_native, param2_native);
+		return (Var)NativeEngFun.effect_local(function_native, param0_var, param1_native, param2_native);
 	}
 
     /// <summary>
@@ -1051,20 +1051,20 @@ namespace AcknexWrapper {
 	///	<param name="optbuff">(optional) memory buffer</param>
 	///	<param name="optsize">(optional) memory buff. length</param>
     public static unsafe IntPtr file_load(string param0, IntPtr param1, Var param2) {
-			char* param0_void;
+			char* param0_native;
 			// A null name is first turned into a null pointer, but the check further down still
 			// throws for it, so a name is required in practice.
 			if(param0 == null) {
-				param0_void = (char*)(void*)IntPtr.Zero;
+				param0_native = (char*)(void*)IntPtr.Zero;
 			} else {
-				param0_void = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
+				param0_native = (char*)(void*)Marshal.StringToHGlobalAnsi(param0);
 			}
-			void* param1_void;
+			void* param1_native;
 			// The optional buffer: zero is passed as a null pointer.
 			if(param1 == IntPtr.Zero) {
-				param1_void = (void*)IntPtr.Zero;
+				param1_native = (void*)IntPtr.Zero;
 			} else {
-				param1_void = (void*)param1;
+				param1_native = (void*)param1;
 			}
 			if(param0 == null) {
 				throw new ArgumentNullException("parameter");
@@ -1072,8 +1072,8 @@ namespace AcknexWrapper {
 			// The size argument is passed as the address held by the Var wrapper, read natively as
 			// a pointer to a long.
 			long* param2_long = (long*)(void*)(IntPtr)param2;
-			IntPtr result = (IntPtr)NativeEngFun.file_load(param0_void, param1_void, param2_long);
-			Marshal.FreeHGlobal((IntPtr)param0_void);
+			IntPtr result = (IntPtr)NativeEngFun.file_load(param0_native, param1_native, param2_long);
+			Marshal.FreeHGlobal((IntPtr)param0_native);
 			// A failed load gives IntPtr.Zero, so callers test for zero rather than catch an
 			// exception.
 			if(result == IntPtr.Zero) {
