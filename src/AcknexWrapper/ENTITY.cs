@@ -725,7 +725,7 @@ namespace AcknexWrapper
 		/// </summary>
 		public unsafe ENTITY(IntPtr pointer)
 		{
-			ENTITYPointer = (NativeENTITY*)(IntPtr)pointer;
+			ENTITYPointer = (NativeENTITY*)pointer;
 		}
     }
 }

@@ -303,13 +303,9 @@ namespace AcknexWrapper {
 		}
 		
 		public static unsafe Vector _vec(float param0, float param1, float param2) {
-
-			float param0_float = param0;
-			float param1_float = param1;
-			float param2_float = param2;
 			// The native vector is dereferenced and converted, so the returned Vector holds the
 			// values present at the moment of the call.
-			Vector result = (Vector)(*NativeEngFun._vec(param0_float, param1_float, param2_float));
+			Vector result = (Vector)(*NativeEngFun._vec(param0, param1, param2));
 			return result;
 		}
 		
@@ -332,8 +328,7 @@ namespace AcknexWrapper {
 			} else {
 				param1_native = (void*)param1; 
 			}
-			int param2_int = param2;
-			Var result = (Var)NativeEngFun.add_buffer(param0_native, param1_native, param2_int);
+			Var result = (Var)NativeEngFun.add_buffer(param0_native, param1_native, param2);
 			param0 = Marshal.PtrToStringAnsi((IntPtr)param0_native);
 			return result;
 		}
@@ -387,8 +382,7 @@ namespace AcknexWrapper {
 				throw new ArgumentNullException("parameter");
 			}
 			void* param0_native = (void*)param0;
-			int param1_int = param1;
-			Var result = (Var)NativeEngFun.add_struct(param0_native, param1_int);
+			Var result = (Var)NativeEngFun.add_struct(param0_native, param1);
 			return result;
 		}
 
@@ -435,8 +429,7 @@ namespace AcknexWrapper {
 		public static int engine_debugstep(int param0) {
 			// Per the step rule above, 1 steps one source line, -1 one machine step, 0 returns at
 			// once and 666 forces the engine to exit.
-			int param0_int = param0;
-			int result = NativeEngFun.engine_debugstep(param0_int);
+			int result = NativeEngFun.engine_debugstep(param0);
 			return result;
 		}
 		

@@ -264,7 +264,7 @@ namespace AcknexWrapper
 			Var res = (Var)Native.NativeEngFun.media_play((char *)nativeParam0, nativeParam1, nativeParam2);
 			// The string is read back from the unmanaged buffer into the local param0. Because
 			// param0 is a by-value parameter, the caller's string is not changed.
-			param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+			param0 = Marshal.PtrToStringAnsi(nativeParam0);
 			Marshal.FreeHGlobal(nativeParam0);
 			param2.getValueFrom((Var)nativeParam2);
 			return res;
@@ -302,7 +302,7 @@ namespace AcknexWrapper
 			}
 			Native.NativeVar nativeParam2 = (Native.NativeVar)param2;
 			Var res = (Var)Native.NativeEngFun.media_loop((char *)nativeParam0, nativeParam1, nativeParam2);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+			param0 = Marshal.PtrToStringAnsi(nativeParam0);
 			Marshal.FreeHGlobal(nativeParam0);
 			param2.getValueFrom((Var)nativeParam2);
 			return res;
@@ -429,7 +429,7 @@ namespace AcknexWrapper
 			// The file name is marshalled to unmanaged ANSI memory for the native call.
 			IntPtr nativeParam0 = Marshal.StringToHGlobalAnsi(param0);
 			IntPtr res = (IntPtr)Native.NativeEngFun.snd_create((char *)nativeParam0);
-			param0 = Marshal.PtrToStringAnsi((IntPtr)nativeParam0);
+			param0 = Marshal.PtrToStringAnsi(nativeParam0);
 			Marshal.FreeHGlobal(nativeParam0);
 			// A zero handle from the engine becomes null, so callers get no wrapper around an
 			// invalid pointer. They must test for null before using the result.

@@ -102,10 +102,8 @@ namespace AcknexWrapper
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
             NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
-            // The cast is an identity conversion. Unlike a Var, the double is passed by value and
-            // never copied back.
-            double nativeParam1 = (double)param1;
-            var result = (STRING)(IntPtr)NativeEngFun.str_for_float(nativeParam0, nativeParam1);
+            // Unlike a Var, the double is passed by value and never copied back.
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_float(nativeParam0, param1);
             return result;
         }
         public static unsafe STRING str_for_int(STRING param0, int param1)
@@ -113,8 +111,7 @@ namespace AcknexWrapper
             if (param0 == null)
                 throw new ArgumentNullException("parameter");
             NativeSTRING* nativeParam0 = (NativeSTRING*)(IntPtr)param0;
-            int nativeParam1 = (int)param1;
-            var result = (STRING)(IntPtr)NativeEngFun.str_for_int(nativeParam0, nativeParam1);
+            var result = (STRING)(IntPtr)NativeEngFun.str_for_int(nativeParam0, param1);
             return result;
         }
         /// <summary>
