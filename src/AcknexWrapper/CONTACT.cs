@@ -19,10 +19,10 @@ namespace AcknexWrapper
 		public  unsafe bool HIT_BLOCK{
 			// Bit 512 marks a block hit and bit 1024 an entity hit, the same values as the HIT
 			// enum.
-			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & 512)== 0) return false; else return true; }
+			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & (int)HIT.HIT_BLOCK)== 0) return false; else return true; }
 		}
 		public  unsafe bool HIT_ENTITY{
-			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & 1024)== 0) return false; else return true; }
+			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & (int)HIT.HIT_ENTITY)== 0) return false; else return true; }
 		}
 		public bool HIT_TARGET{
 			// True when either hit bit is set.
