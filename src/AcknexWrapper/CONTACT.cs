@@ -10,19 +10,19 @@ namespace AcknexWrapper
 			get {
 				// A null vertex pointer gives a null wrapper; otherwise the wrapper reads the
 				// engine's own vertex.
-				return (D3DVERTEX)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->v);
+				return (D3DVERTEX)(IntPtr) (CONTACTPointer->v);
 			}
 			set {
-				(((Native.NativeCONTACT*)(CONTACTPointer))->v) = (Native.NativeD3DVERTEX *)(IntPtr)value;
+				(CONTACTPointer->v) = (Native.NativeD3DVERTEX *)(IntPtr)value;
 			}
 		}
 		public  unsafe bool HIT_BLOCK{
 			// Bit 512 marks a block hit and bit 1024 an entity hit, the same values as the HIT
 			// enum.
-			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & (int)HIT.HIT_BLOCK)== 0) return false; else return true; }
+			get{ if((CONTACTPointer->flags & (int)HIT.HIT_BLOCK)== 0) return false; else return true; }
 		}
 		public  unsafe bool HIT_ENTITY{
-			get{ if((((Native.NativeCONTACT*)(CONTACTPointer))->flags & (int)HIT.HIT_ENTITY)== 0) return false; else return true; }
+			get{ if((CONTACTPointer->flags & (int)HIT.HIT_ENTITY)== 0) return false; else return true; }
 		}
 		public bool HIT_TARGET{
 			// True when either hit bit is set.
@@ -30,37 +30,37 @@ namespace AcknexWrapper
 		}
 		public  unsafe ENTITY entity{
 			get {
-				return (ENTITY)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->entity);
+				return (ENTITY)(IntPtr) (CONTACTPointer->entity);
 			}
 			set {
-				(((Native.NativeCONTACT*)(CONTACTPointer))->entity) = (Native.NativeENTITY *)(IntPtr)value;
+				(CONTACTPointer->entity) = (Native.NativeENTITY *)(IntPtr)value;
 			}
 		}
 		public  unsafe BMAP skin1{
 			get {
-				return (BMAP)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->skin1);
+				return (BMAP)(IntPtr) (CONTACTPointer->skin1);
 			}
 			set {
-				(((Native.NativeCONTACT*)(CONTACTPointer))->skin1) = (Native.NativeBMAP *)(IntPtr)value;
+				(CONTACTPointer->skin1) = (Native.NativeBMAP *)(IntPtr)value;
 			}
 		}
 		public  unsafe BMAP skin2{
 			get {
-				return (BMAP)(IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->skin2);
+				return (BMAP)(IntPtr) (CONTACTPointer->skin2);
 			}
 			set {
-				(((Native.NativeCONTACT*)(CONTACTPointer))->skin2) = (Native.NativeBMAP *)(IntPtr)value;
+				(CONTACTPointer->skin2) = (Native.NativeBMAP *)(IntPtr)value;
 			}
 		}
 		public  unsafe string texname{
 			get {
-				return Marshal.PtrToStringAnsi((IntPtr) (((Native.NativeCONTACT*)(CONTACTPointer))->texname));
+				return Marshal.PtrToStringAnsi((IntPtr) (CONTACTPointer->texname));
 			}
 			// Each assignment allocates unmanaged memory for the string, and frees the copy this
 			// wrapper stored before if the record still points at it; the engine's own name is
 			// left alone (see STRING.ReplaceCopy).
 			set {
-				(((Native.NativeCONTACT*)(CONTACTPointer))->texname) = STRING.ReplaceCopy(((Native.NativeCONTACT*)(CONTACTPointer))->texname, ref texname_, value);
+				(CONTACTPointer->texname) = STRING.ReplaceCopy(CONTACTPointer->texname, ref texname_, value);
 			}
 		}
 		private enum HIT:int

@@ -12,114 +12,114 @@ namespace AcknexWrapper
 		/// </summary>
 		public  unsafe float x{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->x);
+				return (D3DVERTEXPointer->x);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->x) = value;
+				(D3DVERTEXPointer->x) = value;
 			}
 		}
 		public  unsafe float y{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->y);
+				return (D3DVERTEXPointer->y);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->y) = value;
+				(D3DVERTEXPointer->y) = value;
 			}
 		}
 		public  unsafe float z{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->z);
+				return (D3DVERTEXPointer->z);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->z) = value;
+				(D3DVERTEXPointer->z) = value;
 			}
 		}
 		public  unsafe float nx{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->nx);
+				return (D3DVERTEXPointer->nx);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->nx) = value;
+				(D3DVERTEXPointer->nx) = value;
 			}
 		}
 		public  unsafe float ny{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->ny);
+				return (D3DVERTEXPointer->ny);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->ny) = value;
+				(D3DVERTEXPointer->ny) = value;
 			}
 		}
 		public  unsafe float nz{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->nz);
+				return (D3DVERTEXPointer->nz);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->nz) = value;
+				(D3DVERTEXPointer->nz) = value;
 			}
 		}
 		public  unsafe float u1{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->u1);
+				return (D3DVERTEXPointer->u1);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->u1) = value;
+				(D3DVERTEXPointer->u1) = value;
 			}
 		}
 		public  unsafe float v1{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->v1);
+				return (D3DVERTEXPointer->v1);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->v1) = value;
+				(D3DVERTEXPointer->v1) = value;
 			}
 		}
 		public  unsafe float u2{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->u2);
+				return (D3DVERTEXPointer->u2);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->u2) = value;
+				(D3DVERTEXPointer->u2) = value;
 			}
 		}
 		public  unsafe float v2{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->v2);
+				return (D3DVERTEXPointer->v2);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->v2) = value;
+				(D3DVERTEXPointer->v2) = value;
 			}
 		}
 		public  unsafe float x3{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->x3);
+				return (D3DVERTEXPointer->x3);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->x3) = value;
+				(D3DVERTEXPointer->x3) = value;
 			}
 		}
 		public  unsafe float y3{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->y3);
+				return (D3DVERTEXPointer->y3);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->y3) = value;
+				(D3DVERTEXPointer->y3) = value;
 			}
 		}
 		public  unsafe float z3{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->z3);
+				return (D3DVERTEXPointer->z3);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->z3) = value;
+				(D3DVERTEXPointer->z3) = value;
 			}
 		}
 		public  unsafe float w3{
 			get {
-				return (((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->w3);
+				return (D3DVERTEXPointer->w3);
 			}
 			set {
-				(((Native.NativeD3DVERTEX*)(D3DVERTEXPointer))->w3) = value;
+				(D3DVERTEXPointer->w3) = value;
 			}
 		}
 		private unsafe  Native.NativeD3DVERTEX* D3DVERTEXPointer;
