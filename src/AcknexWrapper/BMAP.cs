@@ -25,11 +25,11 @@ namespace AcknexWrapper
         /// Any address is accepted as given. A zero or stale address fails only later, when a
         /// property first dereferences it.
         /// </summary>
-        public BMAP(nint param0)
+        public BMAP(nint pointer)
         {
             unsafe
             {
-                BMAPPointer = (Native.NativeBMAP*)param0;
+                BMAPPointer = (Native.NativeBMAP*)pointer;
             }
         }
 

@@ -94,9 +94,9 @@ namespace AcknexWrapper
 		/// Wraps the engine's contact record in place; the pointer must stay valid while it is
 		/// used.
 		/// </summary>
-		public unsafe CONTACT(IntPtr param0)
+		public unsafe CONTACT(IntPtr pointer)
 		{
-			 this.CONTACTPointer = (Native.NativeCONTACT *)param0;
+			 this.CONTACTPointer = (Native.NativeCONTACT *)pointer;
 		}
 
 		public static unsafe explicit operator IntPtr(CONTACT d)

@@ -129,9 +129,9 @@ namespace AcknexWrapper
 		/// <summary>
 		/// No copy is made; the native vertex must outlive this wrapper.
 		/// </summary>
-		public unsafe D3DVERTEX(IntPtr param0)
+		public unsafe D3DVERTEX(IntPtr pointer)
 		{
-			 this.D3DVERTEXPointer = (Native.NativeD3DVERTEX *)param0;
+			 this.D3DVERTEXPointer = (Native.NativeD3DVERTEX *)pointer;
 		}
 
 		public static unsafe explicit operator IntPtr(D3DVERTEX d)

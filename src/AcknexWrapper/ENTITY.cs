@@ -262,12 +262,12 @@ namespace AcknexWrapper
                     // The reference object carries both the managed handler and the native entity
                     // address. The native side receives only a raw function pointer, and
                     // Marshal.GetFunctionPointerForDelegate keeps no reference to the delegate.
-                    // This setter does not keep r or its delegate alive either, so the callback
-                    // stays valid only while something else keeps that delegate reachable.
-                    Scheduler.EventVoidReference r = new Scheduler.EventVoidReference(value, (IntPtr)ENTITYPointer);
+                    // This setter does not keep reference or its delegate alive either, so the
+                    // callback stays valid only while something else keeps that delegate reachable.
+                    Scheduler.EventVoidReference reference = new Scheduler.EventVoidReference(value, (IntPtr)ENTITYPointer);
 					// The thunk returned here is bound to the delegate instance. Writing it into
 					// the native event slot replaces any previous handler without releasing it.
-					IntPtr func = Marshal.GetFunctionPointerForDelegate(r.NativeEventVoidFunc);
+					IntPtr func = Marshal.GetFunctionPointerForDelegate(reference.NativeEventVoidFunc);
 					(*ENTITYPointer).event_.mPtr = (byte*)(void*)func;
 				}
 			}

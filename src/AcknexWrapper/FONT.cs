@@ -5,9 +5,9 @@ namespace AcknexWrapper
 	public class FONT
 	{
 		unsafe Native.NativeFONT* FONTPointer;
-		public unsafe FONT(IntPtr param0)
+		public unsafe FONT(IntPtr pointer)
 		{
-			FONTPointer = (Native.NativeFONT*)(void*)param0;
+			FONTPointer = (Native.NativeFONT*)(void*)pointer;
 
 		}
 		public static unsafe explicit operator IntPtr(FONT d)

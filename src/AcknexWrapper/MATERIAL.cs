@@ -21,11 +21,11 @@ namespace AcknexWrapper
         /// Stores the pointer as given, without any check. A zero pointer gives a wrapper whose
         /// first property access dereferences null.
         /// </summary>
-        public MATERIAL(IntPtr param0)
+        public MATERIAL(IntPtr pointer)
         {
             unsafe
             {
-                MATERIALPointer = (NativeMATERIAL*)param0;
+                MATERIALPointer = (NativeMATERIAL*)pointer;
             }
         }
 
@@ -96,9 +96,9 @@ namespace AcknexWrapper
         {
             set
             {
-                Scheduler.EventVoidReference del_ = new Scheduler.EventVoidReference(value, (IntPtr)MATERIALPointer);
+                Scheduler.EventVoidReference reference = new Scheduler.EventVoidReference(value, (IntPtr)MATERIALPointer);
                 (*MATERIALPointer).event_.mPtr = (byte*)Marshal.GetFunctionPointerForDelegate(
-                    (Delegate)del_.NativeEventVoidFunc);
+                    (Delegate)reference.NativeEventVoidFunc);
             }
         }
 

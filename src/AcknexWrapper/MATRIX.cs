@@ -15,7 +15,7 @@ namespace AcknexWrapper
         /// True only when this object allocated the memory itself. In that case the finalizer frees
         /// it. Matrices wrapping an outside pointer are never freed here.
         /// </summary>
-        private bool engineExtern;
+        private bool ownsMemory;
 
         /// <summary>
         /// Wraps existing memory without taking ownership.
@@ -23,7 +23,7 @@ namespace AcknexWrapper
         public MATRIX(IntPtr nativeMATRIXPointer)
         {
             this.nativeMATRIXPointer = nativeMATRIXPointer;
-            this.engineExtern = false;
+            this.ownsMemory = false;
         }
         public MATRIX()
         {
@@ -36,7 +36,7 @@ namespace AcknexWrapper
                 new float[4],
                 new float[4],
                 new float[4] });
-            this.engineExtern = true;
+            this.ownsMemory = true;
 
         }
         /// <summary>
@@ -46,7 +46,7 @@ namespace AcknexWrapper
         /// </summary>
         ~MATRIX()
         {
-            if (this.engineExtern)
+            if (this.ownsMemory)
             {
                 Marshal.FreeHGlobal(this.nativeMATRIXPointer);
             }

@@ -280,10 +280,10 @@ namespace AcknexWrapper
             {
                 // The wrapper holds the delegate that native code calls; if it is collected, the
                 // function pointer stored below becomes invalid.
-                Scheduler.EventIntPtrReference func = new Scheduler.EventIntPtrReference(value, (IntPtr)PANELPointer);
+                Scheduler.EventIntPtrReference reference = new Scheduler.EventIntPtrReference(value, (IntPtr)PANELPointer);
                 // Only the function pointer goes into native memory, so nothing from this line
                 // keeps the managed delegate alive.
-                PANELPointer->event_.mPtr = (byte*)Marshal.GetFunctionPointerForDelegate(func.NativeEventIntPtrFunc);
+                PANELPointer->event_.mPtr = (byte*)Marshal.GetFunctionPointerForDelegate(reference.NativeEventIntPtrFunc);
             }
         }
         

@@ -8,9 +8,9 @@ namespace AcknexWrapper
 	public class PARTICLE
 	{
 		unsafe Native.NativePARTICLE* PARTICLEPointer;
-		public unsafe PARTICLE(IntPtr param0)
+		public unsafe PARTICLE(IntPtr pointer)
 		{
-			PARTICLEPointer = (Native.NativePARTICLE*)(void*)param0;
+			PARTICLEPointer = (Native.NativePARTICLE*)(void*)pointer;
 		}
 		public static unsafe explicit operator IntPtr(PARTICLE d)
 		{

@@ -9,9 +9,9 @@ namespace AcknexWrapper
 	public class STRING
 	{
 		unsafe Native.NativeSTRING* STRINGPointer;
-		public unsafe STRING(IntPtr param0)
+		public unsafe STRING(IntPtr pointer)
 		{
-			STRINGPointer = (Native.NativeSTRING*)(void*)param0;
+			STRINGPointer = (Native.NativeSTRING*)(void*)pointer;
 		}
 		public static unsafe explicit operator IntPtr(STRING d)
 		{

@@ -251,9 +251,9 @@ namespace AcknexWrapper
             /// </summary>
             public bool UsedInThisCycle = true;
 
-            public EventParticleReference(EventPARTICLE EventIntPtrReference)
+            public EventParticleReference(EventPARTICLE EventParticleReference)
             {
-                EventParticleReferenceStorage = EventIntPtrReference;
+                EventParticleReferenceStorage = EventParticleReference;
                 NativeEventParticleFunc = NativeEventParticleFuncOriginal;
                 Scheduler.AddToKeepParticleReferenceList.AddFirst(this);
             }
@@ -465,8 +465,8 @@ namespace AcknexWrapper
                 throw new ArgumentNullException("parameter");
             }
 
-            EventIntPtrReference EventIntPtrReferece = new EventIntPtrReference(EventIntPtrReference, (IntPtr)Entity);
-            EventIntPtrReferece.NativeEventIntPtrFunc((IntPtr)Entity);
+            EventIntPtrReference reference = new EventIntPtrReference(EventIntPtrReference, (IntPtr)Entity);
+            reference.NativeEventIntPtrFunc((IntPtr)Entity);
 
 
         }
@@ -475,13 +475,13 @@ namespace AcknexWrapper
         /// Searches only references already kept, not ones still waiting to be added. Removal takes
         /// effect at the next CleanUpReferences.
         /// </summary>
-        internal static void RemoveFromKeepReferenceList(IntPtr p)
+        internal static void RemoveFromKeepReferenceList(IntPtr EngObjIntPtr)
         {
 
             IEnumerator Iterator = KeepEngObjReferenceList.GetEnumerator();
 
             while (Iterator.MoveNext())
-                if (((EventEngObjIntPtr)Iterator.Current).EngObjIntPtr == p)
+                if (((EventEngObjIntPtr)Iterator.Current).EngObjIntPtr == EngObjIntPtr)
                     DeleteFromKeepEngObjReferenceList.AddFirst((EventEngObjIntPtr)Iterator.Current);
 
 

@@ -32,9 +32,9 @@ namespace AcknexWrapper
         // The ANSI copy pstring stored last in each engine string, by the string's address.
         System.Collections.Generic.Dictionary<IntPtr, IntPtr> chars_ = new System.Collections.Generic.Dictionary<IntPtr, IntPtr>();
     
-        public unsafe TEXT (IntPtr param0)
+        public unsafe TEXT (IntPtr pointer)
         {
-            TEXTPointer = (NativeTEXT*)param0;
+            TEXTPointer = (NativeTEXT*)pointer;
         }
 
         public unsafe string[] pstring
@@ -43,26 +43,26 @@ namespace AcknexWrapper
             {
 				// An empty array writes nothing and leaves the existing lines as they were; a null
 				// array throws before any native memory is touched.
-				int a = value.Length;
+				int count = value.Length;
                 // The native array of string pointers is written through, not replaced, so the
                 // engine must already hold at least value.Length entries; a longer managed array
                 // writes past them.
-                NativeSTRING** p_ptr = this.TEXTPointer->pstring;
-                NativeSTRING* t_ptr = null;
+                NativeSTRING** lines = this.TEXTPointer->pstring;
+                NativeSTRING* line = null;
                 
-				for (int b = 0; b < a; b++)
+				for (int index = 0; index < count; index++)
 					{
 					// Each slot is expected to point to an existing native string object; a null
 					// slot would be dereferenced on the next line.
-					t_ptr = (NativeSTRING*) (*(p_ptr + b));
+					line = (NativeSTRING*) (*(lines + index));
                     // The text is converted to an ANSI copy on the unmanaged heap and its address
                     // stored in the engine string. The copy this wrapper stored there before is
                     // freed, if the string still points at it; a buffer the engine put there is
                     // left alone (see STRING.ReplaceCopy).
                     IntPtr stored;
-                    chars_.TryGetValue((IntPtr)t_ptr, out stored);
-                    t_ptr->chars = STRING.ReplaceCopy(t_ptr->chars, ref stored, value[b]);
-                    chars_[(IntPtr)t_ptr] = stored;
+                    chars_.TryGetValue((IntPtr)line, out stored);
+                    line->chars = STRING.ReplaceCopy(line->chars, ref stored, value[index]);
+                    chars_[(IntPtr)line] = stored;
                     
                     }
             }

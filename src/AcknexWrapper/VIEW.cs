@@ -14,11 +14,11 @@ namespace AcknexWrapper
         /// <summary>
         /// Stores the pointer unchecked. A zero pointer fails on first access.
         /// </summary>
-        public VIEW(IntPtr param0)
+        public VIEW(IntPtr pointer)
         {
             unsafe
             {
-                VIEWPointer = (NativeVIEW*)param0;
+                VIEWPointer = (NativeVIEW*)pointer;
             }
         }
 

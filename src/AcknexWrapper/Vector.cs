@@ -69,11 +69,11 @@ namespace AcknexWrapper
         /// Copies the values component by component into the existing Vars. Both vectors must have
         /// non-null components.
         /// </summary>
-        public void getValueFrom(Vector tempVec)
+        public void getValueFrom(Vector source)
         {
-            X.getValueFrom(tempVec.X);
-            Y.getValueFrom(tempVec.Y);
-            Z.getValueFrom(tempVec.Z);
+            X.getValueFrom(source.X);
+            Y.getValueFrom(source.Y);
+            Z.getValueFrom(source.Z);
         }
 
 

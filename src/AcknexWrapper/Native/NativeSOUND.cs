@@ -63,9 +63,9 @@ namespace AcknexWrapper
 		/// Wraps engine memory without copying; the pointer must remain valid for as long as this
 		/// object is used.
 		/// </summary>
-		public unsafe SOUND(IntPtr param0)
+		public unsafe SOUND(IntPtr pointer)
 		{
-			 this.SOUNDPointer = (Native.NativeSOUND *)param0;
+			 this.SOUNDPointer = (Native.NativeSOUND *)pointer;
 		}
 
 		public static unsafe explicit operator IntPtr(SOUND d)
