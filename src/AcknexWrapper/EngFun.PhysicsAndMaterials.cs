@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-using AcknexWrapper;
-
 namespace AcknexWrapper
 {   public static partial class EngFun
     {

@@ -54,7 +54,7 @@ namespace AcknexWrapper
 					{
 					// Each slot is expected to point to an existing native string object; a null
 					// slot would be dereferenced on the next line.
-					line = (NativeSTRING*) (*(lines + index));
+					line = *(lines + index);
                     // The text is converted to an ANSI copy on the unmanaged heap and its address
                     // stored in the engine string. The copy this wrapper stored there before is
                     // freed, if the string still points at it; a buffer the engine put there is
